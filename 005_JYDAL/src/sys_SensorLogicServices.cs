@@ -1,0 +1,166 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+using JYUtil.ConfigManager;
+
+using JYModel;
+using JYUtil;
+using JYUtil.Methord;
+using JYDBUtility;
+using JYModel.SensorLogic;
+
+namespace JYDAL
+{
+    /// <summary>
+    /// 类名：sys_SensorLogicServices
+    /// 描述：
+    /// 
+    /// 时间：2016/5/10 10:07:48
+    /// </summary>
+    public class sys_SensorLogicServices
+    {
+        /// <summary>
+        /// 取值方法。。
+        /// </summary>
+        /// <returns></returns>
+        public List<CSensorLogicModel> GetModels(string wherestr = null)
+        {
+
+            List < CSensorLogicModel > list = new List < CSensorLogicModel > ();
+            if (wherestr == null || wherestr == "")
+            {
+                wherestr = " fType='CSensorLogicModel' ";
+            }
+            else
+            {
+                wherestr = " fType='CSensorLogicModel' AND " + wherestr;
+            }
+            using (CDBHelp DBHelp = new CDBHelp())
+            {
+
+
+                DataTable ds = DBHelp.SelectDataTableExec("sensor_param", "",wherestr.ToString());
+                if (ds == null)
+                {
+                    return list;
+                }
+
+
+                foreach (DataRow dr in ds.Rows)
+                {
+                    CSensorLogicModel model = new CSensorLogicModel();
+                    model.ReadDataRow(dr);
+                    list.Add(model);
+                }
+
+            }
+            return list;
+        }
+
+
+
+        /// <summary>
+        /// 增加模型
+        /// </summary>
+        /// <param name="model"></param>
+        /// <returns></returns>
+        public string AddModel(CSensorLogicModel model)
+        {
+            using (CDBHelp DBHelp = new CDBHelp())
+            {
+
+                CDbInParam[] dbpars = new CDbInParam[] {
+                    new CDbInParam(DbType.String, ("logic"+IdGenerator.Gen()) , "fID"),
+                    new CDbInParam(DbType.String, model.fType , "fType"),
+                    new CDbInParam(DbType.String, model.fFlag , "fFlag"),
+                    new CDbInParam(DbType.String, model.fParamToString() , "fParam")              
+                };
+                return DBHelp.InsertDataExec("sensor_param", dbpars);
+            }
+
+        }
+
+        /// <summary>
+        /// 修改模型
+        /// </summary>
+        /// <param name="fID"></param>
+        /// <param name="model"></param>
+        /// <returns></returns>
+        public string UpdateModel(string fID, CSensorLogicModel model)
+        {
+            using (CDBHelp DBHelp = new CDBHelp())
+            {
+
+                CDbInParam[] dbpars = new CDbInParam[] { 
+                    new CDbInParam(DbType.String, model.fType , "fType"),
+                    new CDbInParam(DbType.String, model.fFlag , "fFlag"),
+                    new CDbInParam(DbType.String, model.fParamToString() , "fParam")              
+                };
+
+                return DBHelp.UpdateDataExec("sensor_param", dbpars, string.Format(" fID = '{0}' ", (fID ?? "").Replace("'", "''")));
+            }
+
+        }
+
+        /// <summary>
+        /// 修改内容（按照 Key）
+        /// </summary>
+        /// <param name="fID"></param>
+        /// <param name="paramval"></param>
+        /// <returns></returns>
+        public string UpdateModel(string fID, List<JYAPIModel.msgAPI.jsonparam> paramval)
+        {
+            if (paramval == null)
+            {
+                return "";
+            }
+            if (paramval.Count < 1)
+            {
+                return "";
+            }
+            using (CDBHelp DBHelp = new CDBHelp())
+            {
+
+                CDbInParam[] dbpars = new CDbInParam[paramval.Count];
+                for (int i = 0; i < dbpars.Length; i++)
+                {
+
+                    dbpars[i] = new CDbInParam(DbType.String, paramval[i].value.ToString(), paramval[i].name);
+
+                }
+
+                return DBHelp.UpdateDataExec("sensor_param", dbpars, string.Format(" fID = '{0}' ", (fID ?? "").Replace("'", "''")));
+            }
+
+        }
+        /// <summary>
+        /// 删除设备一个
+        /// </summary>
+        /// <param name="fID"></param>
+        /// <returns></returns>
+        public string DeleteModel(string fID)
+        {
+            using (CDBHelp DBHelp = new CDBHelp())
+            {
+                return DBHelp.DeleteDataExec("sensor_param", string.Format(" fID = '{0}' ", (fID ?? "").Replace("'", "''")));
+            }
+
+
+        }
+
+        /// <summary>
+        /// 删除设备一个
+        /// </summary>
+        /// <param name="fID"></param>
+        /// <returns></returns>
+        public string DeleteGroupModel(string fID)
+        {
+            using (CDBHelp DBHelp = new CDBHelp())
+            {
+                return DBHelp.DeleteDataExec("sensor_param", string.Format(" fFlag = '{0}' ", (fID ?? "").Replace("'", "''")));
+            }
+
+
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace JYModel
+{
+    /// <summary>
+    /// 操作权限
+    /// </summary>
+    public enum AuthAuthority
+    {
+        /// <summary>
+        /// 只读
+        /// </summary>
+        Read = 0,
+        /// <summary>
+        /// 操作
+        /// </summary>
+        Opr = 1,
+        /// <summary>
+        /// 编辑修改
+        /// </summary>
+        Edit = 2,
+        /// <summary>
+        /// 刑删
+        /// </summary>
+        Delete = 3
+    }
+}
