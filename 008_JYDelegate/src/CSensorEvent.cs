@@ -11,6 +11,8 @@ namespace JYDelegate
         public static EquipInfoShowDelegate EquipInfoShowThread;
         public static AddSensorDelegate AddSensorThread;
         public static SensorShowModeDelegate SensorShowModeThread;
+        public static SensorInfoShowDelegate SensorInfoShowThread;
+        public static SensorGroupSelDelegate SensorGroupSelThread;
 
         public delegate void AddSensorDelegate(string opr);
 
@@ -27,5 +29,9 @@ namespace JYDelegate
         public delegate void EquipTreeUpdateDelegate(string opr);
 
         public delegate void SensorShowModeDelegate(string opr);
+
+        public delegate void SensorInfoShowDelegate(string opr);
+
+        public delegate void SensorGroupSelDelegate(string groupid);
     }
 }

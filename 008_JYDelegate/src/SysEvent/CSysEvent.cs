@@ -24,16 +24,16 @@ namespace JYDelegate.SysEvent
         /// <summary>
         /// Defaults apply only when invoked through this delegate type.
         /// </summary>
-        public delegate void AlarminfoDelegate(string info, Log.LogType type = Log.LogType.Info, string infotype = "info");
+        public delegate void AlarminfoDelegate(string info, JYUtil.Log.LogType type = JYUtil.Log.LogType.Info, string infotype = "info");
 
-        public delegate void SensorEventDelegate(string info, Log.LogType type = Log.LogType.Info);
+        public delegate void SensorEventDelegate(string info, JYUtil.Log.LogType type = JYUtil.Log.LogType.Info);
 
-        public delegate void SysEventDelegate(string info, Log.LogType type = Log.LogType.Info);
+        public delegate void SysEventDelegate(string info, JYUtil.Log.LogType type = JYUtil.Log.LogType.Info);
 
         public delegate void UICommondEventDelegate(string opr, string info);
 
         public delegate void UISaveDelegate();
 
-        public delegate void UserOprDelegate(string info, Log.LogType type = Log.LogType.Info);
+        public delegate void UserOprDelegate(string info, JYUtil.Log.LogType type = JYUtil.Log.LogType.Info);
     }
 }

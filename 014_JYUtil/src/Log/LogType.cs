@@ -17,5 +17,7 @@ namespace JYUtil.Log
         fatal,
         //	冗长的调试
         verbose,
+        Info, Error, Warn, ErrorMsg, InfoMsg, DebugMsg, DebugInfo, OprInfo, Sys, User, Usr,
+        报警日志, 本地软件启动退出, 系统登录注销, 调度日志,
     }
 }

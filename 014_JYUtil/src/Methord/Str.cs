@@ -35,9 +35,8 @@ namespace JYUtil.Methord
         /// <returns></returns>
         private static string ResolvePinYin(char text)
         {
-            // The bytes come from Encoding.Default, so the code looked up depends on the machine's
-            // ANSI code page.
-            byte[] bytes = Encoding.Default.GetBytes(text.ToString());
+            // 码表按 GB2312 编码排列
+            byte[] bytes = Encoding.GetEncoding(936).GetBytes(text.ToString());
 
             //如果是字母则直接返回
             if (bytes[0] <= 127) return text.ToString();
