@@ -16,7 +16,7 @@ namespace JYDAL
         public static string ConnStr;
         public static JYDBUtility.DbProviderType ProviderType;
         public CDBHelp()
-            : base(ConnStr, ProviderType)
+            : base(ConnStr, ProviderType, "jyems.sql")
         {
         }
     }
@@ -29,7 +29,7 @@ namespace JYDAL
         public static string ConnStr;
         public static JYDBUtility.DbProviderType ProviderType;
         public CDB2Help()
-            : base(ConnStr, ProviderType)
+            : base(ConnStr, ProviderType, "jyemshistory.sql")
         {
         }
     }

@@ -16,22 +16,22 @@ namespace JYDAL
     public class sys_EquipHistoryServices
     {
         private static DataTable dtmodel;
-        public DataTable GetHistoryDataTabel(string selstr, string snIP, bool isDO, DateTime begintime, DateTime endtime)
+        public DataTable GetHistoryDataTabel(string selstr, string snIP, bool isDO, DateTime begintime, DateTime endtime, string timecol = null)
         {
             string wherestr = "";
             // A value containing a dot is treated as an IP and matched by prefix on the IP column
             // as TCP_<ip>; otherwise it is an exact SN.
             if (snIP.Contains("."))
             {
-                // isDO chooses whether the time filter uses DOTime or AITime; dates are written as
-                // yyyy-MM-dd HH:mm:ss.
+                // The time filter uses timecol if given, else DOTime or AITime by isDO; dates are
+                // written as yyyy-MM-dd HH:mm:ss.
                 wherestr = string.Format("IP like 'TCP_{0}%' AND {1} BETWEEN '{2}' AND '{3}'", SqlText.Escape(snIP),
-               isDO ? "DOTime" : "AITime", begintime.ToString("yyyy-MM-dd HH:mm:ss"), endtime.ToString("yyyy-MM-dd HH:mm:ss"));
+               timecol ?? (isDO ? "DOTime" : "AITime"), begintime.ToString("yyyy-MM-dd HH:mm:ss"), endtime.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             else
             {
                 wherestr = string.Format("SN='{0}' AND {1} BETWEEN '{2}' AND '{3}'", SqlText.Escape(snIP),
-               isDO ? "DOTime" : "AITime", begintime.ToString("yyyy-MM-dd HH:mm:ss"), endtime.ToString("yyyy-MM-dd HH:mm:ss"));
+               timecol ?? (isDO ? "DOTime" : "AITime"), begintime.ToString("yyyy-MM-dd HH:mm:ss"), endtime.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             using (CDB2Help h = new CDB2Help())
             {

@@ -1,13 +1,11 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using JYUtil.ConfigManager;
 using JYModel;
 using JYUtil;
 using JYDBUtility;
 using JYModel.SensorLogic;
 using JYModel.Sensor;
-using JYModel.ALarm;
 
 namespace JYDAL
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JYUtil.ConfigManager;
 using System.Data;
 
 using JYModel;

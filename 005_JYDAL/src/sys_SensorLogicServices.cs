@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using JYUtil.ConfigManager;
 
 using JYModel;
 using JYUtil;
@@ -157,7 +156,7 @@ namespace JYDAL
         {
             using (CDBHelp DBHelp = new CDBHelp())
             {
-                return DBHelp.DeleteDataExec("sensor_param", string.Format(" fFlag = '{0}' ", (fID ?? "").Replace("'", "''")));
+                return DBHelp.DeleteDataExec("sensor_param", string.Format(" fType='CSensorLogicModel' AND fFlag = '{0}' ", (fID ?? "").Replace("'", "''")));
             }
 
 

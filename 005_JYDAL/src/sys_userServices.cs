@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using JYModel;
-using JYUtil.ConfigManager;
 using JYUtil;
 using JYDBUtility;
 

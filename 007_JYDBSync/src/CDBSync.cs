@@ -15,7 +15,7 @@ namespace JYDBSync
     /// Process-wide cache of the logged-in user's devices, types, styles and rights, plus the
     /// current selection; every member is static and shared.
     /// </summary>
-    public static class CDBSync
+    public static partial class CDBSync
     {
         //登录
         public static msgUser LoginUser = null;
@@ -105,6 +105,7 @@ namespace JYDBSync
                     sel_equip_name = model.fName;
                 }
             }
+            sel_equiptype = null;
             foreach (sys_EquipTypeModel model in m_equiptype)
             {
                 if (model.fEquipType == sel_InfoModel.fEquipType)

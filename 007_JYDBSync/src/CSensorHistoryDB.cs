@@ -70,7 +70,7 @@ namespace JYDBSync
 			{
 				inputcolumn = string.Format("regdi{0}", (model.fSensorAddr >> 3) + 1);
 			}
-			DataTable dt = new sys_EquipHistoryServices().GetHistoryDataTabel(string.Format("{0} as reg,DITime as time", inputcolumn), model.fLinkInfo, true, begintime, endtime);
+			DataTable dt = new sys_EquipHistoryServices().GetHistoryDataTabel(string.Format("{0} as reg,DITime as time", inputcolumn), model.fLinkInfo, true, begintime, endtime, "DITime");
 
 			List<CSensorHistory> list = new List<CSensorHistory>();
 			if (dt == null)
@@ -147,13 +147,13 @@ namespace JYDBSync
 						if (time < DateTime.Now)
 						{
 							// A gap over dlysec seconds closes the current group. Its average is
-							// stamped with the time of the row that starts the next group.
+							// stamped with the group's own start time.
 							if (timepre.AddSeconds(dlysec) < time)
 							{
 								if (valtemp.Count > 0)
 								{
 									double v = model.MathAIValue(getavgcenter(valtemp));
-									list.Add(new CSensorHistory(time, v));
+									list.Add(new CSensorHistory(timepre, v));
 								}
 								valtemp = new List<double>();
 								timepre = time;
@@ -169,6 +169,10 @@ namespace JYDBSync
 				catch (Exception e)
 				{
 				}
+			}
+			if (valtemp.Count > 0)
+			{
+				list.Add(new CSensorHistory(timepre, model.MathAIValue(getavgcenter(valtemp))));
 			}
 			return list;
 		}

@@ -20,6 +20,18 @@ namespace JYModel
         /// <summary>
         /// 刑删
         /// </summary>
-        Delete = 3
+        Delete = 3,
+        /// <summary>
+        /// 系统管理
+        /// </summary>
+        ADMIN = 4,
+        只读 = Read,
+        操作 = Opr,
+        编辑 = Edit,
+        管理 = ADMIN,
+        DoOpr = Opr,
+        cmdCtrl = Opr,
+        LogicSetting = Edit,
+        EditSave = Edit
     }
 }

@@ -73,6 +73,12 @@ namespace JYModel
         }
         #endregion
 
-
+        /// <summary>
+        /// 按角色判断权限：角色 0 管理员拥有全部权限，角色号每大 1 少一级（默认 4 只读）
+        /// </summary>
+        public bool CheckAuthority(AuthAuthority authority)
+        {
+            return fRoleID + (int)authority <= (int)AuthAuthority.ADMIN;
+        }
     }
 }

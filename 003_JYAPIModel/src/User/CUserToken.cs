@@ -38,8 +38,7 @@ namespace JYAPIModel.User
         /// </summary>
         public static string SetUserToken( string logintype, string userID, double validMinutes = 43200)
         {
-            // Plain concatenation, so "ab"+"c" and "a"+"bc" share one slot.
-            string tdes = logintype + userID;
+            string tdes = logintype + "_" + userID;
             if (usrCash.ContainsKey(tdes))
             {
                 //清除前缓存
@@ -94,10 +93,9 @@ namespace JYAPIModel.User
                 CUserToken.usrCash = JsonConvert.DeserializeObject<Dictionary<string, string>>(dicpar["Cach"]);
                 foreach (var ftoken in CUserToken.usrCash.Keys)
                 {
-                    // Restored entries store the map key (logintype+userID), not the bare userID,
-                    // as usrID. They are given a one-year expiry regardless of the original
-                    // validity.
-                    CUserToken.userCache.WriteCache(new CUserCache(ftoken), CUserToken.usrCash[ftoken], DateTime.Now.AddYears(1));
+                    // The map key is logintype_userID; restored entries get a one-year expiry
+                    // regardless of the original validity.
+                    CUserToken.userCache.WriteCache(new CUserCache(ftoken.Substring(ftoken.IndexOf('_') + 1)), CUserToken.usrCash[ftoken], DateTime.Now.AddYears(1));
                 }
                 JYUtil.Log.CLogQueue.AddLog("Load UserCash" + CUserToken.usrCash.Count.ToString(), JYUtil.Log.LogType.Info);
             }

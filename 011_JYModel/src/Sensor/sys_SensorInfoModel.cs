@@ -111,6 +111,27 @@ namespace JYModel.Sensor
 
         #endregion
 
+        /// <summary>
+        /// 模拟量换算：fX1 为系数（0 表示不换算），fX0 为偏移
+        /// </summary>
+        public double MathAIValue(double raw)
+        {
+            return (fX1 == 0 ? raw : raw * fX1) + fX0;
+        }
+
+        /// <summary>
+        /// 报警判断：1 超上限，2 低于下限，0 正常；上下限相等时不判断
+        /// </summary>
+        public int MathAlarm(double value)
+        {
+            if (fAlarmH == fAlarmL)
+                return 0;
+            if (value > fAlarmH)
+                return 1;
+            if (value < fAlarmL)
+                return 2;
+            return 0;
+        }
 
         #region 属性操作
 

@@ -126,7 +126,7 @@ namespace JYModel.SensorLogic
     /// <summary>
     ///     定时控制系统
     /// </summary>
-    public class CTimingLogic
+    public class CTimingLogic : CLogicTiming
     {
         public CTimingLogic()
         {
@@ -134,12 +134,6 @@ namespace JYModel.SensorLogic
                 fWeek[i] = true;
         }
 
-        public string fID = "";
-        public string fParentID = "";
         public string logictype = "time";
-
-        public DateTime fBeginTime = DateTime.Now;
-        public DateTime fEndTime = DateTime.Now;
-        public bool[] fWeek = new bool[7];
     }
 }

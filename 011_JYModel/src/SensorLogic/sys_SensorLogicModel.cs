@@ -63,6 +63,10 @@ namespace JYModel.SensorLogic
          //标识
          public string fID = ""; //随机数，唯一
 
+         public string sensorid = "";//控制的传感器ID
+         public int oprmode = 0;//条件成立时 1开 2关
+         public int oprmode2 = 0;//条件不成立时 1开 2关
+         public string logictype = "root";
 
          public COprDO oprdo = new COprDO();
          public COprMsg oprMsg = new COprMsg();

@@ -1,0 +1,71 @@
+-- 历史库 jyemshistory.db（CDB2Help）：数据库文件新建时执行。时间存为 'yyyy-MM-dd HH:mm:ss' 文本。
+CREATE TABLE equip_history (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    SN TEXT,
+    AITime TEXT,
+    DITime TEXT,
+    DOTime TEXT,
+    AOTime TEXT,
+    IP TEXT,
+    mbInfo TEXT,
+    regdi1 INTEGER,
+    regdi2 INTEGER,
+    regdi3 INTEGER,
+    regdi4 INTEGER,
+    regdo1 INTEGER,
+    regdo2 INTEGER,
+    regdo3 INTEGER,
+    regdo4 INTEGER,
+    regai1 REAL,
+    regai2 REAL,
+    regai3 REAL,
+    regai4 REAL,
+    regai5 REAL,
+    regai6 REAL,
+    regai7 REAL,
+    regai8 REAL,
+    regai9 REAL,
+    regai10 REAL,
+    regai11 REAL,
+    regai12 REAL,
+    regai13 REAL,
+    regai14 REAL,
+    regai15 REAL,
+    regai16 REAL,
+    regai17 REAL,
+    regai18 REAL,
+    regai19 REAL,
+    regai20 REAL,
+    regai21 REAL,
+    regai22 REAL,
+    regai23 REAL,
+    regai24 REAL,
+    regai25 REAL,
+    regai26 REAL,
+    regai27 REAL,
+    regai28 REAL,
+    regai29 REAL,
+    regai30 REAL,
+    regai31 REAL,
+    regai32 REAL
+);
+CREATE INDEX ix_equip_history_sn ON equip_history (SN, AITime);
+
+CREATE TABLE equip_event (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    SN TEXT,
+    EventType TEXT,
+    EventInfo TEXT,
+    EventTime TEXT,
+    Remark TEXT
+);
+
+CREATE TABLE info_event (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    EventLevel TEXT,
+    EventType TEXT,
+    EventID TEXT,
+    EventInfo TEXT,
+    EventTime TEXT,
+    Remark TEXT
+);
