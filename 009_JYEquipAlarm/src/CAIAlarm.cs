@@ -85,6 +85,11 @@ namespace JYEquipAlarm
         /// <returns></returns>
         public string UpdateInfo(double val)
         {
+            //判断是否报警
+            if (model.fIsAlarmEn == 0)
+            {
+                return "";
+            }
             //如果上下限相等则不进行判断
             if (model.fAlarmH == model.fAlarmL)
             {

@@ -1,7 +1,6 @@
 using EquipServer;
 using JYDBSync;
 using JYModel.SensorLogic;
-using JYModel.SensorList;
 using JYUtil.Sys;
 using System;
 using System.Collections.Generic;
