@@ -8,7 +8,6 @@ using JYModel;
 using JYDelegate;
 using JYDAL;
 using JYUtil.Sys;
-using JYModel.Mobile;
 using JYUtil.Log;
 
 namespace EquipServer
@@ -392,6 +391,23 @@ namespace EquipServer
             CDBQueue.AddQueue(new sys_EquipEventModel("Equip_" + sn,
                 oprtype, string.Format("{0}执行{1}", userinfo, oprcontext), System.DateTime.Now, info));
             return "";
+        }
+
+        /// <summary>
+        /// 主控：本设备自身（界面按主控读取AI）
+        /// </summary>
+        public CEquipInfo master { get { return this; } }
+        /// <summary>
+        /// 取AI值及报警状态：1 超上限，2 低于下限，-1 离线，0 正常
+        /// </summary>
+        public void RegAIString(ref double[] aival, ref int[] alarmstatus)
+        {
+            for (int i = 0; i < m_model.ainum && i < aival.Length && i < alarmstatus.Length; i++)
+            {
+                aival[i] = m_model.regai[i];
+                var sensor = JYDBSync.CDBSync.m_SensorInfo.FirstOrDefault(m => m.fLinkInfo == unid && m.fSensorAddr == i && m.fSensorMode > 1);
+                alarmstatus[i] = !m_model.IsOnline ? -1 : sensor == null ? 0 : sensor.MathAlarm(sensor.MathAIValue(aival[i]));
+            }
         }
 
         public int GetDOValue(int io)

@@ -269,7 +269,7 @@ namespace EquipServer
                     if (unid != unitmodel.sn)
                     {
                         CDBQueue.AddQueue(new sys_EquipEventModel(
-                            "Equip_" + unitmodel.sn, "异常", string.Format("SN异常新SN{0},原SN{1}", unid, unitmodel.sn), DateTime.Now, string.Format("SN异常新SN{0},原SN{1}", unid, unitmodel.sn)));
+                            "Equip_" + unitmodel.sn, "异常", string.Format("SN异常新SN{0},原SN{1}", unitmodel.sn, unid), DateTime.Now, string.Format("SN异常新SN{0},原SN{1}", unitmodel.sn, unid)));
                         return "Error";
                     }
             }
@@ -438,6 +438,15 @@ namespace EquipServer
             return 1;
         }
 
+        public static bool GetDO(string unid, int idx)
+        {
+            return GetDOValue(unid, 0, idx) == 1;
+        }
+        public static bool GetDI(string unid, int idx)
+        {
+            return GetDIValue(unid, 0, idx) == 1;
+        }
+
         public static double GetAIValue(string fLinkInfo, int fAddr, int fSensorAddr)
         {
 
@@ -476,9 +485,8 @@ namespace EquipServer
             //获取设备模拟量
             var info = CDBSync.FindSensorInfoModel(Convert.ToInt32(fID));
             if (info == null)
-                return -1;
-            // Modes above 1 are analog. A missing sensor returns -1, but a non-analog mode returns
-            // -0.0001.
+                return -0.0001;
+            // Modes above 1 are analog. A missing sensor or a non-analog mode returns -0.0001.
             if (info.fSensorMode > 1)
                 return GetAIValue(info.fLinkInfo, info.fAddr, info.fSensorAddr);
             return -0.0001;

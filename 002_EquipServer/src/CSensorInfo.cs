@@ -307,7 +307,7 @@ namespace EquipServer
                         }
                         else if (tmpint < 16)
                         {
-                            tmpbyte[0] = (Byte)(1 << (tmpint - 8));
+                            tmpbyte[1] = (Byte)(1 << (tmpint - 8));
                         }
                         return new CModbusReg(addr, CModbusCode.WriteDOOpen, unid, tmpbyte);
                     }
@@ -327,7 +327,7 @@ namespace EquipServer
                         }
                         else if (tmpint < 16)
                         {
-                            tmpbyte[0] = (Byte)(1 << (tmpint - 8));
+                            tmpbyte[1] = (Byte)(1 << (tmpint - 8));
                         }
                         return new CModbusReg(addr, CModbusCode.WriteDOClose, unid, tmpbyte);
                     }
@@ -369,7 +369,7 @@ namespace EquipServer
                             }
                             else if (oprport < 16)
                             {
-                                tmpbyte[0] = (Byte)(1 << (oprport - 8));
+                                tmpbyte[1] = (Byte)(1 << (oprport - 8));
                             }
                             tmpbyte[2] = (Byte)(oprTime >> 8);
                             tmpbyte[3] = (Byte)(oprTime & 0xff);
@@ -396,7 +396,7 @@ namespace EquipServer
                             }
                             else if (oprport < 16)
                             {
-                                tmpbyte[0] = (Byte)(1 << (oprport - 8));
+                                tmpbyte[1] = (Byte)(1 << (oprport - 8));
                             }
                             tmpbyte[2] = (Byte)(oprTime >> 8);
                             tmpbyte[3] = (Byte)(oprTime & 0xff);

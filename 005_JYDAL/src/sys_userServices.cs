@@ -58,7 +58,11 @@ namespace JYDAL
                       new CDbInParam(DbType.Int32, model.fRoleID , "fRoleID"),
                       new CDbInParam(DbType.String, model.fName , "fName"),
                       new CDbInParam(DbType.String, model.fPassword , "fPassword"),
-                      new CDbInParam(DbType.String, model.fDescription , "fDescription")
+                      new CDbInParam(DbType.String, model.fDescription , "fDescription"),
+                      new CDbInParam(DbType.String, model.fQQ , "fQQ"),
+                      new CDbInParam(DbType.String, model.fEMail , "fEMail"),
+                      new CDbInParam(DbType.String, model.fWeiXin , "fWeiXin"),
+                      new CDbInParam(DbType.String, model.fPhone , "fPhone")
                                   
                 };
                 return DBHelp.InsertDataExec("user_users", dbpars);

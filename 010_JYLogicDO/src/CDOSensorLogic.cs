@@ -93,7 +93,7 @@ namespace JYLogicDO
 
         /// <summary>
         /// Walks the condition tree: children whose fParentID equals fID are OR-ed, so the first
-        /// basic child that holds returns true.
+        /// child that holds (with its own children, recursively) returns true.
         /// </summary>
         public bool DealLogic(string fID, fSensorLogicParam fparam)
         {
@@ -120,12 +120,15 @@ namespace JYLogicDO
                     {
                         continue;
                     }
-                    // This recursion passes the same fID back in, so it repeats the same checks
-                    // rather than descending to a child.
-                    if (!this.DealLogic(ctiminglogic.fID, fparam))
+                    if (!this.DealCTimingLogic(ctiminglogic))
                     {
                         return false;
                     }
+                }
+                // A node without children holds by its own condition alone.
+                if (!fparam.listBasic.Exists(b => b.fParentID == fID) && !fparam.listTiming.Exists(t => t.fParentID == fID))
+                {
+                    return true;
                 }
             }
 
@@ -135,7 +138,7 @@ namespace JYLogicDO
                 {
                     continue;
                 }
-                if (!this.DealCBasicLogic(cbasiclogic))
+                if (!this.DealLogic(cbasiclogic.fID, fparam))
                 {
                     // A failing child does not end the search; the next sibling is tried.
                     continue;
@@ -146,14 +149,13 @@ namespace JYLogicDO
             }
 
 
-            // Timing nodes are matched by their own fID, not by fParentID.
             foreach (CTimingLogic ctiminglogic in fparam.listTiming)
             {
-                if (ctiminglogic.fID != fID)
+                if (ctiminglogic.fParentID != fID)
                 {
                     continue;
                 }
-                if (!this.DealCTimingLogic(ctiminglogic))
+                if (!this.DealLogic(ctiminglogic.fID, fparam))
                 {
                     continue;
                 }

@@ -35,7 +35,7 @@ namespace QuaviTix
             var tFileArray = Directory.GetFiles(filepath);
             foreach (string file in tFileArray)
             {
-                string tFilename = file.Substring(file.LastIndexOf("\\") + 1);
+                string tFilename = file.Substring(file.LastIndexOfAny(new[] { '\\', '/' }) + 1);
                 ListViewItem tItem = new ListViewItem();
                 tItem.ImageIndex = 0;
                 tItem.Text = tFilename;
@@ -104,7 +104,7 @@ namespace QuaviTix
                     return;
                 }
                 string _filename = listViewExSlave.SelectedItems[0].Tag.ToString();
-                string tDBInfoPath = @"jyems.db";
+                string tDBInfoPath = @"jyemshistory.db";
                 File.Copy(fdbklogPath + _filename, fPath + tDBInfoPath, true);
                 MessageBox.Show("数据库已经还原");
                 CSysEvent.UserOprThread(@"数据库手动还原成功 " + tDBInfoPath, LogType.Usr);

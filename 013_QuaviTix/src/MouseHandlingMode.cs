@@ -1,12 +1,3 @@
-using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Controls.DataVisualization.Charting;
-using JYModel;
-using JYDBSync;
-using JYUtil;
-using System.Windows.Threading;
-using Microsoft.Win32;
-using System.Resources;
 
 namespace QuaviTix
 { 

@@ -128,9 +128,9 @@ namespace SocketServer
                 {
                     try
                     {
-                        // The device is reported offline before the socket is shut down, while
-                        // RemoteEndPoint is still readable for the connection key.
-                        CEquipServer.OffLine(SN, "TCP_" + m_connectSocket.RemoteEndPoint.ToString());
+                        // The device is reported offline before the socket is shut down, under the
+                        // connection key cached at connect (RemoteEndPoint is gone once the link broke).
+                        CEquipServer.OffLine(SN, "TCP_" + ipstr);
                         m_connectSocket.Shutdown(SocketShutdown.Both);
                     }
                     catch (Exception ex)

@@ -92,7 +92,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         public int Width { get => Column.Width; set => Column.Width = value; }
         public int FillWeight { get => (int)Column.FillWeight; set => Column.FillWeight = Math.Max(1, value); }
         public bool AllowEdit { get => !Column.ReadOnly; set => Column.ReadOnly = !value; }
-        public ColumnAutoSizeMode AutoSizeMode { get => autoSize; set { autoSize = value; Column.AutoSizeMode = SizeModes.Map(value); } }
+        public ColumnAutoSizeMode AutoSizeMode { get => autoSize; set { autoSize = value; Column.AutoSizeMode = SizeModes.Map(value); if (value == ColumnAutoSizeMode.None && Column.Width <= 5) Column.Width = 100; } }
         public bool AllowSelection { get; set; } = true;
         public Type EditorType { get; set; }
         public CellVisualStyles CellStyles { get; }

@@ -118,9 +118,23 @@ namespace QuaviTix.CControl
 
         public CLogicTiming GetModel()
         {
+            return GetModel(new CLogicTiming());
+        }
+
+        /// <summary>
+        /// FrmAutoOpr 用：站点规则的时间条件，带回节点的 fID
+        /// </summary>
+        public CTimingLogic GetModel(string fID)
+        {
+            CTimingLogic _model = (CTimingLogic)GetModel(new CTimingLogic());
+            _model.fID = fID ?? "";
+            return _model;
+        }
+
+        private CLogicTiming GetModel(CLogicTiming _model)
+        {
             // Always a new object, and m_model is left unchanged; the constructor must supply at
             // least 7 week and 6 date entries.
-            CLogicTiming _model = new CLogicTiming();
             _model.fBeginTime = this.dtpBeginTime.Value;
             _model.fEndTime = this.dtpEndTime.Value;
 

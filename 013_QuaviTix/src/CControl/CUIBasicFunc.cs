@@ -1,8 +1,5 @@
 using DevComponents.DotNetBar.Controls;
-using System.Collections.Generic;
 using System.Windows.Forms;
-using QuaviTix;
-using JYModel;
 
 namespace QuaviTix.CControl
 {

@@ -1,7 +1,5 @@
 using System.Data;
-using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using JYModel;
 using JYDBSync;
 
 namespace QuaviTix.CControl

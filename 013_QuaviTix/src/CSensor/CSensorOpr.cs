@@ -1,14 +1,7 @@
 using EquipServer;
 using JYAPIModel.msgAPI;
-using JYConfig;
 using JYDAL;
-using JYDAL.Aef;
-using JYDAL.Line;
 using JYDBSync;
-using JYDelegate.Comm;
-using JYModel;
-using JYModel.AefEx;
-using JYModel.Line;
 using JYModel.Sensor;
 using JYUtil.Helper;
 using System.Collections.Generic;

@@ -1,13 +1,9 @@
 using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
-using JYDelegate.Channel;
 using JYDelegate.SysEvent;
 using JYModel;
-using QuaviTix.View;
 using JYUtil.Sys;
 using JYUtil.Util;
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using EquipServer;
@@ -244,11 +240,16 @@ namespace QuaviTix.CSensor
 
                 GridRow AITimeRow2 = superGridMain.PrimaryGrid.Rows[superGridMain.PrimaryGrid.Rows.Count - 1] as GridRow;
                 AITimeRow2["VAL"].Value = equip.master.m_model.AITime.ToString("HH:mm:ss");
-                superGridMain.EndUpdate();
+                AITimeRow.CellStyles.Default.TextColor = color;
+                AITimeRow2.CellStyles.Default.TextColor = color;
             }
             catch (Exception)
             {
 
+            }
+            finally
+            {
+                superGridMain.EndUpdate();
             }
 
 
@@ -343,6 +344,7 @@ namespace QuaviTix.CSensor
 
         protected override void Dispose(bool disposing)
         {
+            CSysEvent.UICommondEventThread -= UICommondEvent;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
 
 namespace QuaviTix.CSensor
@@ -211,6 +208,11 @@ namespace QuaviTix.CSensor
                     var unid = JYDBSync.CDBSync.sel_equip_unid;
                     if (keys[0] == "DO")
                     {
+                        if (JYDBSync.CDBSync.sel_UserAuthority == null || (JYDBSync.CDBSync.sel_UserAuthority.fOpr + JYDBSync.CDBSync.sel_UserAuthority.fDelete) == 0)
+                        {
+                            MessageBox.Show("无操作权限");
+                            return;
+                        }
                         EquipServer.CClientSend.DO_Dir(unid, index);
                     }
                 }
@@ -467,11 +469,23 @@ namespace QuaviTix.CSensor
                     addinfo = txtAreaCloseOneTime.Text;
                     break;
                 case "cycle":
-                    addinfo = this.txtAreaCycleCnt.ToString() + "_" + this.txtAreaCycleOnTime.ToString() + "_" + this.txtAreaCycleOffTime.ToString();
+                    addinfo = this.txtAreaCycleCnt.Text + "_" + this.txtAreaCycleOnTime.Text + "_" + this.txtAreaCycleOffTime.Text;
                     break;
                 default:
                     return;
             }
+            // 闪闭/闪断/闪烁：逐个DO通道发送
+            var param = addinfo.Split('_');
+            for (int io = 0; addinfo != "" && io < JYDBSync.CDBSync.sel_equiptype.fDONum; io++)
+            {
+                if (tagopr.StartsWith("openone"))
+                    EquipServer.CClientSend.DO_OPENONE(unid, io, JYUtil.Util.Util.ToInt32(param[0], 0));
+                else if (tagopr.StartsWith("closeone"))
+                    EquipServer.CClientSend.DO_CLOSEONE(unid, io, JYUtil.Util.Util.ToInt32(param[0], 0));
+                else if (param.Length == 3)
+                    EquipServer.CClientSend.DO_OPRMORE(unid, io, JYUtil.Util.Util.ToInt32(param[0], 0), JYUtil.Util.Util.ToInt32(param[1], 0), JYUtil.Util.Util.ToInt32(param[2], 0));
+            }
+            JYUtil.Helper.CSoundHelper.SysSound("操作");
         }
         #endregion
         public void ShowInit()
@@ -510,6 +524,7 @@ namespace QuaviTix.CSensor
 
         protected override void Dispose(bool disposing)
         {
+            JYDelegate.SysEvent.CSysEvent.UICommondEventThread -= UICommondEvent;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using JYModel;
@@ -12,7 +11,6 @@ using JYUtil.Util;
 using JYModel.Sensor;
 using JYConfig.Sensro;
 using JYDBSync;
-using JYModel.DataPoint;
 using JYDelegate;
 using JYAPIModel.msgAPI;
 using JYDelegate.SysEvent;

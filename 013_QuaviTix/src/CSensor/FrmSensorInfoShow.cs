@@ -1,4 +1,3 @@
-using DevComponents.DotNetBar.Controls;
 using System;
 using System.Drawing;
 using System.Threading;

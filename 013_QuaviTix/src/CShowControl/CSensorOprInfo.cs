@@ -1,19 +1,4 @@
-using System.Windows.Forms;
-using JYDAL;
-using JYUtil.Helper;
-using JYConfig;
-using JYUtil.JYLog;
 using JYModel.Sensor;
-using EquipServer;
-using JYDBSync;
-using QuaviTix.CSensor;
-using JYModel;
-using JYModel.AefEx;
-using JYModel.Line;
-using JYDelegate.Comm;
-using JYDAL.Aef;
-using JYDAL.Line;
-using JYAPIModel.msgAPI;
 
 namespace QuaviTix.CShowControl
 {

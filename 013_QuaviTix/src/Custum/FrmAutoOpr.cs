@@ -1,19 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Windows.Forms;
 using JYModel.SensorLogic;
 using JYModel.Sensor;
 using JYDAL;
-using JYUtil.Sys;
 using JYUtil.Methord;
 using JYDBSync;
-using JYModel;
 using DevComponents.Tree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
 
 namespace QuaviTix.Custum
 {
@@ -274,12 +270,13 @@ namespace QuaviTix.Custum
                         basic = (node.HostedControl as CControl.CDICondition).GetModel(node.TagString);
                         if (basic != null)
                         {
-                            // New nodes get an ID on save. Existing ones keep theirs, so parent
-                            // links stay stable across edits.
+                            // New nodes get an ID on save, written back to the node so that its
+                            // children link to it. Existing ones keep theirs.
                             if (basic.fID == "")
                             {
                                 basic.fID = IdGenerator.Gen();
                             }
+                            node.TagString = basic.fID;
                             // Each item records its tree parent's TagString. ShowModel uses that
                             // link to rebuild the same hierarchy.
                             basic.fParentID = root.TagString;
@@ -300,6 +297,7 @@ namespace QuaviTix.Custum
                             {
                                 basic.fID = IdGenerator.Gen();
                             }
+                            node.TagString = basic.fID;
                             basic.fParentID = root.TagString;
                             basic.logictype = "do";
                             SensorLogicParam.listBasic.Add(basic);
@@ -315,6 +313,7 @@ namespace QuaviTix.Custum
                             {
                                 basic.fID = IdGenerator.Gen();
                             }
+                            node.TagString = basic.fID;
                             basic.fParentID = root.TagString;
                             basic.logictype = "ai";
                             SensorLogicParam.listBasic.Add(basic);
@@ -330,6 +329,7 @@ namespace QuaviTix.Custum
                             {
                                 timing.fID = IdGenerator.Gen();
                             }
+                            node.TagString = timing.fID;
                             timing.fParentID = root.TagString;
                             timing.logictype = "time";
                             SensorLogicParam.listTiming.Add(timing);
@@ -421,9 +421,9 @@ namespace QuaviTix.Custum
                     {
                         result = DBSaveEdit();
                     }
-                    // Any result other than "OK" is shown to the user as is, and the command
-                    // carries on.
-                    if (result != "OK")
+                    // Any other result than "OK" is shown to the user, and the command carries on;
+                    // a refused save ("") has already shown its message.
+                    if (result != "OK" && result != "")
                     {
                         MessageBox.Show(result);
                     }

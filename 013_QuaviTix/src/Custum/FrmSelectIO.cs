@@ -1,13 +1,10 @@
 using DevComponents.DotNetBar.Controls;
-using JYModel;
 using JYModel.SensorLogic.Copr;
 using QuaviTix.CControl;
 using JYUtil.Util;
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Text;
-using System.Windows.Forms;
 
 namespace QuaviTix.Custum
 {

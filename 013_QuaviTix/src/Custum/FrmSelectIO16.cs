@@ -1,24 +1,13 @@
 using DevComponents.DotNetBar;
-using Equip;
-using JYAPIModel;
-using JYConfig;
 using JYDBSync;
 using JYModel;
 using JYModel.Const;
-using JYModel.IO.Analog;
 using JYModel.SensorLogic.Copr;
-using JYProvider;
 using QuaviTix.CControl;
-using JYUtil.NetThread;
 using JYUtil.Util;
-using Newtonsoft.Json;
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Text;
-using System.Windows;
-using System.Windows.Forms;
-using TeeChart;
 
 namespace QuaviTix.Custum
 {

@@ -816,6 +816,7 @@ namespace QuaviTix.Custum
             Name = "FrmTiming";
             Text = "定时配置";
             FormClosing += FrmTiming_FormClosing;
+            Load += FrmTiming_Load;
             Shown += FrmTiming_Shown;
             panelExEdit.ResumeLayout(false);
             groupPanel1.ResumeLayout(false);

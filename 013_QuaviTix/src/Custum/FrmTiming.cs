@@ -501,18 +501,11 @@ namespace QuaviTix.Custum
             if (groups == null) { return ""; }
             if (groups.Count <= 0) { return ""; }
 
+            // The extra records are merged here and removed by DBSave once the merged list is
+            // stored in the first one.
             foreach (var item in groups)
             {
                 listModels.AddRange(item.fParam.listTiming);
-            }
-
-            //清理多余数据
-            if (groups.Count >= 2)
-            {
-                for (int i = 1; i < groups.Count; i++)
-                {
-                    new JYDAL.sys_SensorTimingServices().DeleteModel(groups[i].fID);
-                }
             }
 
             if (listModels.Count > 0)
@@ -590,16 +583,25 @@ namespace QuaviTix.Custum
             list[0].fFlag = fSensorID;
             list[0].fParam.listTiming = listModels;
 
+            string result;
             if (newFlag)
             {
-                return new JYDAL.sys_SensorTimingServices().AddModel(list[0]);
+                result = new JYDAL.sys_SensorTimingServices().AddModel(list[0]);
             }
             else
             {
-                return new JYDAL.sys_SensorTimingServices().UpdateModel(list[0].fID, list[0]);
+                result = new JYDAL.sys_SensorTimingServices().UpdateModel(list[0].fID, list[0]);
             }
 
-            
+            //清理多余数据
+            if (result == "OK")
+            {
+                for (int i = 1; i < list.Count; i++)
+                {
+                    new JYDAL.sys_SensorTimingServices().DeleteModel(list[i].fID);
+                }
+            }
+            return result;
         }
 
         public string DBDelete(string id)

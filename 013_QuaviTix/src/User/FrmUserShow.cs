@@ -1,7 +1,5 @@
 using JYModel;
 using JYDAL;
-using JYDBSync;
-using JYUtil;
 using DevComponents.DotNetBar.SuperGrid;
 using System;
 using System.Collections.Generic;
