@@ -223,6 +223,13 @@ namespace DevComponents.DotNetBar.SuperGrid
                 if (!s.Background.Color1.IsEmpty) grid.BackgroundColor = s.Background.Color1;
             });
             grid.RowPostPaint += PaintIndex;
+            // Mono 不画比字体矮的单元格文字：行高至少为各列字体高度
+            grid.RowsAdded += (s, e) =>
+            {
+                int h = 0;
+                foreach (DataGridViewColumn c in grid.Columns) h = Math.Max(h, (c.DefaultCellStyle.Font ?? grid.Font).Height + 6);
+                for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++) if (grid.Rows[i].Height < h) grid.Rows[i].Height = h;
+            };
         }
 
         public GridColumnCollection Columns { get; }

@@ -125,6 +125,18 @@ namespace JYTests.Provider
         }
 
         [Fact]
+        public void CloudLogin_SignsInAndSyncs_WrongPasswordRefused()
+        {
+            CDBSync.sel_equip_id = "";
+            Assert.False(JYCloud.FrmLogin.SignIn("admin", "wrong"));
+            Assert.Null(CDBSync.LoginUser);
+            Assert.True(JYCloud.FrmLogin.SignIn(" admin ", "admin"));
+            Assert.Equal("admin", CDBSync.LoginUser.usrname);
+            Assert.Contains("一号泵房", CDBSync.m_SensorGroup);
+            Assert.Equal("JY0001", CDBSync.sel_equip_unid);
+        }
+
+        [Fact]
         public void DBSync_FillsRegistry_SelEquipIDPicksTypeAndRights()
         {
             CDBSync.LoginUser = apiuser.Login("admin", "admin");

@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using EquipServer;
+using JYDAL;
+using JYDBSync;
+using JYDelegate.SysEvent;
+using JYModel;
+using JYModel.Sensor;
+using JYModbus;
+using JYTests.Data;
+using JYUtil.Sys;
+using Xunit;
+
+namespace JYTests.Device
+{
+    /// <summary>
+    /// 设备服务（CEquipServer + CSocketServer）每个测试进程启动一次，监听空闲端口；
+    /// 每个测试用自己 SN 的 DeviceSim 进程经回环拨入，CDBQueue 只在测试内运行
+    /// </summary>
+    public class DeviceTests : DbTest
+    {
+        static readonly Lazy<int> Port = new Lazy<int>(() =>
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            CSysConfig.EquipServerPort = port;
+            CSysConfig.ConnectMax = 10;
+            CSysConfig.AICycleTime = 1000;
+            CSysConfig.DICycleTime = 1000;
+            CEquipServer.InitEvent();
+            SocketServer.CSocketServer.InitEvent();
+            return port;
+        });
+        readonly List<Process> m_sims = new List<Process>();
+        readonly List<string> m_out = new List<string>();
+        static void Noop(string info, JYUtil.Log.LogType type) { }
+
+        public DeviceTests()
+        {
+            CSysEvent.UserOprThread += Noop;
+            Count2("equip_event"); // 先在本线程建库，免得与写库线程同时建表
+            CDBQueue.InitEvent();
+        }
+
+        public override void Dispose()
+        {
+            foreach (Process p in m_sims)
+                if (!p.HasExited) p.Kill();
+            CDBQueue.Close();
+            CSysEvent.UserOprThread -= Noop;
+            CDBSync.m_SensorInfo = new List<sys_SensorInfoModel>();
+            base.Dispose();
+        }
+
+        static void Wait(Func<bool> cond, int ms, string what)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!cond())
+            {
+                Assert.True(sw.ElapsedMilliseconds < ms, what);
+                Thread.Sleep(100);
+            }
+        }
+
+        Process StartSim(string args)
+        {
+            ProcessStartInfo si = new ProcessStartInfo("mono", string.Format("\"{0}\" --port {1} {2}",
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceSim.exe"), Port.Value, args))
+            { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
+            Process p = Process.Start(si);
+            p.OutputDataReceived += (s, e) => { lock (m_out) if (e.Data != null) m_out.Add(e.Data); };
+            p.BeginOutputReadLine();
+            m_sims.Add(p);
+            return p;
+        }
+
+        /// <summary>
+        /// 设备上线（识别块已读到）后返回其当前模型
+        /// </summary>
+        sys_EquipNowModel DialIn(string sn, string args = "")
+        {
+            StartSim("--sn " + sn + " " + args);
+            Wait(() => CEquipServer.DicEquipInfo.ContainsKey(sn) && CEquipServer.DicEquipInfo[sn].m_model.IsOnline, 15000, sn + " online");
+            return CEquipServer.DicEquipInfo[sn].m_model;
+        }
+
+        /// <summary>
+        /// 让模拟设备打印状态，返回以 key 开头的那一行
+        /// </summary>
+        string Sim(Process p, string key)
+        {
+            lock (m_out) m_out.Clear();
+            p.StandardInput.WriteLine("show");
+            string line = null;
+            Wait(() => { lock (m_out) line = m_out.FirstOrDefault(l => l.StartsWith(key)); return line != null && m_out.Any(l => l.StartsWith("clock")); }, 3000, "show " + key);
+            return line;
+        }
+
+        /// <summary>
+        /// 事件每 60 秒或超过 100 条才写库：补 101 条填充事件促其写入（写入的一批含此前排队的事件），再按 SN 取
+        /// </summary>
+        static List<sys_EquipEventModel> Events(string sn)
+        {
+            for (int i = 0; i < 101; i++)
+                CDBQueue.AddQueue(new sys_EquipEventModel("Equip_FILL", "x", "x", DateTime.Now, ""));
+            Wait(() => Count2("equip_event", "SN='Equip_FILL'") > 0, 10000, "event flush");
+            return new sys_EquipEventServices().GetAllInfos(sn, DateTime.Now.AddHours(-1).ToString("yyyy-MM-dd HH:mm:ss"), DateTime.Now.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss"));
+        }
+
+        [Fact]
+        public void Device_DialsIn_IsIdentified_AndGoesOnline_WithRegisterEvent()
+        {
+            sys_EquipNowModel m = DialIn("DT_ON", "--addr 7 --ai 3 --di 5 --do 6");
+            Assert.Equal(new[] { 7, 3, 5, 6 }, new[] { m.Addr, m.ainum, m.dinum, m.donum });
+            Assert.StartsWith("TCP_127.0.0.1:", CEquipServer.DicEquipInfo["DT_ON"].ClientInfo);
+            Assert.Contains(Events("DT_ON"), e => e.EventType == "注册" && e.EventInfo.StartsWith("【设备登录】[SN:DT_ON]"));
+        }
+
+        [Fact]
+        public void Polling_LandsValuesInMemory_AndInHistory()
+        {
+            DateTime begin = DateTime.Now.AddSeconds(-1);
+            Process p = StartSim("--sn DT_POLL --addr 2 --ai 2 --di 4 --do 4 --aivalues 12,-7 --dibits 0100 --dobits 0010");
+            Wait(() => CEquipServer.GetAIValue("DT_POLL", 0, 1) == -7, 25000, "AI polled");
+            Assert.Equal(12, CEquipServer.GetAIValue("DT_POLL", 0, 0));
+            Assert.Equal(new[] { 0, 1, 0, 0 }, Enumerable.Range(0, 4).Select(i => CEquipServer.GetDIValue("DT_POLL", 0, i)));
+            Assert.Equal(1, CEquipServer.GetDOValue("DT_POLL", 0, 2));
+            Assert.True(CEquipServer.GetDI("DT_POLL", 1) && !CEquipServer.GetDO("DT_POLL", 0));
+            p.StandardInput.WriteLine("ai 0 42");
+            p.StandardInput.WriteLine("di 3 1");
+            Wait(() => CEquipServer.GetAIValue("DT_POLL", 0, 0) == 42 && CEquipServer.GetDIValue("DT_POLL", 0, 3) == 1, 5000, "changes polled");
+            Wait(() => new sys_EquipHistoryServices().GetAllInfos("DT_POLL", begin.ToString("yyyy-MM-dd HH:mm:ss"), DateTime.Now.AddMinutes(1).ToString("yyyy-MM-dd HH:mm:ss"), 0, 1000)
+                .Any(h => h.regai[0] == 42 && h.regai[1] == -7 && h.regdi[0] == 0x0A), 20000, "history row");
+        }
+
+        [Fact]
+        public void Commands_ReachTheDevice_AndChangeItsState()
+        {
+            CDBSync.m_SensorInfo = new List<sys_SensorInfoModel> { new sys_SensorInfoModel { fID = 901, fName = "阀", fLinkInfo = "DT_CMD", fSensorMode = 0, fSensorAddr = 3 } };
+            Process p = StartSim("--sn DT_CMD --ai 0 --di 0 --do 6 --dobits 010000");
+            Wait(() => CEquipServer.DicEquipInfo.ContainsKey("DT_CMD"), 15000, "online");
+            Action<string, string, string> cmd = (type, info, want) =>
+            {
+                Assert.StartsWith("手动操作:" + type, CEquipServer.AddOprParam("t", type, "DT_CMD", info, 60));
+                Wait(() => Sim(p, "DO ") == "DO " + want, 5000, type + " " + info + " -> " + want);
+            };
+            cmd("OPEN", "1", "110000");
+            cmd("CLOSE", "2", "100000");
+            cmd("AOPEN", "", "111111");
+            cmd("ACLOSE", "", "000000");
+            cmd("WDO", "3_101", "001010");
+            cmd("OPENONE", "6_20", "001011");
+            Wait(() => Sim(p, "DO ") == "DO 001010", 5000, "OPENONE closes again after 2 s");
+            cmd("CLOSEONE", "3_20", "000010");
+            Wait(() => Sim(p, "DO ") == "DO 001010", 5000, "CLOSEONE opens again after 2 s");
+            Assert.StartsWith("手动操作:OPEN", CEquipServer.SetSensorDOValue("901", true));
+            Wait(() => Sim(p, "DO ") == "DO 001110", 5000, "SetSensorDOValue on");
+            CEquipServer.SetSensorDOValue("901", false, 20);
+            Wait(() => Sim(p, "DO ") == "DO 001010", 5000, "SetSensorDOValue pulse off");
+            Wait(() => Sim(p, "DO ") == "DO 001110", 5000, "SetSensorDOValue pulse back on");
+            Assert.StartsWith("手动操作:WAO", CEquipServer.AddOprParam("t", "WAO", "DT_CMD", "41_77_1234", 60));
+            Wait(() => Sim(p, "AO/holding").Contains(" 40=77 41=1234"), 5000, "WAO");
+        }
+
+        [Fact]
+        public void Device_Disconnecting_GoesOffline_WithEvent()
+        {
+            sys_EquipNowModel m = DialIn("DT_OFF");
+            m_sims[0].Kill();
+            Wait(() => !m.IsOnline, 15000, "offline");
+            Assert.Equal(-1, CEquipServer.GetDOValue("DT_OFF", 0, 0));
+            Assert.Contains(Events("DT_OFF"), e => e.EventType == "注册" && e.EventInfo == "设备DT_OFF离线");
+        }
+
+        [Fact]
+        public void UnknownDeviceOrSensor_IsRefused()
+        {
+            Assert.Equal("设备未登录", CEquipServer.AddOprParam("t", "OPEN", "DT_NONE", "1", 60));
+            Assert.Equal("设备未登录", CClientSend.DO_Open("DT_NONE", 0));
+            Assert.Equal(-0.0001, CEquipServer.GetSensorAIValue("999"));
+            Assert.Equal("设备【999】未创建", CEquipServer.SetSensorDOValue("999", true));
+        }
+
+        [Fact]
+        public void SensorInfo_BuildsLoraDoCommands_WithChannelMask()
+        {
+            CSensorInfo s = new CSensorInfo(new sys_EquipNowModel { SN = "N1", Addr = 3 });
+            s.AddOprParam("", "OPEN", "N1", "10", "u");
+            CModbusReg r = s.GetModbusReg();
+            Assert.Equal(new object[] { CModbusCode.WriteDOOpen, 3, "N1" }, new object[] { r.code, r.addr, r.sn });
+            Assert.Equal(new byte[] { 0x00, 0x02 }, r.vbyte);
+            s.AddOprParam("", "CLOSE", "N1", "2", "u");
+            r = s.GetModbusReg();
+            Assert.Equal(CModbusCode.WriteDOClose, r.code);
+            Assert.Equal(new byte[] { 0x02, 0x00 }, r.vbyte);
+            s.AddOprParam("", "OPENONE", "N1", "9_300", "u");
+            Assert.Equal(new byte[] { 0x00, 0x01, 0x01, 0x2C }, s.GetModbusReg().vbyte);
+        }
+
+        [Fact]
+        public void ReplyWithAnotherSn_IsRejected_WithNewAndOldSnInItsEvent()
+        {
+            byte[] block = new byte[40];
+            System.Text.Encoding.ASCII.GetBytes("DT_SN2", 0, 6, block, 8);
+            block[26] = 1;
+            CModbusReg reg = new CModbusReg(1, CModbusCode.ReadInputRegisters, 1000, 20, block);
+            Assert.Equal("Error", CEquipServer.UpdateModbusReg(reg, "DT_SN1", "TCP_127.0.0.1:1"));
+            Assert.Contains(Events("DT_SN2"), e => e.EventType == "异常" && e.EventInfo == "SN异常新SNDT_SN2,原SNDT_SN1");
+        }
+    }
+}
