@@ -30,6 +30,10 @@ namespace JYDAMSoft
             AddShowItem(show, "用户操作", () => CSysConfig.ShowUserOpr, v => CSysConfig.ShowUserOpr = v);
             AddShowItem(show, "系统调试信息", () => CSysConfig.ShowSysDebug, v => CSysConfig.ShowSysDebug = v);
             AddShowItem(show, "设备信息", () => CSysConfig.ShowEquipDebug, v => CSysConfig.ShowEquipDebug = v);
+            //区域视图：组态图或图标（LoginUser.SensorMode）
+            ToolStripMenuItem draw = new ToolStripMenuItem("区域组态图") { Checked = LoginUser.SensorMode == "Draw", CheckOnClick = true };
+            draw.CheckedChanged += (s, e) => JYDelegate.CSensorEvent.SensorShowModeThread?.Invoke(draw.Checked ? "Draw" : "Show");
+            show.DropDownItems.Add(draw);
             menu.Items.AddRange(new ToolStripItem[] { sys, show });
 
             FrmSensorNow now = new FrmSensorNow { TopLevel = false, FormBorderStyle = FormBorderStyle.None, Dock = DockStyle.Fill, Visible = true };

@@ -42,6 +42,9 @@ namespace JYDBSync
             m_SensorInfo = new sys_SensorInfoServices().GetModels();
             m_SensorLogicInfo = new sys_SensorLogicServices().GetModels("fType='CSensorLogicModel'");
             dbsynctime++;
+            //界面重新显示区域树与区域视图
+            JYDelegate.CSensorEvent.EquipTreeUpdateThread?.Invoke(reason);
+            JYDelegate.CSensorEvent.SensorInfoShowThread?.Invoke(reason);
         }
 
         public static sys_SensorInfoModel FindSensorInfoModel(int fID)

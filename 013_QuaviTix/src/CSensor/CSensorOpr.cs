@@ -22,7 +22,7 @@ namespace QuaviTix.CSensor
         /// <param name="oprinfo">操作参数</param>
         public static void EquipOprDO(sys_SensorInfoModel model, string oprtype, string oprinfo)
         {
-
+            string lasttype = oprtype, lastinfo = oprinfo;
             // The device command parameter always starts with the one-based point number
             // (fSensorAddr + 1); any extra value is appended after an underscore, e.g. fSensorAddr
             // 2 with "10" gives "3_10".
@@ -52,7 +52,13 @@ namespace QuaviTix.CSensor
             }
             // The command is queued by sensor name and link with a 10000 argument; the sound plays
             // after queuing, not after the device answers.
-            CEquipServer.AddOprParam(model.fName, oprtype, model.fLinkInfo, oprinfo, 10000);
+            string res = CEquipServer.AddOprParam(model.fName, oprtype, model.fLinkInfo, oprinfo, 10000);
+            if (res == "设备未登录")
+            {
+                MessageBox.Show(model.fName + ": " + res);
+                return;
+            }
+            JYConfig.Sensro.CCommon.DicEquipConfig[model.fID.ToString()] = new JYConfig.Sensro.CLastoprModel { OprType = lasttype, OprInfo = lastinfo };
 
             CSoundHelper.SysSound("操作");
 
@@ -207,7 +213,7 @@ namespace QuaviTix.CSensor
             foreach (var item in CDBSync.m_SensorInfo)
             {
                 // A group with no matching sensors sends nothing and gives no message.
-                if (item.fGroupID == groupid)
+                if (item.fGroupID == groupid && item.fSensorMode == 0)
                 {
                     EquipOprDO(item, _oprtype, _oprparam);
                 }

@@ -514,8 +514,10 @@ namespace QuaviTix.CSensor
                     frm.Show();
                     break;
                 case "timing":
+                    new QuaviTix.Custum.FrmAutoTiming().ShowDialog(this);
                     break;
                 case "logic":
+                    LogicAdd(null);
                     break;
             }
         }

@@ -144,13 +144,11 @@ namespace QuaviTix.CSensor
         /// <summary>
         /// 区域视图在此创建："Draw" 为组态图（FrmSensorInfoDraw），其他为图标（FrmSensorInfoShow）。
         /// 已显示的视图自己跟随 SensorGroupSelThread 切换区域。
-        /// 这两个视图还不在编译中（QuaviTix.csproj），编入后换成下面两行，此前不显示区域视图
         /// </summary>
         private Form CreateAreaView(string mode, int groupid)
         {
-            //if (mode == "Draw") return new FrmSensorInfoDraw { groupid = groupid };
-            //return new FrmSensorInfoShow { groupid = groupid };
-            return null;
+            if (mode == "Draw") return new FrmSensorInfoDraw { groupid = groupid };
+            return new FrmSensorInfoShow { groupid = groupid };
         }
 
         private void CloseAreaView()

@@ -47,6 +47,7 @@ namespace QuaviTix.CSensor
             treeMain.BeginUpdate();
             treeMain.Nodes.Clear();
             TreeNode areas = treeMain.Nodes.Add("区域");
+            areas.Tag = "group_0";//区域视图（0 为第一个区域），在其中添加区域
             foreach (sys_SensorGroupModel group in CDBSync.m_SensorGroupInfo)
                 areas.Nodes.Add(new TreeNode(group.fName) { Tag = "group_" + group.fID });
             TreeNode equips = treeMain.Nodes.Add("设备");

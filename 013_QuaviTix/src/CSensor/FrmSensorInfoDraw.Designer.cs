@@ -463,18 +463,21 @@ namespace QuaviTix.CSensor
             this.buttonItem3.Name = "buttonItem3";
             this.buttonItem3.Tag = "dir";
             this.buttonItem3.Text = "反转";
+            this.buttonItem3.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // buttonItem4
             // 
             this.buttonItem4.Name = "buttonItem4";
             this.buttonItem4.Tag = "open";
             this.buttonItem4.Text = "打开";
+            this.buttonItem4.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // buttonItem5
             // 
             this.buttonItem5.Name = "buttonItem5";
             this.buttonItem5.Tag = "close";
             this.buttonItem5.Text = "关闭";
+            this.buttonItem5.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // labelItem2
             // 
@@ -561,18 +564,21 @@ namespace QuaviTix.CSensor
             this.buttonItem14.Name = "buttonItem14";
             this.buttonItem14.Tag = "openone_1";
             this.buttonItem14.Text = "0.1秒";
+            this.buttonItem14.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // buttonItem15
             // 
             this.buttonItem15.Name = "buttonItem15";
             this.buttonItem15.Tag = "openone_10";
             this.buttonItem15.Text = "1秒";
+            this.buttonItem15.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // buttonItem16
             // 
             this.buttonItem16.Name = "buttonItem16";
             this.buttonItem16.Tag = "openone_100";
             this.buttonItem16.Text = "10秒";
+            this.buttonItem16.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // buttonItem38
             // 
@@ -580,6 +586,7 @@ namespace QuaviTix.CSensor
             this.buttonItem38.Name = "buttonItem38";
             this.buttonItem38.Tag = "openone_0";
             this.buttonItem38.Text = "自定义时间（0.1秒）";
+            this.buttonItem38.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // txtOpenOneTime
             // 
@@ -604,18 +611,21 @@ namespace QuaviTix.CSensor
             this.buttonItem17.Name = "buttonItem17";
             this.buttonItem17.Tag = "closeone_1";
             this.buttonItem17.Text = "0.1秒";
+            this.buttonItem17.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // buttonItem20
             // 
             this.buttonItem20.Name = "buttonItem20";
             this.buttonItem20.Tag = "closeone_10";
             this.buttonItem20.Text = "1秒";
+            this.buttonItem20.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // buttonItem21
             // 
             this.buttonItem21.Name = "buttonItem21";
             this.buttonItem21.Tag = "closeone_100";
             this.buttonItem21.Text = "10秒";
+            this.buttonItem21.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // buttonItem54
             // 
@@ -623,6 +633,7 @@ namespace QuaviTix.CSensor
             this.buttonItem54.Name = "buttonItem54";
             this.buttonItem54.Tag = "closeone_0";
             this.buttonItem54.Text = "自定义操作（0.1秒）";
+            this.buttonItem54.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // txtCloseOneTime
             // 
@@ -667,6 +678,7 @@ namespace QuaviTix.CSensor
             this.buttonItem31.Name = "buttonItem31";
             this.buttonItem31.Tag = "cycle";
             this.buttonItem31.Text = "点击执行";
+            this.buttonItem31.Click += new System.EventHandler(this.SensorOpr_Click);
             // 
             // labelItem4
             // 

@@ -22,6 +22,13 @@ namespace QuaviTix.CSensor
         public FrmSensorInfoDraw()
         {
             InitializeComponent();
+            // 编辑模式的区域菜单：按样式添加设备、设置区域背景图（AddSensorThread）
+            foreach (string mode in new[] { "DO1", "DO2", "DO3", "DI1", "DI2", "AI1", "AI2", "AI3", "AI4", "Other1" })
+            {
+                ButtonItem item = new ButtonItem { Text = mode == "Other1" ? "背景图片" : "添加" + mode, Tag = mode };
+                item.Click += (s, e) => CSensorEvent.AddSensorThread?.Invoke(mode);
+                btnMenuAreaEdit.SubItems.Add(item);
+            }
         }
 
         #region 变量
@@ -152,8 +159,8 @@ namespace QuaviTix.CSensor
             // This clamps a stored position that lies outside the form to 30 pixels inside the
             // right or bottom edge. For example, with a width of 529, x = 600 is placed at 499.
             control.Location = new Point(tempParam.x > this.Width ? this.Width - 30 : tempParam.x, tempParam.y > this.Height ? this.Height - 30 : tempParam.y);
-            // The next auto-placed widget is offset from this one. The field is never reset, so
-            // the cascade carries on across rebuilds.
+            // The next auto-placed widget is offset from this one. SensorInfo_ShowInfo resets the
+            // field before each rebuild.
             prevbasicparam = tempParam;
             return control;
         }
@@ -333,6 +340,7 @@ namespace QuaviTix.CSensor
                     return;
                 }
                 List<Control> UCList = new List<Control>();
+                prevbasicparam = new CEquipBasicParam();//未定位的控件每次重建都从左上角排起
                 foreach (sys_SensorInfoModel model in listsensor)
                 {
                     // With no group selected, the area of the first listed sensor is adopted and
@@ -474,6 +482,7 @@ namespace QuaviTix.CSensor
                 // IsEdit is cleared before the rebuild, so switching groups does not run
                 // SaveSensorEdit.
                 IsEdit = false;
+                ControlMoverOrResizer.WorkType = ControlMoverOrResizer.MoveOrResize.Disable;
                 this.groupid = temp;
             }
             SensorInfo_ShowInfo("");
@@ -523,6 +532,7 @@ namespace QuaviTix.CSensor
             {
                 sys_SensorInfoModel model = new sys_SensorInfoModel(0);
                 model.fParam.basicParam.showMode = opr;
+                model.fGroupID = groupid;
                 // The showMode prefix sets the sensor mode. A name with none of these prefixes
                 // keeps the constructor's mode. "Other" names add no device and go to OtherAdd.
                 if (opr.StartsWith("DO"))
@@ -618,8 +628,8 @@ namespace QuaviTix.CSensor
 
         private void SensorInfoEdit_Click(object sender, EventArgs e)
         {
-            // The menu item's Tag string selects the action. "del" and "edit" both open FrmSensor
-            // on the selected sensor. "showname" does nothing, and a tag with no branch, such as
+            // The menu item's Tag string selects the action. "del" deletes the selected sensor and
+            // "edit" opens FrmSensor on it. "showname" does nothing, and a tag with no branch, such as
             // "aidetailconf", is ignored.
             string opr = Util.ToString((sender as ButtonItem).Tag);
             if (opr == null)
@@ -634,7 +644,11 @@ namespace QuaviTix.CSensor
             {
                 EquipAdd(null);
             }
-            else if (opr == "del" || opr == "edit")
+            else if (opr == "del")
+            {
+                if (FrmSensor.Delete(Selmodel)) CDBSync.Initdb("handinit");
+            }
+            else if (opr == "edit")
             {
                 EquipAdd(Selmodel);
 
@@ -664,12 +678,12 @@ namespace QuaviTix.CSensor
                     CSensorOprInfo nodetag = itemoption.Tag as CSensorOprInfo;
                     if (nodetag == null)
                     {
-                        return;
+                        continue;
                     }
                     sys_SensorInfoModel model = nodetag.m_model;
                     if (model == null)
                     {
-                        return;
+                        continue;
                     }
                     // Only the widget whose fID matches the selected sensor changes its z-order.
                     if (model.fID == Selmodel.fID)
@@ -718,7 +732,8 @@ namespace QuaviTix.CSensor
             else if (opr == "del" || opr == "edit")
             {
                 sys_SensorGroupModel model = CDBSync.FindGroupModel(this.groupid);
-                if (model != null)
+                if (opr == "del" && FrmSensorGroup.Delete(model)) CDBSync.Initdb("handinit");
+                else if (model != null)
                 {
                     TreeAdd(model);
 
@@ -776,12 +791,12 @@ namespace QuaviTix.CSensor
                     CSensorOprInfo nodetag = itemoption.Tag as CSensorOprInfo;
                     if (nodetag == null)
                     {
-                        return;
+                        continue;
                     }
                     sys_SensorInfoModel model = nodetag.m_model;
                     if (model == null)
                     {
-                        return;
+                        continue;
                     }
                     // CreateUserControl reads these values on the next load. A width or height of
                     // 0 keeps the control's default size, and an x or y of 0 marks the widget as
@@ -829,7 +844,7 @@ namespace QuaviTix.CSensor
                 case "closeone_0": param = txtCloseOneTime.Text; break;
                 // The cycle parameter joins count, on-time and off-time with underscores, as
                 // "<count>_<on>_<off>".
-                case "cycle": param = (txtCycleCnt == null ? "" : txtCycleCnt.ToString()) + "_" + (txtCycleOnTime == null ? "" : txtCycleOnTime.ToString()) + "_" + (txtCycleOffTime == null ? "" : txtCycleOffTime.ToString()); break;
+                case "cycle": param = (txtCycleCnt == null ? "" : txtCycleCnt.Text) + "_" + (txtCycleOnTime == null ? "" : txtCycleOnTime.Text) + "_" + (txtCycleOffTime == null ? "" : txtCycleOffTime.Text); break;
                 default:
                     return;
             }
@@ -858,7 +873,7 @@ namespace QuaviTix.CSensor
                 case "closeone_10": param = "10"; break;
                 case "closeone_100": param = "100"; break;
                 case "closeone_0": param = txtAreaCloseOneTime.Text; break;
-                case "cycle": param = (txtAreaCycleCnt == null ? "" : txtAreaCycleCnt.ToString()) + "_" + (txtAreaCycleOnTime == null ? "" : txtAreaCycleOnTime.ToString()) + "_" + (txtAreaCycleOffTime == null ? "" : txtAreaCycleOffTime.ToString()); break;
+                case "cycle": param = (txtAreaCycleCnt == null ? "" : txtAreaCycleCnt.Text) + "_" + (txtAreaCycleOnTime == null ? "" : txtAreaCycleOnTime.Text) + "_" + (txtAreaCycleOffTime == null ? "" : txtAreaCycleOffTime.Text); break;
                 default:
                     return;
             }

@@ -538,7 +538,8 @@ namespace QuaviTix.CSensor
                     EquipAdd(null);
                     break;
                 case "del":
-                // "del" opens the same editor as "edit", using the last right-clicked device.
+                    if (FrmSensor.Delete(Selmodel)) CDBSync.Initdb("handinit");
+                    break;
                 case "edit":
                     EquipAdd(Selmodel);
                     break;
@@ -571,7 +572,8 @@ namespace QuaviTix.CSensor
                         sys_SensorGroupModel model = CDBSync.FindGroupModel(groupid);
                         if (model == null)
                         { return; }
-
+                        if (tag == "del")
+                        { if (FrmSensorGroup.Delete(model)) CDBSync.Initdb("handinit"); return; }
                         TreeAdd(model);
                     }
                     break;

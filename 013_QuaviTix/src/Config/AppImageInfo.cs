@@ -39,7 +39,7 @@ namespace JYConfig
         public static Image GetImage(int w, int h, string key)
         {
             Image img;
-            if (key == null || !m_images.TryGetValue(key, out img)) return null;
+            if (key == null || !m_images.TryGetValue(key, out img)) return new Bitmap(w, h);//没有的图片用空白
             return new Bitmap(img, w, h);
         }
 

@@ -784,10 +784,12 @@ namespace QuaviTix.Custum
                     return 6;
             }
 
-            // 遍历孩子节点           
+            // 遍历孩子节点，子节点配置错误时整条规则不保存
             foreach (DevComponents.Tree.Node item in node.Nodes)
             {
-                this.UpdateModel(key, item, ref param);
+                int iret = this.UpdateModel(key, item, ref param);
+                if (iret != 0)
+                    return iret;
             }
 
             return 0;

@@ -432,22 +432,22 @@ namespace QuaviTix.Custum
             }
             dtTimingInfo.Clear();
 
-            // Rules are ordered by device name, then remark, then work mode. Any rule whose timing
-            // or device record is missing compares as -1.
+            // Rules are ordered by device name, then remark, then work mode. A rule whose timing
+            // or device record is missing sorts first.
             listModels.Sort((CUserEquipTimingModel p1, CUserEquipTimingModel p2) =>
             {
                 CEquipTimingModel m1 = p1.fTiming.fTiming;
                 CEquipTimingModel m2 = p2.fTiming.fTiming;
-                if (m1 == null) return -1;
-                if (m2 == null) return -1;
+                if (m1 == null) return m2 == null ? 0 : -1;
+                if (m2 == null) return 1;
                 JYModel.sys_EquipInfoModel einfo1 = JYDBSync.CDBEquipInfo.GetEquipInfoModel(m1.fEquipID);
                 JYModel.sys_EquipInfoModel einfo2 = JYDBSync.CDBEquipInfo.GetEquipInfoModel(m2.fEquipID);
-                if (einfo1 == null) return -1;
-                if (einfo2 == null) return -1;
+                if (einfo1 == null) return einfo2 == null ? 0 : -1;
+                if (einfo2 == null) return 1;
                 int re;
                 re = einfo1.fName.CompareTo(einfo2.fName);
                 if (re != 0) return re;
-                re = m1.fRemark.CompareTo(m2.fRemark);
+                re = string.Compare(m1.fRemark, m2.fRemark);
                 if (re != 0) return re;
                 re = m1.fWorkMode - m2.fWorkMode;
                 if (re != 0) return re;

@@ -115,6 +115,8 @@ namespace QuaviTix.Custum
             listCheck = new DevComponents.DotNetBar.ButtonX[] { btndo1, btndo2, btndo3, btndo4, btndo5, btndo6, btndo7, btndo8, btndo9, btndo10,
                 btndo11, btndo12, btndo13, btndo14, btndo15, btndo16, btndo17, btndo18, btndo19, btndo20, btndo21, btndo22, btndo23, btndo24, btndo25,
                 btndo26, btndo27, btndo28, btndo29, btndo30, btndo31, btndo32 };
+            // ShowModel has already filled the lists with the device's names and the stored channels.
+            if (cbxopenio.Items.Count > 0) return;
             // "禁用" goes in first so SelectedIndex 0 means disabled, matching the layout ShowModel
             // rebuilds.
             cbxopenio.Items.Add("禁用"); CUIBasicFunc.ComboBoxExAppend(cbxopenio, 0, CUIBasicFunc.GetChannelName("", 1, 32, ""));
@@ -122,11 +124,12 @@ namespace QuaviTix.Custum
         }
 
         /// <summary>
-        /// Call this after Load so listCheck is filled. Otherwise the loop throws, the catch below
-        /// swallows it, and no button is updated.
+        /// Called before the dialog is shown, so the button array is built here when Load has not
+        /// run yet.
         /// </summary>
         public void ShowModel(COprDOInfo opr, string EquipID)
         {
+            if (listCheck == null) FrmSelectIO_Load(this, EventArgs.Empty);
             // This is assigned before the null check, so passing null leaves oprModel null.
             oprModel = opr;
             if (oprModel == null)
@@ -139,14 +142,9 @@ namespace QuaviTix.Custum
                 txtopentime.Text = opr.openone_time.ToString();
                 txtclosetime.Text = opr.closeone_time.ToString();
 
-                // Clearing first keeps the items added in Load from being listed twice.
-                cbxopenio.Items.Clear();
-                cbxcloseio.Items.Clear();
-                cbxopenio.Items.Add("禁用");
-                cbxcloseio.Items.Add("禁用");
-
-                CUICondition.ComboBoxExAppend_EquipIO(cbxopenio, EquipID, "do", opr.openone_io);
-                CUICondition.ComboBoxExAppend_EquipIO(cbxcloseio, EquipID, "do", opr.closeone_io);
+                // Replaces the items added in Load: "禁用" first, then the device's DO names.
+                CUIBasicFunc.ComboBoxExInitSelDODI(cbxopenio, opr.openone_io, model.fDOName);
+                CUIBasicFunc.ComboBoxExInitSelDODI(cbxcloseio, opr.closeone_io, model.fDOName);
 
                 // Each character of oprdo drives the button at the same index, and index i is
                 // output DO(i+1). Characters other than '0', '1' and '2' leave that button's color

@@ -38,6 +38,9 @@ namespace QuaviTix.Custum
         {
             // Array order sets the position of each channel in oprdo, so btndo1 is character 0.
             listCheck = new ButtonX[] { btndo1, btndo2, btndo3, btndo4, btndo5, btndo6, btndo7, btndo8, btndo9, btndo10, btndo11, btndo12, btndo13, btndo14, btndo15, btndo16 };
+            // ShowModel runs before the dialog is shown and has already filled the lists with the
+            // device's names and the stored channels.
+            if (cbxopenio.Items.Count > 0) return;
             //开关io
             cbxopenio.Items.Add("禁用");
             // Index 0 is the "禁用" entry, so the channel names start at index 1.
@@ -78,6 +81,10 @@ namespace QuaviTix.Custum
                 CUIBasicFunc.ComboBoxExInitSelAOAI(cbxao2, opr.w_aosel[1], tagEM.fAOName, tagEM.fAOUNIT);
                 CUIBasicFunc.ComboBoxExInitSelAOAI(cbxao3, opr.w_aosel[2], tagEM.fAOName, tagEM.fAOUNIT);
                 CUIBasicFunc.ComboBoxExInitSelAOAI(cbxao4, opr.w_aosel[3], tagEM.fAOName, tagEM.fAOUNIT);
+                txtao1.Text = opr.w_aoval[0].ToString();
+                txtao2.Text = opr.w_aoval[1].ToString();
+                txtao3.Text = opr.w_aoval[2].ToString();
+                txtao4.Text = opr.w_aoval[3].ToString();
 
                 //3. 自定义读写
                 txtwaddr1.Text = opr.regstart[0].ToString();
@@ -91,7 +98,6 @@ namespace QuaviTix.Custum
 
 
                 //4. 最后处理自定义输出控制
-                CUIBasicFunc.ComboBoxExAppend(cbxopenio, opr.openone_io, tagEM.fDOName);
                 //(2) 显示操作状态,0->关闭，1->打开，2->忽略
                 if (listCheck == null) listCheck = new ButtonX[] { btndo1, btndo2, btndo3, btndo4, btndo5, btndo6, btndo7, btndo8, btndo9, btndo10, btndo11, btndo12, btndo13, btndo14, btndo15, btndo16 };
                 // Stops at 16 even if oprdo is longer, and leaves the remaining buttons untouched
