@@ -60,7 +60,10 @@ namespace JYTests.Screens
                 {
                     tree.Show();
                     TreeNode node = tree.treeMain.Nodes[1].Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "配电");
-                    tree.treeMain.SelectedNode = node;
+                    tree.treeMain.SelectedNode = node; // 程序选中（如获得焦点时自动选中）不切换
+                    Assert.Equal(new string[0], shown);
+                    typeof(FrmSensorGroupTree).GetMethod("treeMain_AfterSelect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(tree, new object[] { tree.treeMain, new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
                 }
                 Assert.Equal("6", CDBSync.sel_equip_id);
                 Assert.Equal("SN6", CDBSync.sel_equip_unid);

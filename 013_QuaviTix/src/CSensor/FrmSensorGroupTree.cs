@@ -67,7 +67,8 @@ namespace QuaviTix.CSensor
         private void treeMain_AfterSelect(object sender, TreeViewEventArgs e)
         {
             string tag = e.Node.Tag as string;
-            if (tag == null) return;
+            //树获得焦点时自动选中的第一个节点不算选择
+            if (tag == null || e.Action == TreeViewAction.Unknown) return;
             string id = tag.Substring(tag.IndexOf('_') + 1);
             if (tag.StartsWith("group_"))
             {
