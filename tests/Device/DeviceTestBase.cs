@@ -12,7 +12,6 @@ using JYDBSync;
 using JYDelegate.SysEvent;
 using JYModel;
 using JYModel.Sensor;
-using JYModbus;
 using JYTests.Data;
 using JYUtil.Sys;
 using Xunit;

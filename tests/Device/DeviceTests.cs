@@ -1,20 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using EquipServer;
 using JYDAL;
 using JYDBSync;
-using JYDelegate.SysEvent;
 using JYModel;
 using JYModel.Sensor;
 using JYModbus;
-using JYTests.Data;
-using JYUtil.Sys;
 using Xunit;
 
 namespace JYTests.Device

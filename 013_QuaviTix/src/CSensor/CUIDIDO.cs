@@ -208,11 +208,8 @@ namespace QuaviTix.CSensor
                     var unid = JYDBSync.CDBSync.sel_equip_unid;
                     if (keys[0] == "DO")
                     {
-                        if (JYDBSync.CDBSync.sel_UserAuthority == null || (JYDBSync.CDBSync.sel_UserAuthority.fOpr + JYDBSync.CDBSync.sel_UserAuthority.fDelete) == 0)
-                        {
-                            MessageBox.Show("无操作权限");
+                        if (!CheckOprRight())
                             return;
-                        }
                         EquipServer.CClientSend.DO_Dir(unid, index);
                     }
                 }
@@ -338,23 +335,27 @@ namespace QuaviTix.CSensor
             }
 
         }
+        /// <summary>
+        /// 所选设备的操作权限。Either right is enough. Only when both are zero is the operation refused.
+        /// </summary>
+        private bool CheckOprRight()
+        {
+            var right = JYDBSync.CDBSync.sel_UserAuthority;
+            if (right == null || (right.fOpr + right.fDelete) == 0)
+            {
+                MessageBox.Show("无操作权限");
+                return false;
+            }
+            return true;
+        }
         //传感器操作
         private void SensorOpr_Click(object sender, EventArgs e)
         {
             var menuList = (sender as DevComponents.DotNetBar.ButtonItem);
             var tagopr = JYUtil.Util.Util.ToString(menuList.Tag);
             if (tagopr == null) return;
-            if (JYDBSync.CDBSync.sel_UserAuthority == null)
-            {
-                MessageBox.Show("无操作权限");
+            if (!CheckOprRight())
                 return;
-            }
-            // Either right is enough. Only when both are zero is the operation refused.
-            if ((JYDBSync.CDBSync.sel_UserAuthority.fOpr + JYDBSync.CDBSync.sel_UserAuthority.fDelete) == 0)
-            {
-                MessageBox.Show("无操作权限");
-                return;
-            }
             var addinfo = "";
             var unid = JYDBSync.CDBSync.sel_equip_unid;
             var ioindex = selIO;
@@ -419,16 +420,8 @@ namespace QuaviTix.CSensor
             var tagopr = JYUtil.Util.Util.ToString(menuList.Tag);
             if (tagopr == null) return;
             if (tagopr == "") return;
-            if (JYDBSync.CDBSync.sel_UserAuthority == null)
-            {
-                MessageBox.Show("无操作权限");
+            if (!CheckOprRight())
                 return;
-            }
-            if ((JYDBSync.CDBSync.sel_UserAuthority.fOpr + JYDBSync.CDBSync.sel_UserAuthority.fDelete) == 0)
-            {
-                MessageBox.Show("无操作权限");
-                return;
-            }
             var addinfo = "";
             var unid = JYDBSync.CDBSync.sel_equip_unid;
 
