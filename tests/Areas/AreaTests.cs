@@ -1,9 +1,16 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
 using JYDBSync;
 using JYDelegate;
 using JYModel.Sensor;
 using JYTests.Data;
+using JYUtil.Sys;
 using QuaviTix.CSensor;
 using Xunit;
 
@@ -48,6 +55,73 @@ namespace JYTests.Areas
             {
                 CSensorEvent.SensorInfoShowThread -= show;
             }
+        }
+
+        sys_SensorGroupModel AddArea()
+        {
+            CDBSync.Init();
+            using (var frm = new FrmSensorGroup(null))
+                Assert.Equal("OK", frm.Save());
+            CDBSync.Initdb("handinit");
+            return CDBSync.m_SensorGroupInfo.Single();
+        }
+
+        [Fact]
+        public void LayoutView_KeepsSavedPositionBeyondDesignerSize()
+        {
+            sys_SensorGroupModel group = AddArea();
+            var model = new sys_SensorInfoModel(0) { fName = "泵", fLinkInfo = "JY0001", fSensorAddr = 1, fGroupID = group.fID };
+            model.fParam.basicParam.showMode = "DO1";
+            model.fParam.basicParam.x = 620;
+            model.fParam.basicParam.y = 40;
+            using (var frm = new FrmSensor(model))
+                Assert.Equal("OK", frm.Save());
+            CDBSync.Initdb("handinit");
+            string oldmode = LoginUser.SensorMode;
+            LoginUser.SensorMode = "Draw";
+            try
+            {
+                using (var show = new FrmEquipInfoShow { Size = new Size(1000, 700) })
+                {
+                    show.Show();
+                    CSensorEvent.SensorGroupSelThread(group.fID.ToString());
+                    Control widget = null;
+                    for (int i = 0; i < 300 && widget == null; i++, Thread.Sleep(10))
+                    {
+                        Application.DoEvents();
+                        widget = show.Controls.OfType<FrmSensorInfoDraw>().SelectMany(f => f.Controls.Cast<Control>())
+                            .SelectMany(p => p.Controls.Cast<Control>()).FirstOrDefault(c => c.Tag != null);
+                    }
+                    Assert.Equal(620, widget.Left);
+                }
+            }
+            finally { LoginUser.SensorMode = oldmode; }
+        }
+
+        [Fact]
+        public void IconView_AddDevice_UsesStationAreasWithoutWebApi()
+        {
+            AddArea();
+            List<string> oldgroups = CDBSync.m_SensorGroup;
+            CDBSync.m_SensorGroup = new List<string>();//web API 不可用：没有设备分组
+            var opened = new List<string>();
+            var t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (!(f is FrmSensorInfoShow)) { opened.Add(f.GetType().Name); f.Close(); }
+            };
+            try
+            {
+                using (var view = new FrmSensorInfoShow())
+                {
+                    t.Start();
+                    typeof(FrmSensorInfoShow).GetMethod("SensorInfoEdit_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(view, new object[] { new ButtonItem { Tag = "new" }, EventArgs.Empty });
+                }
+            }
+            finally { t.Stop(); CDBSync.m_SensorGroup = oldgroups; }
+            Assert.Equal(new[] { "FrmSensor" }, opened);
         }
     }
 }

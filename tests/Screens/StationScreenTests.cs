@@ -39,14 +39,22 @@ namespace JYTests.Screens
                 || CSysEvent.SysEventShowThread.GetInvocationList().All(d => d.Target != frm));
         }
 
+        static void ClickNode(TreeView tree, TreeNode node)
+        {
+            typeof(TreeView).GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2) });
+        }
+
         [Fact]
-        public void Tree_DeviceChoice_SelectsDeviceAndRaisesShow()
+        public void Tree_ClickOnSelectedAreaOrDevice_RaisesShow()
         {
             var oldinfos = CDBSync.m_equipinfos; var oldtypes = CDBSync.m_equiptype;
             var oldrights = CDBSync.m_UserAuthoritys; var oldgroups = CDBSync.m_SensorGroup;
             var shown = new List<string>();
             CSensorEvent.EquipInfoShowDelegate show = (type, id) => shown.Add(type + ":" + id);
+            CSensorEvent.SensorGroupSelDelegate area = id => shown.Add("group:" + id);
             CSensorEvent.EquipInfoShowThread += show;
+            CSensorEvent.SensorGroupSelThread += area;
             try
             {
                 CDBSync.m_equipinfos = new List<sys_EquipInfoModel> {
@@ -59,21 +67,23 @@ namespace JYTests.Screens
                 using (var tree = new FrmSensorGroupTree())
                 {
                     tree.Show();
-                    TreeNode node = tree.treeMain.Nodes[1].Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "配电");
-                    tree.treeMain.SelectedNode = node; // 程序选中（如获得焦点时自动选中）不切换
+                    TreeNode areas = tree.treeMain.Nodes[0];
+                    tree.treeMain.SelectedNode = areas; // 获得焦点时自动选中第一个节点：不切换
                     Assert.Equal(new string[0], shown);
-                    typeof(FrmSensorGroupTree).GetMethod("treeMain_AfterSelect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(tree, new object[] { tree.treeMain, new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
+                    ClickNode(tree.treeMain, areas); // 再点已选中的区域：显示区域视图
+                    Assert.Equal(new[] { "group:0" }, shown);
+                    ClickNode(tree.treeMain, tree.treeMain.Nodes[1].Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "配电"));
                 }
                 Assert.Equal("6", CDBSync.sel_equip_id);
                 Assert.Equal("SN6", CDBSync.sel_equip_unid);
                 Assert.Equal(8, CDBSync.sel_equiptype.fDONum);
                 Assert.Equal(1, CDBSync.sel_UserAuthority.fOpr);
-                Assert.Equal(new[] { "equip:6" }, shown);
+                Assert.Equal(new[] { "group:0", "equip:6" }, shown);
             }
             finally
             {
                 CSensorEvent.EquipInfoShowThread -= show;
+                CSensorEvent.SensorGroupSelThread -= area;
                 CDBSync.m_equipinfos = oldinfos; CDBSync.m_equiptype = oldtypes;
                 CDBSync.m_UserAuthoritys = oldrights; CDBSync.m_SensorGroup = oldgroups;
             }

@@ -137,6 +137,7 @@ namespace QuaviTix.CSensor
             areaView.TopLevel = false;
             areaView.FormBorderStyle = FormBorderStyle.None;
             areaView.Dock = DockStyle.Fill;
+            areaView.Bounds = ClientRectangle;//首次显示（Shown）时建控件，先给它最终大小，存的位置不被压到设计尺寸内
             Controls.Add(areaView);
             areaView.Visible = true;
         }

@@ -22,6 +22,7 @@ namespace QuaviTix.CSensor
             treeMain.Dock = DockStyle.Fill;
             treeMain.HideSelection = false;
             treeMain.AfterSelect += treeMain_AfterSelect;
+            treeMain.NodeMouseClick += treeMain_NodeMouseClick;
             Controls.Add(treeMain);
             CSensorEvent.EquipTreeShowThread += TreeShow;
             CSensorEvent.EquipTreeUpdateThread += TreeShow;
@@ -64,11 +65,22 @@ namespace QuaviTix.CSensor
             treeMain.EndUpdate();
         }
 
+        //点中节点文字即选择，已选中的节点（如获得焦点时自动选中的第一个节点）再点也显示
+        private void treeMain_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && e.Node.Bounds.Contains(e.Location)) Choose(e.Node);
+        }
+
+        //键盘选择；程序或获得焦点时的自动选中（Unknown）不算选择
         private void treeMain_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            string tag = e.Node.Tag as string;
-            //树获得焦点时自动选中的第一个节点不算选择
-            if (tag == null || e.Action == TreeViewAction.Unknown) return;
+            if (e.Action == TreeViewAction.ByKeyboard) Choose(e.Node);
+        }
+
+        private void Choose(TreeNode node)
+        {
+            string tag = node.Tag as string;
+            if (tag == null) return;
             string id = tag.Substring(tag.IndexOf('_') + 1);
             if (tag.StartsWith("group_"))
             {

@@ -530,7 +530,7 @@ namespace QuaviTix.CSensor
             {
                 case "new":
                     // A new device needs at least one area to belong to.
-                    if (CDBSync.m_SensorGroup.Count <= 0)
+                    if (CDBSync.m_SensorGroupInfo.Count <= 0)
                     {
                         System.Windows.Forms.MessageBox.Show("请先创建区域");
                         return;
