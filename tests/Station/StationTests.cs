@@ -13,6 +13,7 @@ using JYModel;
 using JYTests.Data;
 using JYUtil.Log;
 using QuaviTix;
+using QuaviTix.User;
 using Xunit;
 
 namespace JYTests.Station
@@ -77,6 +78,54 @@ namespace JYTests.Station
             Assert.Equal("history backup", File.ReadAllText(db + "jyemshistory.db"));
             Assert.Equal("config", File.ReadAllText(db + "jyems.db"));
             Assert.Contains("jyemshistory.db", opr[0]);
+        }
+
+        /// <summary>
+        /// 点用户编辑框的按钮，提示框按第一个按钮（是/确定）回答；返回出现的提示框个数
+        /// </summary>
+        static int ClickUserEdit(FrmUserEdit form, string handler)
+        {
+            int boxes = 0;
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                { boxes++; f.Controls.OfType<Button>().First().PerformClick(); }
+            };
+            t.Start();
+            typeof(FrmUserEdit).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            t.Stop();
+            return boxes;
+        }
+
+        [Fact]
+        public void UserEdit_AdminDeletesAfterConfirm_OperatorSavesAndDeletesNothing()
+        {
+            CDBSync.Init();
+            sys_userServices dal = new sys_userServices();
+            Assert.Equal("OK", dal.AddModel(new sys_userModel { fID = "7", fName = "zhang", fPassword = "1", fRoleID = 3 }));
+            sys_userModel admin = dal.GetModels().Single(u => u.fID != "7"), zhang = dal.GetModels().Single(u => u.fID == "7");
+
+            CDBSync.m_user = zhang;//操作员
+            using (FrmUserEdit form = new FrmUserEdit())
+            {
+                form.Edit(null);
+                ((TextBox)typeof(FrmUserEdit).GetField("txtName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text = "li";
+                Assert.Equal(1, ClickUserEdit(form, "btnSave_Click"));
+                form.Edit(zhang);
+                Assert.Equal(1, ClickUserEdit(form, "btnDelete_Click"));
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+            Assert.Equal(2, dal.GetModels().Count);
+
+            CDBSync.m_user = admin;
+            using (FrmUserEdit form = new FrmUserEdit())
+            {
+                form.Edit(zhang);
+                Assert.Equal(1, ClickUserEdit(form, "btnDelete_Click"));//确认删除
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal(new[] { admin.fID }, dal.GetModels().Select(u => u.fID));
         }
     }
 }

@@ -1,4 +1,5 @@
 using JYDAL;
+using JYDBSync;
 using JYModel;
 using JYUtil.Methord;
 using System;
@@ -19,6 +20,7 @@ namespace QuaviTix.User
         private readonly TextBox txtName = new TextBox(), txtPassword = new TextBox { UseSystemPasswordChar = true }, txtDescription = new TextBox(),
             txtQQ = new TextBox(), txtEMail = new TextBox(), txtWeiXin = new TextBox(), txtPhone = new TextBox();
         private readonly ComboBox cbxRole = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly Button btnDelete = new Button { Text = "删除", Left = 190, Top = 290, Width = 90 };
 
         public FrmUserEdit()
         {
@@ -38,6 +40,8 @@ namespace QuaviTix.User
             btnSave.Click += btnSave_Click;
             Controls.Add(btnSave);
             AcceptButton = btnSave;
+            btnDelete.Click += btnDelete_Click;
+            Controls.Add(btnDelete);
         }
 
         public void Edit(sys_userModel model)
@@ -52,6 +56,15 @@ namespace QuaviTix.User
             txtQQ.Text = m.fQQ; txtEMail.Text = m.fEMail; txtWeiXin.Text = m.fWeiXin; txtPhone.Text = m.fPhone;
             // 编辑时只能改权限、密码和描述（sys_userServices.UpdateModel）
             foreach (TextBox t in new[] { txtQQ, txtEMail, txtWeiXin, txtPhone }) t.ReadOnly = model != null;
+            btnDelete.Visible = model != null;
+        }
+
+        //保存和删除都要编辑权限
+        private bool CheckEdit()
+        {
+            if (CDBSync.m_user.CheckAuthority(AuthAuthority.编辑)) return true;
+            MessageBox.Show("无权限");
+            return false;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -61,6 +74,7 @@ namespace QuaviTix.User
                 MessageBox.Show("请输入用户名");
                 return;
             }
+            if (!CheckEdit()) return;
             sys_userServices service = new sys_userServices();
             string res;
             if (m_model == null)
@@ -76,6 +90,19 @@ namespace QuaviTix.User
             {
                 res = service.UpdateModel(m_model.fID, cbxRole.SelectedIndex, txtPassword.Text, txtDescription.Text);
             }
+            if (res != "OK")
+            {
+                MessageBox.Show(res);
+                return;
+            }
+            DialogResult = DialogResult.OK;
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (!CheckEdit()) return;
+            if (MessageBox.Show("确定删除用户 " + m_model.fName + "？", "删除", MessageBoxButtons.YesNo) != DialogResult.Yes) return;
+            string res = new sys_userServices().DeleteModel(m_model.fID);
             if (res != "OK")
             {
                 MessageBox.Show(res);
