@@ -62,9 +62,9 @@ namespace JYLogicDO
             string sensorid = pram.opr.sensorid;
 
             sys_SensorInfoModel sensorinfomodel = CDBSync.FindSensorInfoModel(sensorid);
-            // The rule is skipped entirely when the controlled sensor has logic operation
-            // disabled.
-            if (!sensorinfomodel.fParam.basicParam.EnableLogicOpr)
+            // The rule is skipped entirely when the controlled sensor is gone (deleted, or none
+            // chosen) or has logic operation disabled.
+            if (sensorinfomodel == null || !sensorinfomodel.fParam.basicParam.EnableLogicOpr)
             {
                 return;
             }

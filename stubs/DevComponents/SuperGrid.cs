@@ -195,7 +195,7 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         protected override void ClearItems()
         {
-            if (grid.DataSource == null) grid.Rows.Clear();
+            if (grid.DataSource == null) { GridPanel.LeaveRows(grid); grid.Rows.Clear(); }
             foreach (var r in this.OfType<GridRow>()) r.Attach(null);
             base.ClearItems();
         }
@@ -263,8 +263,16 @@ namespace DevComponents.DotNetBar.SuperGrid
             set
             {
                 if (value != null && grid.DataSource == null) Rows.Clear();
+                if (value is DataTable t && value != grid.DataSource) t.TableClearing += (s, e) => LeaveRows(grid);
                 grid.DataSource = value;
             }
+        }
+
+        // Mono 清行时不收回当前单元格(编辑中的更留着编辑框),下次点击离开它时越界:清行前结束编辑、不留当前单元格
+        internal static void LeaveRows(DataGridView grid)
+        {
+            grid.EndEdit();
+            grid.CurrentCell = null;
         }
 
         public GridRow NewRow() => new GridRow();

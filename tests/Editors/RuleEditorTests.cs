@@ -88,6 +88,25 @@ namespace JYTests.Editors
             Assert.Equal(Json(back.fParam.listTiming[0]), Json(time3));
         }
 
+        static string[] Sensors(CLogicControl control)
+        {
+            var cbx = (System.Windows.Forms.ComboBox)control.GetType().GetField("cbxSensor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control);
+            return cbx.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void Conditions_ListDISensorsForDI_AnalogModes2To5ForAI()
+        {
+            new sys_SensorInfoServices().AddModel(new sys_SensorInfoModel(2) { fGroupID = Group, fName = "压力" });
+            CDBSync.Initdb("init");
+            CDICondition di = new CDICondition();
+            di.ShowModel(Group, new CBasicLogic());
+            CAICondition ai = new CAICondition();
+            ai.ShowModel(Group, new CBasicLogic());
+            Assert.Equal(new[] { "门磁" }, Sensors(di));
+            Assert.Equal(new[] { "温度", "压力" }, Sensors(ai));
+        }
+
         [Fact]
         public void FrmAutoOpr_Save_KeepsNestedConditionsUnderTheirParents()
         {

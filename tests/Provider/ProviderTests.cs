@@ -67,10 +67,12 @@ namespace JYTests.Provider
         }
 
         [Fact]
-        public void RefusedConnection_GivesNull()
+        public void RefusedConnection_GivesNull_RuleEditGivesReason()
         {
             CSysConfig.APIUrl = "http://127.0.0.1:" + FreePort() + "/";
             Assert.Null(apiequip.GetAllEquipByUser("tok"));
+            Assert.Equal("服务器无法连接", apilogic.EquipLogicEdit("Add", "{}", "tok"));//编辑器显示的说明
+            Assert.Null(apilogic.EquipTimingEdit("Get", "", "tok"));
             Assert.Null(apiuser.Login("admin", "admin"));
             Assert.Null(CAPIRespone.GetObject<List<sys_EquipInfoModel>>(apiequip.GetAllEquipByUser("tok")));
         }

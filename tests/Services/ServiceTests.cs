@@ -148,6 +148,10 @@ namespace JYTests.Services
             sys_SensorInfoModel pump = Save("SV_LG", 0, 1, "排水泵", s => s.fParam.basicParam.EnableLogicOpr = true);
             sys_SensorInfoModel level = Save("SV_LG", 1, 2, "液位");
             sys_SensorInfoModel overflow = Save("SV_LG", 1, 3, "溢流");
+            // 排在前面的规则控制的传感器已删除：跳过它，后面的规则照常
+            CSensorLogicModel orphan = new CSensorLogicModel { fFlag = "1" };
+            orphan.fParam.opr = new COprLogic { sensorid = (pump.fID + 100).ToString(), oprmode = 1 };
+            Assert.Equal("OK", new sys_SensorLogicServices().AddModel(orphan));
             CSensorLogicModel rule = new CSensorLogicModel { fFlag = "1" };
             rule.fParam.opr = new COprLogic { sensorid = pump.fID.ToString(), oprmode = 1, oprmode2 = 2 };
             // 两个顶层条件各带一个时间段子条件：液位闭合且在当前时段内，或 溢流闭合且在已过去的时段内

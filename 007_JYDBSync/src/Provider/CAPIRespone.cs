@@ -33,7 +33,7 @@ namespace JYProvider.apisvr
         }
 
         /// <summary>
-        /// 发送请求；成功返回应答的 msginfo，errtext 时错误应答也返回其 msginfo，其余（含连接失败）返回 null
+        /// 发送请求；成功返回应答的 msginfo，errtext 时错误应答也返回其 msginfo、连接失败返回“服务器无法连接”，其余返回 null
         /// </summary>
         internal static string Post(string path, string msgtype, string msginfo, string token, bool errtext = false)
         {
@@ -57,7 +57,7 @@ namespace JYProvider.apisvr
             }
             catch (Exception)
             {
-                return null;
+                return errtext ? "服务器无法连接" : null;
             }
         }
     }

@@ -37,7 +37,7 @@ namespace QuaviTix.CControl
             cbxMode = AddRow("判断", NewCombo("小于", "大于等于", "无数值"));
             txtValue = AddRow("数值", new TextBoxX());
             txtTime = AddRow("持续(秒)", new TextBoxX());
-            ShowSensors(cbxSensor, groupId, m_basic.sensorid, 4, 5);
+            ShowSensors(cbxSensor, groupId, m_basic.sensorid, 2, 3, 4, 5);
             Select(cbxMode, m_basic.oprmode);
             txtValue.Text = m_basic.oprvalue.ToString();
             txtTime.Text = m_basic.oprtime.ToString();

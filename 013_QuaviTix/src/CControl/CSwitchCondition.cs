@@ -77,7 +77,7 @@ namespace QuaviTix.CControl
         private CLogicDI m_model;
 
         public CDICondition()
-            : base("di", "开关量输入", 1, 2, 3)
+            : base("di", "开关量输入", 1)
         {
         }
 
