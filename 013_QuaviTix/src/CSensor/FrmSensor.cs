@@ -81,21 +81,9 @@ namespace QuaviTix.CSensor
                     if (frm.ShowDialog(this) == DialogResult.OK) img.Text = frm.SelKey;
                 };
             }
-            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
-            var btnCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
-            var btnOK = new Button { Text = "确定" };
-            btnOK.Click += (s, e) =>
-            {
-                string res = Save();
-                if (res == "OK") DialogResult = DialogResult.OK;
-                else MessageBox.Show(res);
-            };
-            buttons.Controls.Add(btnCancel);
-            buttons.Controls.Add(btnOK);
+            FlowLayoutPanel buttons = FrmSensorGroup.DialogButtons(this, Save);
             Controls.Add(table);
             Controls.Add(buttons);
-            AcceptButton = btnOK;
-            CancelButton = btnCancel;
         }
 
         private void AddRow(string label, Control control)

@@ -31,17 +31,7 @@ namespace QuaviTix.CSensor
             txtName.Dock = txtRemark.Dock = DockStyle.Fill;
             txtName.Text = m_model.fName;
             txtRemark.Text = m_model.fRemark;
-            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
-            var btnCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
-            var btnOK = new Button { Text = "确定" };
-            btnOK.Click += (s, e) =>
-            {
-                string res = Save();
-                if (res == "OK") DialogResult = DialogResult.OK;
-                else MessageBox.Show(res);
-            };
-            buttons.Controls.Add(btnCancel);
-            buttons.Controls.Add(btnOK);
+            FlowLayoutPanel buttons = DialogButtons(this, Save);
             if (model != null)
             {
                 var btnDel = new Button { Text = "删除" };
@@ -50,8 +40,27 @@ namespace QuaviTix.CSensor
             }
             Controls.Add(table);
             Controls.Add(buttons);
-            AcceptButton = btnOK;
-            CancelButton = btnCancel;
+        }
+
+        /// <summary>
+        /// 对话框底部的确定/取消：确定时 save 返回 "OK" 则关闭，否则提示其返回的说明
+        /// </summary>
+        internal static FlowLayoutPanel DialogButtons(Form form, System.Func<string> save)
+        {
+            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 34, FlowDirection = FlowDirection.RightToLeft };
+            var btnCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
+            var btnOK = new Button { Text = "确定" };
+            btnOK.Click += (s, e) =>
+            {
+                string res = save();
+                if (res == "OK") form.DialogResult = DialogResult.OK;
+                else MessageBox.Show(res);
+            };
+            buttons.Controls.Add(btnCancel);
+            buttons.Controls.Add(btnOK);
+            form.AcceptButton = btnOK;
+            form.CancelButton = btnCancel;
+            return buttons;
         }
 
         public string Save()
