@@ -92,7 +92,9 @@ namespace JYTests.Areas
                         widget = show.Controls.OfType<FrmSensorInfoDraw>().SelectMany(f => f.Controls.Cast<Control>())
                             .SelectMany(p => p.Controls.Cast<Control>()).FirstOrDefault(c => c.Tag != null);
                     }
-                    Assert.Equal(620, widget.Left);
+                    int? left = widget?.Left;
+                    show.Close();//与程序一样先关闭视图，刷新线程随之结束
+                    Assert.Equal(620, left);
                 }
             }
             finally { LoginUser.SensorMode = oldmode; }
