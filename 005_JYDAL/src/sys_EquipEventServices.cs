@@ -13,10 +13,10 @@ namespace JYDAL
     public class sys_EquipEventServices
     {
         /// <summary>
-        /// Shared between calls and rebuilt after any failure; concurrent batch inserts would share
-        /// the same table.
+        /// Kept per instance and rebuilt after any failure, so batch inserts on other threads do not
+        /// share it.
         /// </summary>
-        private static DataTable dtmodel;
+        private DataTable dtmodel;
         public string InsertDataExec(sys_EquipEventModel model)
         {
             JYDBUtility.CDbInParam[] paras ={ 
@@ -32,8 +32,8 @@ namespace JYDAL
             }
         }
         /// <summary>
-        /// Writes a whole batch as one table insert; on an exception it returns "" and the rows are
-        /// not retried.
+        /// Writes a whole batch as one table insert; on an exception it returns the error message and
+        /// the rows are not retried.
         /// </summary>
         public string InsertDataExec(List<sys_EquipEventModel> models)
         {
@@ -73,13 +73,13 @@ namespace JYDAL
                     return h.InsertDataTabel("equip_event", dtmodel, paras);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Dropping the cached table forces it to be rebuilt from a clean schema on the
                 // next call.
                 dtmodel = null;
+                return ex.Message;
             }
-            return "";
         }
 
         public List<sys_EquipEventModel> GetAllInfos(String sn, String begin, String end)

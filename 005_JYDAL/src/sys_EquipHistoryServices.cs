@@ -15,7 +15,7 @@ namespace JYDAL
     /// </summary>
     public class sys_EquipHistoryServices
     {
-        private static DataTable dtmodel;
+        private DataTable dtmodel;
         public DataTable GetHistoryDataTabel(string selstr, string snIP, bool isDO, DateTime begintime, DateTime endtime, string timecol = null)
         {
             string wherestr = "";
@@ -153,8 +153,8 @@ namespace JYDAL
             };
             try
             {
-                // The static table is reused across batches; see the catch below for how it
-                // recovers.
+                // The table is reused across this instance's batches; see the catch below for how
+                // it recovers.
                 if (dtmodel == null)
                 {
                     dtmodel = JYDBUtility.CDbInParam.CreateDataTable(paras);
@@ -222,12 +222,12 @@ namespace JYDAL
                     return h.InsertDataTabel("equip_history", dtmodel, paras);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Resetting after a failure keeps a half-filled or broken table from being reused.
                 dtmodel = null;
+                return ex.Message;
             }
-            return "";
         }
 
         /// <summary>

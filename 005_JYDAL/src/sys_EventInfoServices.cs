@@ -14,9 +14,9 @@ namespace JYDAL
     public class sys_EventInfoServices
     {
         /// <summary>
-        /// Shared static table reused between batches and reset to null after a failure.
+        /// Table reused between this instance's batches and reset to null after a failure.
         /// </summary>
-        private static DataTable dtmodel;
+        private DataTable dtmodel;
         public string InsertDataExec(sys_EventInfoModel model)
         {
             JYDBUtility.CDbInParam[] paras ={
@@ -33,8 +33,8 @@ namespace JYDAL
             }
         }
         /// <summary>
-        /// Every column is written as a string, including EventTime; a failed batch returns "" and
-        /// its rows are lost.
+        /// Every column is written as a string, including EventTime; a failed batch returns the error
+        /// message and its rows are not retried.
         /// </summary>
         public string InsertDataExec(List<sys_EventInfoModel> models)
         {
@@ -73,13 +73,12 @@ namespace JYDAL
                     return h.InsertDataTabel("info_event", dtmodel, paras);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Forces a fresh table on the next call so a broken one is not reused.
                 dtmodel = null;
+                return ex.Message;
             }
-
-            return "";
         }
     }
 }

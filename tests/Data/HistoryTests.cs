@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using JYDAL;
@@ -76,6 +78,52 @@ namespace JYTests.Data
             Assert.Equal("OK", new sys_EquipEventServices().InsertDataExec(new sys_EquipEventModel("Equip_U9", "异常", "x", T0, "r")));
             Assert.Single(new sys_EquipEventServices().GetAllInfos("U9", T0.ToString(F), T0.ToString(F)));
             Assert.Empty(new sys_EquipHistoryServices().GetAllInfos("U9", T0.ToString(F), T0.AddDays(1).ToString(F), 0, 100));
+        }
+
+        [Fact]
+        public void EventBatches_FromTwoThreadsAtOnce_EachWrittenOnce()
+        {
+            Assert.Equal(0, Count2("equip_event"));
+            List<sys_EquipEventModel> a = Enumerable.Range(0, 5).Select(i => new sys_EquipEventModel("A", "注册", "a" + i, T0, "")).ToList();
+            List<sys_EquipEventModel> b = Enumerable.Range(0, 3).Select(i => new sys_EquipEventModel("B", "注册", "b" + i, T0, "")).ToList();
+            string ra = null, rb = null;
+            // 另一连接占住写锁，让两批都在写库前等待
+            using (DbConnection lk = DbProviderFactories.GetFactory("Mono.Data.Sqlite").CreateConnection())
+            {
+                lk.ConnectionString = "Data Source=" + Path.Combine(Dir, "db", "jyemshistory.db");
+                lk.Open();
+                DbCommand cmd = lk.CreateCommand();
+                cmd.CommandText = "BEGIN IMMEDIATE";
+                cmd.ExecuteNonQuery();
+                Thread ta = new Thread(() => ra = new sys_EquipEventServices().InsertDataExec(a));
+                ta.Start();
+                Thread.Sleep(500);
+                Thread tb = new Thread(() => rb = new sys_EquipEventServices().InsertDataExec(b));
+                tb.Start();
+                Thread.Sleep(500);
+                cmd.CommandText = "COMMIT";
+                cmd.ExecuteNonQuery();
+                ta.Join();
+                tb.Join();
+            }
+            Assert.Equal("OK", ra);
+            Assert.Equal("OK", rb);
+            Assert.Equal(5, Count2("equip_event", "SN='A'"));
+            Assert.Equal(3, Count2("equip_event", "SN='B'"));
+        }
+
+        [Fact]
+        public void BatchInserts_DatabaseCannotOpen_ReturnError()
+        {
+            File.WriteAllText("db", "");   // db 是文件，库目录建不起来
+            sys_EquipHistoryModel h = new sys_EquipHistoryModel();
+            h.Copy(new sys_EquipNowModel { SN = "U1" });
+            string re = new sys_EquipHistoryServices().InsertDataExec(new List<sys_EquipHistoryModel> { h });
+            Assert.False(string.IsNullOrEmpty(re));
+            Assert.NotEqual("OK", re);
+            re = new sys_EquipEventServices().InsertDataExec(new List<sys_EquipEventModel> { new sys_EquipEventModel("Equip_U1", "注册", "x", T0, "") });
+            Assert.False(string.IsNullOrEmpty(re));
+            Assert.NotEqual("OK", re);
         }
 
         [Fact]
