@@ -80,21 +80,27 @@ namespace JYDBSync
 
             if (m_equipinfos.Count == 0)
                 return;
-            // An existing selection survives a re-sync; only the first sync picks the first
-            // device.
+            // An existing selection survives a re-sync and is looked up again in the new lists;
+            // only the first sync picks the first device.
             if (sel_equip_id != "")
+            {
+                SelEquipID(sel_equip_id);
                 return;
+            }
 
             SelEquipID(m_equipinfos[0].fID);
         }
 
         /// <summary>
-        /// If the ID matches no device, sel_InfoModel keeps the previous device and the type loop
-        /// reads from it; on a first call it is null and the type loop throws.
+        /// If the ID matches no device, nothing stays selected: model and type are null, UNID and
+        /// name empty.
         /// </summary>
         public static void SelEquipID(string fID)
         {
             sel_equip_id = fID;
+            sel_InfoModel = null;
+            sel_equip_unid = "";
+            sel_equip_name = "";
             foreach (sys_EquipInfoModel model in m_equipinfos)
             {
                 // With duplicate IDs the last match wins, in this loop and in the two below.
@@ -108,7 +114,7 @@ namespace JYDBSync
             sel_equiptype = null;
             foreach (sys_EquipTypeModel model in m_equiptype)
             {
-                if (model.fEquipType == sel_InfoModel.fEquipType)
+                if (sel_InfoModel != null && model.fEquipType == sel_InfoModel.fEquipType)
                 {
                     sel_equiptype = model;
                 }

@@ -164,6 +164,13 @@ namespace JYTests.Provider
             sys_UserAuthorityModel a = Assert.Single(CAPIRespone.GetObject<List<sys_UserAuthorityModel>>(apiequip.GetUserAuthority(oper)));
             Assert.False(a.GetAuthority(JYUtil.Helper.AuthorityType.Edit));
             Assert.Equal("JY0002", Assert.Single(CAPIRespone.GetObject<List<sys_EquipInfoModel>>(apiequip.GetAllEquipByUser(oper))).fUNID);
+
+            // 重新同步（oper 登录）：已选的 2 号设备在新列表中重新选中，权限随之更新
+            Assert.True(CDBSync.sel_UserAuthority.GetAuthority(JYUtil.Helper.AuthorityType.Edit));
+            CDBSync.LoginUser = apiuser.Login("oper", "oper");
+            CDBSync.DBSync();
+            Assert.Same(CDBSync.m_equipinfos.Single(), CDBSync.sel_InfoModel);
+            Assert.False(CDBSync.sel_UserAuthority.GetAuthority(JYUtil.Helper.AuthorityType.Edit));
         }
 
         [Fact]
