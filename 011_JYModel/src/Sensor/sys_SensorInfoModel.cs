@@ -92,12 +92,10 @@ namespace JYModel.Sensor
                 this.fIsDOTiming = Convert.ToInt32(dr["fIsDOTiming"]);
                 this.fIsAlarmEn = Convert.ToInt32(dr["fIsAlarmEn"]);
                 this.fRemark = Convert.ToString(dr["fRemark"]);
-                // Values go through float, so doubles stored with more precision are rounded to
-                // single precision on read.
-                this.fX0 = Convert.ToSingle(dr["fX0"]);
-                this.fX1 = Convert.ToSingle(dr["fX1"]);
-                this.fAlarmL = Convert.ToSingle(dr["fAlarmL"]);
-                this.fAlarmH = Convert.ToSingle(dr["fAlarmH"]);
+                this.fX0 = Convert.ToDouble(dr["fX0"]);
+                this.fX1 = Convert.ToDouble(dr["fX1"]);
+                this.fAlarmL = Convert.ToDouble(dr["fAlarmL"]);
+                this.fAlarmH = Convert.ToDouble(dr["fAlarmH"]);
                 this.fUNIT = Convert.ToString(dr["fUNIT"]);
                 this.fImgON = Convert.ToString(dr["fImgON"]);
                 this.fImgOFF = Convert.ToString(dr["fImgOFF"]);
