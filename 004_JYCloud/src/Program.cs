@@ -42,8 +42,9 @@ namespace JYCloud
 
             AppImageInfo.Init();
 
-            // This handler is wired up only if the try above reached that point.
-            CSysEvent.SysEventShowThread("系统启动成功", LogType.User);
+            // This handler is wired up only if the try above reached that point; otherwise nothing
+            // is called.
+            CSysEvent.SysEventShowThread?.Invoke("系统启动成功", LogType.User);
 
             try
             {
@@ -54,7 +55,7 @@ namespace JYCloud
                     {   
                     }
 
-                    CSysEvent.SysEventShowThread("系统登陆成功", LogType.User);
+                    CSysEvent.SysEventShowThread?.Invoke("系统登陆成功", LogType.User);
                     Application.Run(new FrmMain());
                 }
 
