@@ -86,7 +86,7 @@ namespace JYDAMSoft
 
             CLogicDOService.InitEvent();
 
-            CSysEvent.SysEventShowThread("系统启动成功", LogType.本地软件启动退出);
+            CSysEvent.SysEventShowThread?.Invoke("系统启动成功", LogType.本地软件启动退出);
             try
             {
                 FrmLogin fl = new FrmLogin();
@@ -104,7 +104,7 @@ namespace JYDAMSoft
 
                         }
                     }
-                    CSysEvent.SysEventShowThread("系统登陆成功", LogType.本地软件启动退出);
+                    CSysEvent.SysEventShowThread?.Invoke("系统登陆成功", LogType.本地软件启动退出);
                     Application.Run(new FrmMain());//系统主界面
                 }
                 CSysEvent.IsClosing = true;
@@ -114,7 +114,7 @@ namespace JYDAMSoft
             catch (Exception error)
             {
                 CSysEvent.IsClosing = true;
-                CSysEvent.SysEventShowThread("系统异常退出" + error.Message, LogType.本地软件启动退出);
+                CSysEvent.SysEventShowThread?.Invoke("系统异常退出" + error.Message, LogType.本地软件启动退出);
             }
 
             // Close the web hosts before any restart.
