@@ -190,9 +190,11 @@ namespace EquipServer
                         mreg.regstart = prevSendMreg.regstart;
                     }
                     // A 20-register reply matches the status block polled from register 1000 by
-                    // TimingGetModbusReg, and it is parsed as a whole status model. Any other
-                    // count is treated as an analog read.
-                    if (mreg.regnum == 20)
+                    // TimingGetModbusReg, and it is parsed as a whole status model, unless it
+                    // answers a 20-register read from another start, such as the AI poll of a
+                    // device with 20 16-bit or 10 32-bit inputs. Those, and any other count, are
+                    // treated as an analog read.
+                    if (mreg.regnum == 20 && (mreg.regstart == 1000 || mreg.code != prevSendMreg.code || mreg.regnum != prevSendMreg.regnum))
                     {
                         sys_EquipUNIDModel mem = new sys_EquipUNIDModel();
                         if (mem.UpdateByte(mreg.vbyte))
@@ -309,10 +311,14 @@ namespace EquipServer
             // This loop always returns on its first pass. The head of qListOpr is resolved first,
             // and it is removed from the list only when it expires or needs no action. Otherwise
             // it stays at the head and is retried on the next call, which blocks later items.
-            while (qListOpr.Count > 0)
+            // The list is read and trimmed under the same lock AddOprParam takes.
+            lock (qListOpr)
             {
-                CModbusReg modbusreg = GetModbusReg(qListOpr[0], true);
-                return modbusreg;
+                while (qListOpr.Count > 0)
+                {
+                    CModbusReg modbusreg = GetModbusReg(qListOpr[0], true);
+                    return modbusreg;
+                }
             }
             // Queued operator commands are tried next. Commands that produce no frame, such as
             // READ, or that have expired are consumed and the loop moves on to the next one.
@@ -646,8 +652,9 @@ namespace EquipServer
                                     default:
                                         // The position in the current state is offset by the
                                         // one-based start. Example: start 9, i 0 reads bit 0 of
-                                        // byte 1.
-                                        if ((tmp[(start - 1 + i) / 8] & (1 << ((start - 1 + i) & 7))) != 0)
+                                        // byte 1. Positions past the 32 cached channels are sent
+                                        // as 0.
+                                        if ((start - 1 + i) < tmp.Length * 8 && (tmp[(start - 1 + i) / 8] & (1 << ((start - 1 + i) & 7))) != 0)
                                             dobits[i / 8] |= (byte)(1 << (i & 7));
                                         break;
                                 }

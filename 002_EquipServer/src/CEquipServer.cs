@@ -20,7 +20,7 @@ namespace EquipServer
 {
     public static class CEquipServer
     {
-        public static Dictionary<string, CEquipInfo> DicEquipInfo = new Dictionary<string, CEquipInfo>();
+        public static ConcurrentDictionary<string, CEquipInfo> DicEquipInfo = new ConcurrentDictionary<string, CEquipInfo>();
         public static Queue<CModbusReg> qMBRegUnknown = new Queue<CModbusReg>();
         public static Queue<CModbusReg> qMBRegUnknownPost = new Queue<CModbusReg>();
         public static Thread m_syncthread = null;
@@ -49,9 +49,8 @@ namespace EquipServer
                     sc.Reset();
                     sc.Start();
                     RefrushCycleTime();
-                    // DicEquipInfo is enumerated here without a lock while OnLine can add entries
-                    // from other threads. An add during the loop throws, the outer catch swallows
-                    // it, and that whole cycle is skipped, including the Sleep.
+                    // DicEquipInfo is a ConcurrentDictionary, so OnLine can add units from the
+                    // connection threads while this loop enumerates them.
                     foreach (var info in DicEquipInfo.Values)
                     {
                         try
@@ -215,7 +214,7 @@ namespace EquipServer
                 // A unit is created only on its first login and is never removed here. Later
                 // logins reuse the entry and only refresh Conntime, ClientInfo and the online
                 // flag.
-                DicEquipInfo.Add(unid, new CEquipInfo(unid, model, Clientinfo));
+                DicEquipInfo.TryAdd(unid, new CEquipInfo(unid, model, Clientinfo));
                 CEquipParam param = CDBSync.GetEquipParam(unid);
                 if (param != null)
                     DicEquipInfo[unid].NetType = param.basicParam.NetType;//是否外网
@@ -352,12 +351,12 @@ namespace EquipServer
 
         public static CEquipInfo GetEquipInfo(string fLinkInfo, int fAddr, int fSensorAddr)
         {
-            //检测设备 UNID 或者IP是否存在
+            //检测设备 UNID 或者IP是否存在（整段相等；IP 可带或不带端口）
             if (fLinkInfo.Contains("."))
             {
                 foreach (var info in DicEquipInfo.Values)
                 {
-                    if (info.ClientInfo.Contains(fLinkInfo))
+                    if (info.ClientInfo == "TCP_" + fLinkInfo || info.ClientInfo.StartsWith("TCP_" + fLinkInfo + ":"))
                     {
                         return info;
                     }
@@ -367,7 +366,7 @@ namespace EquipServer
             {
                 foreach (var info in DicEquipInfo.Values)
                 {
-                    if (info.unid.Contains(fLinkInfo))
+                    if (info.unid == fLinkInfo)
                     {
                         return info;
                     }

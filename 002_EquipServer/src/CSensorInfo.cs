@@ -346,9 +346,9 @@ namespace EquipServer
                         oprcontext = string.Format("关闭全部通道");
                         CDBAddQueue(fName, userinfo, unid, "操作DO", oprcontext);
                         Byte[] tmpbyte = new Byte[2];
-                        tmpbyte[0] = 0x00;
-                        tmpbyte[1] = 0x00;
-                        return new CModbusReg(addr, CModbusCode.WriteDOOpen, unid, tmpbyte);
+                        tmpbyte[0] = 0xff;
+                        tmpbyte[1] = 0xff;
+                        return new CModbusReg(addr, CModbusCode.WriteDOClose, unid, tmpbyte);
                     }
                 case "CLOSEONE":
                     {//1_123 代表控制1通道关闭 在等待一段时间打开

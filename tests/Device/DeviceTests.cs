@@ -67,6 +67,11 @@ namespace JYTests.Device
             Wait(() => Sim(p, "DO ") == "DO 001110", 5000, "SetSensorDOValue pulse back on");
             Assert.StartsWith("手动操作:WAO", CEquipServer.AddOprParam("t", "WAO", "DT_CMD", "41_77_1234", 60));
             Wait(() => Sim(p, "AO/holding").Contains(" 40=77 41=1234"), 5000, "WAO");
+            // 设备按整段 SN 或 IP:端口 查找，只是前缀的不算
+            string ip = CEquipServer.DicEquipInfo["DT_CMD"].ClientInfo.Substring(4);
+            Assert.Same(CEquipServer.DicEquipInfo["DT_CMD"].m_model, CEquipServer.GetEquipNowModel(ip, 0, 0));
+            Assert.Null(CEquipServer.GetEquipNowModel(ip.Substring(0, ip.Length - 1), 0, 0));
+            Assert.Equal("设备未登录", CEquipServer.AddOprParam("t", "OPEN", "DT_CM", "1", 60));
         }
 
         [Fact]
@@ -102,6 +107,14 @@ namespace JYTests.Device
             Assert.Equal(new byte[] { 0x02, 0x00 }, r.vbyte);
             s.AddOprParam("", "OPENONE", "N1", "9_300", "u");
             Assert.Equal(new byte[] { 0x00, 0x01, 0x01, 0x2C }, s.GetModbusReg().vbyte);
+            s.AddOprParam("", "CLOSE", "N1", "10", "u");
+            Assert.Equal(new byte[] { 0x00, 0x02 }, s.GetModbusReg().vbyte);
+            s.AddOprParam("", "CLOSEONE", "N1", "9_300", "u");
+            Assert.Equal(new byte[] { 0x00, 0x01, 0x01, 0x2C }, s.GetModbusReg().vbyte);
+            s.AddOprParam("", "ACLOSE", "N1", "", "u");
+            r = s.GetModbusReg();
+            Assert.Equal(CModbusCode.WriteDOClose, r.code);
+            Assert.Equal(new byte[] { 0xff, 0xff }, r.vbyte);
         }
 
         [Fact]
