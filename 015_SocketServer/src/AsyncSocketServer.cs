@@ -25,6 +25,7 @@ namespace SocketServer
         private static System.Net.Sockets.Socket listenSocket;//用于侦听所有传入连接请求的主套接字对象
 
         public static List<AsyncSocketUserToken> m_list = new List<AsyncSocketUserToken>();//连接池
+        public static readonly object m_listlock = new object();//连接池扩充与遍历共用的锁
 
         private static int m_socketTimeOut;//超时
         /// <summary>
@@ -53,8 +54,11 @@ namespace SocketServer
                     listenSocket.Close(3);
                     listenSocket.Dispose();
                 }
-                // Tokens are dropped from the pool without closing their sockets here; the rx/tx
-                // threads only walk m_list, so those connections are no longer polled.
+                // Each token's connection is closed (and its device reported offline) before the
+                // pool is dropped, since the rx/tx threads only walk m_list.
+                foreach (AsyncSocketUserToken user in m_list)
+                    if (user.ConnectSocket != null)
+                        user.Close("[Close]");
                 m_list.Clear();
                 m_list = new List<AsyncSocketUserToken>();
             }
@@ -145,14 +149,18 @@ namespace SocketServer
             int num = m_list.Count;
             // When no slot qualifies, the pool grows by count/10 extra tokens plus the one
             // returned, e.g. 100 tokens become 111; integer division means pools under 10 grow by
-            // only the returned token.
-            for (int i = 0; i < num / 10; i++)//扩大10%
+            // only the returned token. The growth holds m_listlock, which the rx/tx threads and
+            // the count methods take while they walk the pool.
+            lock (m_listlock)
             {
-                m_list.Add(NewUserToken());
+                for (int i = 0; i < num / 10; i++)//扩大10%
+                {
+                    m_list.Add(NewUserToken());
+                }
+                AsyncSocketUserToken item = NewUserToken();
+                m_list.Add(item);
+                return item;
             }
-            AsyncSocketUserToken item = NewUserToken();
-            m_list.Add(item);
-            return item;
         }
         /// <summary>
         /// 接收响应
@@ -276,8 +284,9 @@ namespace SocketServer
                     ProcessReceive(userToken.ReceiveEventArgs);
                 }
             }
-            else if (userToken.ReceiveEventArgs.SocketError != SocketError.Success)
+            else
             {
+                // 0 字节且成功：对方已正常关闭
                 CloseClientSocket(userToken, "[ProcessReceive]" + userToken.ReceiveEventArgs.SocketError.ToString() + "   ");
 
             }
@@ -363,11 +372,14 @@ namespace SocketServer
         public static int GetFreeUserToken()
         {
             int cnt = 0;
-            foreach (AsyncSocketUserToken user in m_list)
+            lock (m_listlock)
             {
-                if (user.IsUsing == false)
+                foreach (AsyncSocketUserToken user in m_list)
                 {
-                    cnt++;
+                    if (user.IsUsing == false)
+                    {
+                        cnt++;
+                    }
                 }
             }
             return cnt;
@@ -379,11 +391,14 @@ namespace SocketServer
         public static int GetUsingUserToken()
         {
             int cnt = 0;
-            foreach (AsyncSocketUserToken user in m_list)
+            lock (m_listlock)
             {
-                if (user.IsUsing == true)
+                foreach (AsyncSocketUserToken user in m_list)
                 {
-                    cnt++;
+                    if (user.IsUsing == true)
+                    {
+                        cnt++;
+                    }
                 }
             }
             return cnt;

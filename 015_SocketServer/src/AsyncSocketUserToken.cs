@@ -135,7 +135,7 @@ namespace SocketServer
                     }
                     catch (Exception ex)
                     {
-                        DebugInfo(string.Format("CloseClientSocket Disconnect client {0} error1, message: {1}", ConnectSocket.RemoteEndPoint, ex.Message), LogType.ErrorMsg);
+                        DebugInfo(string.Format("CloseClientSocket Disconnect client {0} error1, message: {1}", ipstr, ex.Message), LogType.ErrorMsg);
                     }
                     try
                     {
@@ -143,7 +143,7 @@ namespace SocketServer
                     }
                     catch (Exception ex)
                     {
-                        DebugInfo(string.Format("CloseClientSocket Disconnect client {0} error2, message: {1}", ConnectSocket.RemoteEndPoint, ex.Message), LogType.ErrorMsg);
+                        DebugInfo(string.Format("CloseClientSocket Disconnect client {0} error2, message: {1}", ipstr, ex.Message), LogType.ErrorMsg);
                     }
                     m_connectSocket = null;
                     DebugInfo(debuginfo + "Disconnect", LogType.InfoMsg);

@@ -27,8 +27,9 @@ namespace SocketServer
         {
             if (m_txthread != null)
             {
-                // Threads are aborted and joined one by one before the listener and pool are torn
-                // down, so no loop touches the pool during Close.
+                // The send and receive threads are aborted and joined before the listener and pool
+                // are torn down, so no loop touches the pool during Close; the listener is closed
+                // before the accept thread is joined, so an Accept blocked in native code returns.
                 m_txthread.Abort();
                 m_txthread.Join();
             }
@@ -42,9 +43,9 @@ namespace SocketServer
             if (m_acceptthread != null)
             {
                 m_acceptthread.Abort();
+                AsyncSocketServer.Close();
                 m_acceptthread.Join();
             }
-            AsyncSocketServer.Close();
 
         }
         /// <summary>
@@ -123,19 +124,22 @@ namespace SocketServer
                 {
                     sw1.Reset();
                     sw1.Start();
-                    // The count is re-read every iteration because the accept thread can grow
-                    // m_list while this loop runs.
-                    for (int i = 0; i < AsyncSocketServer.m_list.Count; i++)
+                    // The pass holds m_listlock, so the accept thread grows m_list only between
+                    // passes.
+                    lock (AsyncSocketServer.m_listlock)
                     {
-                        if (AsyncSocketServer.m_list[i].IsUsing)
+                        for (int i = 0; i < AsyncSocketServer.m_list.Count; i++)
                         {
-                            try
+                            if (AsyncSocketServer.m_list[i].IsUsing)
                             {
-                                AsyncSocketServer.m_list[i].DealSnd();
-                            }
-                            catch (Exception ex)
-                            {
-                                CLogQueue.AddLog("发送线程" + ex.Message + ex.StackTrace, LogType.ErrorMsg);
+                                try
+                                {
+                                    AsyncSocketServer.m_list[i].DealSnd();
+                                }
+                                catch (Exception ex)
+                                {
+                                    CLogQueue.AddLog("发送线程" + ex.Message + ex.StackTrace, LogType.ErrorMsg);
+                                }
                             }
                         }
                     }
@@ -166,17 +170,20 @@ namespace SocketServer
                     sw1.Start();
                     // Runs the same 50 ms cycle as the send thread, parsing each in-use token's
                     // buffered bytes.
-                    for (int i = 0; i < AsyncSocketServer.m_list.Count; i++)
+                    lock (AsyncSocketServer.m_listlock)
                     {
-                        if (AsyncSocketServer.m_list[i].IsUsing)
+                        for (int i = 0; i < AsyncSocketServer.m_list.Count; i++)
                         {
-                            try
+                            if (AsyncSocketServer.m_list[i].IsUsing)
                             {
-                                AsyncSocketServer.m_list[i].DealRcv();
-                            }
-                            catch (Exception ex)
-                            {
-                                CLogQueue.AddLog("接收线程" + ex.Message + ex.StackTrace, LogType.ErrorMsg);
+                                try
+                                {
+                                    AsyncSocketServer.m_list[i].DealRcv();
+                                }
+                                catch (Exception ex)
+                                {
+                                    CLogQueue.AddLog("接收线程" + ex.Message + ex.StackTrace, LogType.ErrorMsg);
+                                }
                             }
                         }
                     }

@@ -24,7 +24,7 @@ namespace JYTests.Device
     /// </summary>
     public abstract class DeviceTestBase : DbTest
     {
-        static readonly Lazy<int> Port = new Lazy<int>(() =>
+        protected static readonly Lazy<int> Port = new Lazy<int>(() =>
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();

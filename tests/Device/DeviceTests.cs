@@ -2,12 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Net.Sockets;
 using EquipServer;
 using JYDAL;
 using JYDBSync;
 using JYModel;
 using JYModel.Sensor;
 using JYModbus;
+using SocketServer;
 using Xunit;
 
 namespace JYTests.Device
@@ -75,13 +77,52 @@ namespace JYTests.Device
         }
 
         [Fact]
-        public void Device_Disconnecting_GoesOffline_WithEvent()
+        public void Device_Disconnecting_GoesOffline_WithEvent_AndFreesItsSlot()
         {
             sys_EquipNowModel m = DialIn("DT_OFF");
             m_sims[0].Kill();
             Wait(() => !m.IsOnline, 15000, "offline");
             Assert.Equal(-1, CEquipServer.GetDOValue("DT_OFF", 0, 0));
             Assert.Contains(Events("DT_OFF"), e => e.EventType == "注册" && e.EventInfo == "设备DT_OFF离线");
+
+            Func<TcpClient, AsyncSocketUserToken> slot = c =>
+            {
+                AsyncSocketUserToken t = null;
+                Wait(() =>
+                {
+                    lock (AsyncSocketServer.m_listlock)
+                        t = AsyncSocketServer.m_list.FirstOrDefault(u => u.ConnectSocket != null && u.ConnectSocket.Connected
+                            && u.ConnectSocket.RemoteEndPoint.Equals(c.Client.LocalEndPoint));
+                    return t != null;
+                }, 3000, "accepted");
+                return t;
+            };
+            // 对方正常关闭（收到 0 字节）即释放连接槽
+            TcpClient link = new TcpClient("127.0.0.1", Port.Value);
+            AsyncSocketUserToken token = slot(link);
+            link.Close();
+            Wait(() => !token.IsUsing, 3000, "slot freed after the peer closed");
+            // 以 DT_SNA 登录、状态块却报 DT_SNB 的设备被断开：离线且连接槽释放
+            link = new TcpClient("127.0.0.1", Port.Value);
+            token = slot(link);
+            NetworkStream st = link.GetStream();
+            st.ReadTimeout = 15000;
+            foreach (string sn in new[] { "DT_SNA", "DT_SNB" })
+            {
+                byte[] q = new byte[8];
+                for (int n = 0; n < 8; n += st.Read(q, n, 8 - n)) { }
+                byte[] r = new byte[45];
+                r[0] = q[0]; r[1] = 4; r[2] = 40;
+                System.Text.Encoding.ASCII.GetBytes(sn, 0, 6, r, 3 + 8);
+                r[3 + 26] = 1; r[3 + 30] = 4; r[3 + 31] = 4;
+                ushort crc = CModbus.CRC16(r, 0, 43);
+                r[43] = (byte)crc; r[44] = (byte)(crc >> 8);
+                System.Threading.Thread.Sleep(20); // 现场设备应答前的周转
+                st.Write(r, 0, r.Length);
+            }
+            Wait(() => !token.IsUsing, 5000, "slot freed after the SN changed");
+            Assert.False(CEquipServer.DicEquipInfo["DT_SNA"].m_model.IsOnline);
+            link.Close();
         }
 
         [Fact]
