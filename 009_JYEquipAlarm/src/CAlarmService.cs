@@ -77,13 +77,13 @@ namespace JYEquipAlarm
         public static void SyncEquipInfo()
         {
             //判断数据库更新时间，没有更新就不同步
-            if (dbsynctime == CDBSync.dbsynctime)
+            int synctime = CDBSync.dbsynctime;
+            if (dbsynctime == synctime)
             {
                 return;
             }
-            // The stamp is taken before the reload, so if the reload throws, that change is not
-            // retried until the stamp changes again.
-            dbsynctime = CDBSync.dbsynctime;
+            // The stamp is stored once the reload has finished, so a reload that throws is tried
+            // again on the next pass.
 
 
             foreach (var item in DicDIAlarmModel.Values)
@@ -180,7 +180,7 @@ namespace JYEquipAlarm
             {
                 DicDIAlarmModel.Remove(item);
             }
-
+            dbsynctime = synctime;
         }
 
         /// <summary>

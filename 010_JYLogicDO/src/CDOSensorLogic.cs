@@ -30,8 +30,9 @@ namespace JYLogicDO
         public DateTime OprTime = DateTime.Now;
 
         /// <summary>
-        /// Per basic-condition hold timers, keyed by condition fID, kept across ticks so hold
-        /// durations survive between evaluations.
+        /// Per basic-condition hold timers, keyed by condition fID, type, sensor and threshold (the
+        /// conditions of one AND group share an fID), kept across ticks so hold durations survive
+        /// between evaluations.
         /// </summary>
         public Dictionary<string, CLogicOpr> DicTimingFlag = new Dictionary<string, CLogicOpr>();
 
@@ -174,14 +175,15 @@ namespace JYLogicDO
         /// </summary>
         private bool DealCBasicLogic(CBasicLogic basiclogic, int logicstatus)
         {
-            if (!DicTimingFlag.ContainsKey(basiclogic.fID))
+            string key = basiclogic.fID + "_" + basiclogic.logictype + basiclogic.sensorid + "_" + basiclogic.oprvalue;
+            if (!DicTimingFlag.ContainsKey(key))
             {
-                DicTimingFlag.Add(basiclogic.fID, new CLogicOpr());
+                DicTimingFlag.Add(key, new CLogicOpr());
                 // -2 is never a real status, so the first reading always counts as a change and
                 // starts the hold timer.
-                DicTimingFlag[basiclogic.fID].WorkState = -2;
+                DicTimingFlag[key].WorkState = -2;
             }
-            CLogicOpr logicopr = DicTimingFlag[basiclogic.fID];
+            CLogicOpr logicopr = DicTimingFlag[key];
             if (logicopr.WorkState != logicstatus)
             {
                 logicopr.WorkState = logicstatus;

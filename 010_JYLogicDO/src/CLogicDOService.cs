@@ -66,12 +66,13 @@ namespace JYLogicDO
         public static void SyncEquipInfo()
         {
             // Reloads only when CDBSync.dbsynctime differs from the value seen last, so unchanged
-            // configuration costs nothing.
-            if (dbsynctime == CDBSync.dbsynctime)
+            // configuration costs nothing. The value is stored once the reload has finished, so a
+            // reload that throws is tried again on the next pass.
+            int synctime = CDBSync.dbsynctime;
+            if (dbsynctime == synctime)
             {
                 return;
             }
-            dbsynctime = CDBSync.dbsynctime;
             // Mark-and-sweep: everything is marked for deletion, rules still present in
             // m_SensorLogicInfo are unmarked, and the rest are removed.
             foreach (CDOSensorLogic eqmodel in DicDOLogicModel.Values)
@@ -113,6 +114,7 @@ namespace JYLogicDO
             {
                 DicDOLogicModel.Remove(key);
             }
+            dbsynctime = synctime;
         }
 
         /// <summary>

@@ -58,10 +58,11 @@ namespace JYTimingDO
         public static void SyncEquipInfo()
         {
             // The lists are reloaded only when the database sync counter has changed since the
-            // last load.
-            if (dbsynctime == JYDBSync.CDBSync.dbsynctime)
+            // last load. The counter is stored once the load has finished, so a load that throws
+            // is tried again on the next pass.
+            int synctime = JYDBSync.CDBSync.dbsynctime;
+            if (dbsynctime == synctime)
                 return;
-            dbsynctime = JYDBSync.CDBSync.dbsynctime;
 
             
 
@@ -125,6 +126,7 @@ namespace JYTimingDO
             {
                 DiDOTimingModel.Remove(skey);
             }
+            dbsynctime = synctime;
 
             #endregion
 

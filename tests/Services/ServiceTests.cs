@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using EquipServer;
@@ -115,6 +116,12 @@ namespace JYTests.Services
             Assert.Equal("OK", new sys_SensorTimingServices().AddModel(on));
             Assert.Equal("OK", new sys_SensorTimingServices().AddModel(off));
             CDBSync.Initdb("handinit");
+            // 重载时库一度打不开：下一轮照样重载
+            string conn = CDBHelp.ConnStr;
+            File.WriteAllText("busy", "");
+            CDBHelp.ConnStr = @"Data Source= .\busy\jyems.db";
+            Assert.ThrowsAny<Exception>(() => CTimingService.SyncEquipInfo());
+            CDBHelp.ConnStr = conn;
 
             Stopwatch sw = Stopwatch.StartNew();
             bool opened = false;
@@ -177,6 +184,25 @@ namespace JYTests.Services
             p.StandardInput.WriteLine("di 2 0");
             Wait(() => { CLogicDOService.DealTiming(); return Sim(p, "DO ") == "DO 0000"; }, 15000, "DO closed by the second action");
             Assert.Contains(Lines("调度日志:"), l => l.Contains("逻辑控制关闭排水泵"));
+        }
+
+        [Fact]
+        public void Logic_AndGroupWithHoldTime_OpensOnceEveryConditionHeld()
+        {
+            Process p = StartSim("--sn SV_LA --ai 0 --di 4 --do 4 --dibits 1000");
+            Wait(() => CEquipServer.GetDIValue("SV_LA", 0, 0) == 1, 20000, "online");
+            sys_SensorInfoModel pump = Save("SV_LA", 0, 2, "补水泵", s => s.fParam.basicParam.EnableLogicOpr = true);
+            sys_SensorInfoModel door = Save("SV_LA", 1, 0, "门磁");
+            sys_SensorInfoModel smoke = Save("SV_LA", 1, 1, "烟感");
+            // 同一 fID 的两个条件组成与门，各自保持 1 秒：门磁闭合且烟感断开
+            CSensorLogicModel rule = new CSensorLogicModel { fFlag = "1" };
+            rule.fParam.opr = new COprLogic { sensorid = pump.fID.ToString(), oprmode = 1 };
+            rule.fParam.listBasic.Add(new CBasicLogic { fID = "g1", fParentID = "", sensorid = door.fID, oprmode = 1, oprtime = 1, logictype = "di" });
+            rule.fParam.listBasic.Add(new CBasicLogic { fID = "g1", fParentID = "", sensorid = smoke.fID, oprmode = 0, oprtime = 1, logictype = "di" });
+            Assert.Equal("OK", new sys_SensorLogicServices().AddModel(rule));
+            CDBSync.Initdb("handinit");
+            CLogicDOService.SyncEquipInfo();
+            Wait(() => { CLogicDOService.DealTiming(); return Sim(p, "DO ") == "DO 0010"; }, 10000, "DO opened by the AND group");
         }
     }
 }
