@@ -47,6 +47,13 @@ namespace JYTests.Base
                 Assert.False(CSysConfig.ShowAlarm);
                 Assert.Equal("Draw", LoginUser.SensorMode);
                 Assert.Equal(0, LoginUser.RegFlag);
+
+                // 手工改坏的文件（值中未转义的 &）：保存失败，文件原样保留
+                string path = AppDomain.CurrentDomain.BaseDirectory + rel;
+                string text = File.ReadAllText(path).Replace("</APIUrl>", "?a=1&b=2</APIUrl>");
+                File.WriteAllText(path, text);
+                LoginUser.Config_SystemParam_Write();
+                Assert.Equal(text, File.ReadAllText(path));
             }
             finally
             {

@@ -162,8 +162,7 @@ namespace JYUtil.Config
             }
             catch (System.Exception )
             {
-                // Any failure deletes the whole file, including every other group.
-                System.IO.File.Delete(_filepath);
+                // A failed save leaves the file where it is, with every other group.
             }
         }
     }

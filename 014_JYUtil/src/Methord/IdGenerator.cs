@@ -9,11 +9,10 @@ namespace JYUtil.Methord
         public static DateTime prevtime = DateTime.Now;
         public static string Gen()
         {
-            // Only second and minute are compared, so a call exactly one hour later continues the
-            // counter.
+            // A call within the same second as the previous one continues the counter.
             if(prevtime.Second == DateTime.Now.Second)
             {
-                if(prevtime.Minute==DateTime.Now.Minute)
+                if(prevtime.ToString("MMddHHmm") == DateTime.Now.ToString("MMddHHmm"))
                 {
                     cnt++;
                     // The first repeat appends 1.
