@@ -39,6 +39,8 @@ namespace JYTests.Device
             Assert.Equal(new double[] { 12, -7 }, new[] { h.regai[0], h.regai[1] });
             Assert.Equal(0, h.Update(src, 1));
             Assert.Equal(-1, h.Update(new byte[] { 0x10, 0, 0, 0 }, 0));
+            // 32 路宽度要 8 字节 DO/DI：只有 7 字节时同样出错
+            Assert.Equal(-1, h.Update(new byte[] { 0x30, 1, 2, 3, 4, 5, 6, 7 }, 0));
         }
     }
 }

@@ -65,10 +65,9 @@ namespace DalleTra.DALRENORLora
         public static string getCodeInfo(int code)
         {
             StringBuilder strb = new StringBuilder();
-            // Both branches append the same tag, so the label does not show which direction bit 7
-            // carried.
+            // Bit 7 clear is a request towards a node (downlink), set is a response (uplink).
             if ((code & PKG_SendTO_Center) == 0)
-                strb.Append("[上行]");
+                strb.Append("[下行]");
             else
                 strb.Append("[上行]");
 

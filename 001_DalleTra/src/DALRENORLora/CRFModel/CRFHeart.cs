@@ -136,8 +136,7 @@ namespace DalleTra.DALRENORLora.CRFModel
         {
             if (src == null)
                 return -1;
-            // Requires at least 5 bytes from startindex. The 32-channel branch reads up to
-            // startindex + 8, so a frame shorter than 9 bytes there throws.
+            // Requires at least 5 bytes from startindex; the 32-channel branch needs 9.
             if (src.Length - startindex < 5)
                 return -1;
             sleepType = src[startindex]>>6;
@@ -180,6 +179,8 @@ namespace DalleTra.DALRENORLora.CRFModel
                     break;
                 case 0x30:
                     {
+                        if (src.Length - startindex < 9)
+                            return -1;
                         donum = 32;
                         dinum = 32;
                         tmpdo[0] = src[startindex + 1];
