@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using EquipServer;
 using JYDBSync;
 using JYDelegate;
 using JYDelegate.SysEvent;
@@ -86,6 +88,70 @@ namespace JYTests.Screens
                 CSensorEvent.SensorGroupSelThread -= area;
                 CDBSync.m_equipinfos = oldinfos; CDBSync.m_equiptype = oldtypes;
                 CDBSync.m_UserAuthoritys = oldrights; CDBSync.m_SensorGroup = oldgroups;
+            }
+        }
+
+        /// <summary>
+        /// 设备视图的DO操作：双击DO图标要操作权限；区域菜单“全部反转”逐个通道按当前状态取反。
+        /// 设备的命令队列里取出的操作为“类型 参数”
+        /// </summary>
+        [Fact]
+        public void DeviceView_TileNeedsOperateRight_InvertAllTogglesEachOutput()
+        {
+            var oldmodel = CDBSync.sel_InfoModel; var oldtype = CDBSync.sel_equiptype;
+            var oldunid = CDBSync.sel_equip_unid; var oldright = CDBSync.sel_UserAuthority;
+            var equip = new CEquipInfo("SCR_DO", new sys_EquipUNIDModel { sn = "SCR_DO", donum = 4, regdo = new[] { 0x05, 0, 0, 0 } }, "TCP_test");
+            equip.m_model.IsOnline = true;
+            var queue = (System.Collections.Concurrent.ConcurrentQueue<COprParam>)typeof(CEquipInfo)
+                .GetField("qOprParam", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(equip);
+            Func<string[]> sent = () => { var l = new List<string>(); COprParam o; while (queue.TryDequeue(out o)) l.Add(o.OprType + " " + o.Oprinfo); return l.ToArray(); };
+            int boxes = 0;
+            var t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                { boxes++; f.Close(); }
+            };
+            CEquipServer.DicEquipInfo["SCR_DO"] = equip;
+            try
+            {
+                var model = new sys_EquipInfoModel { fID = "9", fUNID = "SCR_DO", fName = "泵房" };
+                for (int i = 0; i < 4; i++) model.fDOName[i] = "泵" + i;
+                CDBSync.sel_InfoModel = model;
+                CDBSync.sel_equiptype = new sys_EquipTypeModel { fDONum = 4 };
+                CDBSync.sel_equip_unid = "SCR_DO";
+                CDBSync.sel_UserAuthority = new sys_UserAuthorityModel { fEquipID = "9", fOpr = 0, fDelete = 0 };//只读
+                using (var form = new Form())
+                using (var view = new CUIDIDO { Dock = DockStyle.Fill })
+                {
+                    form.Controls.Add(view);
+                    form.Show();
+                    view.ShowInit();
+                    var list = (ListView)typeof(CUIDIDO).GetField("listViewExMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                    list.Items[1].Selected = true;//泵1，关
+                    Action dblclick = () => typeof(CUIDIDO).GetMethod("listViewExMain_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(view, new object[] { list, EventArgs.Empty });
+                    t.Start();
+                    dblclick();
+                    Assert.Equal(1, boxes);//无操作权限
+                    Assert.Empty(sent());
+
+                    CDBSync.sel_UserAuthority.fOpr = 1;
+                    dblclick();
+                    Assert.Equal(new[] { "OPEN 2" }, sent());
+
+                    typeof(CUIDIDO).GetMethod("AreaSensorOpr_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(view, new object[] { new DevComponents.DotNetBar.ButtonItem { Tag = "dir" }, EventArgs.Empty });
+                    Assert.Equal(new[] { "CLOSE 1", "OPEN 2", "CLOSE 3", "OPEN 4" }, sent());
+                    Assert.Equal(1, boxes);
+                }
+            }
+            finally
+            {
+                t.Stop();
+                CEquipServer.DicEquipInfo.Remove("SCR_DO");
+                CDBSync.sel_InfoModel = oldmodel; CDBSync.sel_equiptype = oldtype;
+                CDBSync.sel_equip_unid = oldunid; CDBSync.sel_UserAuthority = oldright;
             }
         }
     }

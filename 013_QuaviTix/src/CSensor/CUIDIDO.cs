@@ -216,6 +216,7 @@ namespace QuaviTix.CSensor
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -265,6 +266,7 @@ namespace QuaviTix.CSensor
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -275,6 +277,7 @@ namespace QuaviTix.CSensor
             // Starting from 12 it runs 12, 18, 27, 40, 60, 90, 135, 202, then 303 wraps to 8, and
             // 8 leads back to 12. The counter starts at 12 each time the control is created,
             // whatever size was stored before.
+            if (JYDBSync.CDBSync.sel_InfoModel == null) return;//未选设备：无图标可缩放
             iconsize += iconsize / 2;
             if (iconsize > 256) iconsize = 8;
 
@@ -427,8 +430,11 @@ namespace QuaviTix.CSensor
 
             switch (tagopr)
             {
-                // In the area menu, "dir" is handled the same as "open" and sends open-all.
+                // 全部反转：逐个DO通道按当前状态取反
                 case "dir":
+                    for (int io = 0; io < JYDBSync.CDBSync.sel_equiptype.fDONum; io++)
+                        EquipServer.CClientSend.DO_Dir(unid, io);
+                    break;
                 case "open":
                     EquipServer.CClientSend.DO_AOPEN(unid);
                     break;
@@ -437,7 +443,7 @@ namespace QuaviTix.CSensor
                     break;
 
                 case "openone_1":
-                    addinfo = "5";
+                    addinfo = "1";
                     break;
                 case "openone_10":
                     addinfo = "10";
@@ -450,7 +456,7 @@ namespace QuaviTix.CSensor
                     break;
 
                 case "closeone_1":
-                    addinfo = "5";
+                    addinfo = "1";
                     break;
                 case "closeone_10":
                     addinfo = "10";
