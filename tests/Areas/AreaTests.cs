@@ -7,11 +7,14 @@ using System.Threading;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using JYDBSync;
+using JYDAL;
 using JYDelegate;
+using JYDelegate.SysEvent;
 using JYModel.Sensor;
 using JYTests.Data;
 using JYUtil.Sys;
 using QuaviTix.CSensor;
+using QuaviTix.CShowControl;
 using Xunit;
 
 namespace JYTests.Areas
@@ -98,6 +101,74 @@ namespace JYTests.Areas
                 }
             }
             finally { LoginUser.SensorMode = oldmode; }
+        }
+
+        /// <summary>
+        /// 编辑模式下拖动的位置：切换区域或关闭视图（在树里选设备）时保存，并退出编辑模式
+        /// </summary>
+        [Fact]
+        public void LayoutView_LeavingEditModeBySwitchingAreaOrClosing_SavesDraggedPositions()
+        {
+            sys_SensorGroupModel group = AddArea();
+            using (var frm = new FrmSensorGroup(null))
+                Assert.Equal("OK", frm.Save());
+            var model = new sys_SensorInfoModel(0) { fName = "泵", fLinkInfo = "JY0001", fSensorAddr = 1, fGroupID = group.fID };
+            model.fParam.basicParam.showMode = "DO1";
+            model.fParam.basicParam.x = 100;
+            model.fParam.basicParam.y = 40;
+            using (var frm = new FrmSensor(model))
+                Assert.Equal("OK", frm.Save());
+            CDBSync.Initdb("handinit");
+            int other = CDBSync.m_SensorGroupInfo.Single(g => g.fID != group.fID).fID;
+            Func<Point> saved = () => { var p = new sys_SensorInfoServices().GetModels(null).Single().fParam.basicParam; return new Point(p.x, p.y); };
+            var edits = new List<string>();
+            CSysEvent.UICommondEventDelegate ui = (opr, info) => edits.Add(opr + ":" + info);
+            CSysEvent.UICommondEventThread += ui;
+            string oldmode = LoginUser.SensorMode;
+            LoginUser.SensorMode = "Draw";
+            try
+            {
+                using (var show = new FrmEquipInfoShow { Size = new Size(1000, 700) })
+                {
+                    show.Show();
+                    CSensorEvent.SensorGroupSelThread(group.fID.ToString());
+                    Func<Control> widget = () =>
+                    {
+                        Control w = null;
+                        for (int i = 0; i < 300 && w == null; i++, Thread.Sleep(10))
+                        {
+                            Application.DoEvents();
+                            w = show.Controls.OfType<FrmSensorInfoDraw>().SelectMany(f => f.Controls.Cast<Control>())
+                                .SelectMany(p => p.Controls.Cast<Control>()).FirstOrDefault(c => c.Tag != null);
+                        }
+                        return w;
+                    };
+                    Action<Point> dragInEditMode = to =>
+                    {
+                        Control w = widget();
+                        typeof(FrmSensorInfoDraw).GetMethod("SensorGroupEdit_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(w.FindForm(), new object[] { new ButtonItem { Tag = "enableedit" }, EventArgs.Empty });
+                        w.Location = to;
+                    };
+                    dragInEditMode(new Point(300, 200));
+                    CSensorEvent.SensorGroupSelThread(other.ToString());
+                    Assert.Equal(new Point(300, 200), saved());
+                    Assert.Equal(ControlMoverOrResizer.MoveOrResize.Disable, ControlMoverOrResizer.WorkType);
+
+                    CSensorEvent.SensorGroupSelThread(group.fID.ToString());
+                    dragInEditMode(new Point(500, 300));
+                    show.Close();
+                }
+                Assert.Equal(new Point(500, 300), saved());
+                Assert.Equal(ControlMoverOrResizer.MoveOrResize.Disable, ControlMoverOrResizer.WorkType);
+                Assert.Equal(new[] { "EditSensor:Enable", "EditSensor:Disable", "EditSensor:Enable", "EditSensor:Disable" }, edits.Where(x => x.StartsWith("EditSensor")));
+            }
+            finally
+            {
+                CSysEvent.UICommondEventThread -= ui;
+                LoginUser.SensorMode = oldmode;
+                ControlMoverOrResizer.WorkType = ControlMoverOrResizer.MoveOrResize.Disable;
+            }
         }
 
         [Fact]

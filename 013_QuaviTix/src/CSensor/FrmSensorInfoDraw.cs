@@ -75,7 +75,14 @@ namespace QuaviTix.CSensor
             CSensorEvent.SensorInfoShowThread -=new CSensorEvent.SensorInfoShowDelegate(SensorInfo_ShowEvent);
             CSensorEvent.SensorGroupSelThread -= new CSensorEvent.SensorGroupSelDelegate(SensorInfo_ShowGroupID);
             CSensorEvent.AddSensorThread -= new CSensorEvent.AddSensorDelegate(SensorInfo_AddSensorEvent);
-            
+            // 编辑模式下关闭视图（如在树里选了设备）：同样保存拖动的位置并退出编辑模式
+            if (IsEdit)
+            {
+                SaveSensorEdit();
+                IsEdit = false;
+                ControlMoverOrResizer.WorkType = ControlMoverOrResizer.MoveOrResize.Disable;
+                CSysEvent.UICommondEventThread?.Invoke("EditSensor", "Disable");
+            }
 
             EventClose();
         }
@@ -138,12 +145,14 @@ namespace QuaviTix.CSensor
                 control.Height = tempParam.height;
             }
             // When a saved x or y is 0 the widget counts as unplaced and is cascaded from the
-            // previous widget. For example, a previous x of 40 gives x = 50. If x passes the form
-            // width it wraps to 0 and y moves down 10, and a y past the form height resets to 0.
+            // previous widget, on its row. For example, a previous x of 40 gives x = 50. If x passes
+            // the form width it wraps to 0 and y moves down 10, and a y past the form height resets
+            // to 0.
             if (tempParam.x == 0 || tempParam.y == 0)
             {
 
                 tempParam.x = prevbasicparam.x + 10;
+                tempParam.y = prevbasicparam.y;
                 if (tempParam.x > this.Width)
                 {
                     tempParam.x = 0;
@@ -213,8 +222,9 @@ namespace QuaviTix.CSensor
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -283,8 +293,9 @@ namespace QuaviTix.CSensor
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
 
@@ -311,8 +322,9 @@ namespace QuaviTix.CSensor
                     btnMenuAreaEdit.Popup(p);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -359,7 +371,13 @@ namespace QuaviTix.CSensor
 
                 // This clears and then refills the panel, so a rebuild never leaves widgets from
                 // another area behind.
+                Control[] oldcontrols = new Control[panelExMain.Controls.Count];
+                panelExMain.Controls.CopyTo(oldcontrols, 0);
                 panelExMain.Controls.Clear();
+                foreach (Control old in oldcontrols)
+                {
+                    old.Dispose();//移除的控件随即释放
+                }
                 panelExMain.Controls.AddRange(UCList.ToArray());
                 foreach (Control contr in panelExMain.Controls)
                 {
@@ -479,8 +497,13 @@ namespace QuaviTix.CSensor
             int temp = Util.ToInt16(_groupid, 0);
             if (this.groupid != temp)
             {
-                // IsEdit is cleared before the rebuild, so switching groups does not run
-                // SaveSensorEdit.
+                // Switching groups in edit mode saves the dragged positions first, then leaves edit
+                // mode and tells the other screens, as the 运行模式 entry does.
+                if (IsEdit)
+                {
+                    SaveSensorEdit();
+                    CSysEvent.UICommondEventThread?.Invoke("EditSensor", "Disable");
+                }
                 IsEdit = false;
                 ControlMoverOrResizer.WorkType = ControlMoverOrResizer.MoveOrResize.Disable;
                 this.groupid = temp;

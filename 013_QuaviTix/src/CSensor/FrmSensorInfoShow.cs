@@ -156,6 +156,7 @@ namespace QuaviTix.CSensor
                     {
                         // Values other than 0, 1 and -1 use the offline key with an "Off_" prefix.
                         key = "Off_"+ model.fImgOFFLine;
+                        ImageListAddImage(key);
                     }
                     break;
             }
@@ -388,7 +389,7 @@ namespace QuaviTix.CSensor
                 }
             }
             catch (Exception ex)
-            { }
+            { MessageBox.Show(ex.Message); }
 
         }
 
@@ -438,7 +439,7 @@ namespace QuaviTix.CSensor
 
             }
             catch (Exception ex)
-            { }
+            { MessageBox.Show(ex.Message); }
         }
 
 
