@@ -89,10 +89,12 @@ namespace QuaviTix.User
         /// </summary>
         private void btnAddUser_Click(object sender, EventArgs e)
         {
-            FrmUserEdit frmUserEdit = new FrmUserEdit();
-            // Passing null puts the editor in add mode.
-            frmUserEdit.Edit(null);
-            frmUserEdit.ShowDialog();
+            using (FrmUserEdit frmUserEdit = new FrmUserEdit())
+            {
+                // Passing null puts the editor in add mode.
+                frmUserEdit.Edit(null);
+                frmUserEdit.ShowDialog();
+            }
             // The list is reloaded after the dialog closes, whether or not anything was saved.
             Refrush();
         }
@@ -117,9 +119,11 @@ namespace QuaviTix.User
             }
             sys_userModel model = row.Tag as sys_userModel;
 
-            FrmUserEdit frmUserEdit = new FrmUserEdit();
-            frmUserEdit.Edit(model);
-            frmUserEdit.ShowDialog();
+            using (FrmUserEdit frmUserEdit = new FrmUserEdit())
+            {
+                frmUserEdit.Edit(model);
+                frmUserEdit.ShowDialog();
+            }
             Refrush();
         }
 
