@@ -123,6 +123,24 @@ namespace JYTests.Cloud
             frm.Dispose();
         }
 
+        [Fact]
+        public void AutoTiming_RulesOfAMissingDevice_AllListed()
+        {
+            // 17 条定时规则的设备已不在设备表中：刷新时排序不出错，全部列出
+            FrmAutoTiming frm = new FrmAutoTiming();
+            for (int i = 0; i < 17; i++)
+            {
+                CUserEquipTimingModel rule = new CUserEquipTimingModel();
+                rule.fTiming.fTiming.fEquipID = "9";
+                rule.fTiming.fTiming.fRemark = "r" + i;
+                Assert.Equal("OK", frm.DBSaveNew(rule));
+            }
+            frm.EventCommand("Refrush");
+            System.Data.DataTable dt = (System.Data.DataTable)typeof(FrmAutoTiming).GetField("dtTimingInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+            Assert.Equal(17, dt.Rows.Count);
+            frm.Dispose();
+        }
+
         /// <summary>
         /// 端口选择框在显示前收到已存的动作(与 FrmAutoTiming 一样)，确定时取回
         /// </summary>
@@ -181,6 +199,21 @@ namespace JYTests.Cloud
             action.regstart[1] = 100;
             action.reginfo = new[] { "", "1_2", "", "" };
             Assert.Equal(Json(action), Json(TimingRoundTrip("1", action, () => new FrmSelectIO16())));
+        }
+
+        [Fact]
+        public void SelectIO_DeviceNamesFewerOutputsThanStates_EveryStateComesBack()
+        {
+            // 设备表只给前 8 路输出起了名：其余各路的状态照样显示、照样取回
+            foreach (string equipID in new[] { "1", "2" })
+            {
+                JYModel.sys_EquipInfoModel equip = CDBEquipInfo.GetEquipInfoModel(equipID);
+                string oprdo = "10" + new string('2', equip.fDOName.Length - 3) + "1";
+                equip.fDOName = equip.fDOName.Take(8).ToArray();
+                COprDOInfo action = new COprDOInfo { oprdo = oprdo };
+                DevComponents.DotNetBar.OfficeForm picker = equipID == "1" ? (DevComponents.DotNetBar.OfficeForm)new FrmSelectIO16() : new FrmSelectIO();
+                Assert.Equal(oprdo, Pick(picker, action, equipID).oprdo);
+            }
         }
 
         [Fact]

@@ -164,9 +164,8 @@ namespace QuaviTix.Custum
                         listCheck[i].SymbolColor = Color.LightGoldenrodYellow;
                     }
 
-                    // If fDOName is shorter than oprdo, this throws. The catch then stops the
-                    // loop, and the remaining buttons keep their current text and color.
-                    if (model.fDOName[i] != "")
+                    // Outputs past the end of fDOName, or with an empty name, are shown as DO(i+1).
+                    if (i < model.fDOName.Length && model.fDOName[i] != "")
                         listCheck[i].Text = model.fDOName[i];
                     else
                         listCheck[i].Text = "DO" + (i + 1).ToString();

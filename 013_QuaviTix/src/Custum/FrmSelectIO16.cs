@@ -120,8 +120,8 @@ namespace QuaviTix.Custum
                         listCheck[i].SymbolColor = Color.LightGoldenrodYellow;
                     }
 
-                    //文字显示
-                    if (tagEM.fDOName[i] != "")
+                    //文字显示，设备未给名称的输出显示为 DO(i+1)
+                    if (i < tagEM.fDOName.Length && tagEM.fDOName[i] != "")
                         listCheck[i].Text = tagEM.fDOName[i];
                     else
                         listCheck[i].Text = "DO" + (i + 1).ToString();
