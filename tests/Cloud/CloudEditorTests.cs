@@ -108,8 +108,32 @@ namespace JYTests.Cloud
             frm.Dispose();
         }
 
+        /// <summary>
+        /// 执行 act，期间出现的提示框都按确定关掉；返回提示框个数
+        /// </summary>
+        static int AnswerBoxes(Action act)
+        {
+            int boxes = 0;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                { boxes++; f.Controls.OfType<System.Windows.Forms.Button>().First().PerformClick(); }
+            };
+            t.Start();
+            act();
+            t.Stop();
+            return boxes;
+        }
+
+        static bool Enabled(object frm, string field)
+        {
+            object o = frm.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+            return (bool)o.GetType().GetProperty("Enabled").GetValue(o);
+        }
+
         [Fact]
-        public void AutoLogic_ChildWithoutDevice_RuleNotSaved()
+        public void AutoLogic_ChildWithoutDevice_RuleNotSaved_EditorStaysEditable()
         {
             CUserEquipLogicModel rule = new CUserEquipLogicModel();
             rule.fParam.LogicOpr.fID = "opr1";
@@ -120,6 +144,28 @@ namespace JYTests.Cloud
             FrmAutoLogic frm = new FrmAutoLogic();
             Call(frm, "ShowLogicModel", rule);
             Assert.Equal(3, TreeToModel(frm, new CUserEquipLogicModel()));
+
+            // 新建后保存：提示一次，不存，树和保存键仍可用，改好即可再存
+            frm.EventCommand("Refrush");
+            frm.EventCommand("New");
+            Call(frm, "ShowLogicModel", rule);
+            Assert.Equal(1, AnswerBoxes(() => frm.EventCommand("Save")));
+            Assert.Empty(CDBEquipLogic.EquipLogicModel_Get());
+            Assert.True(Enabled(frm, "btnSave"));
+            Assert.True(Enabled(frm, "TreeGXMain"));
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void AutoTiming_SaveWithoutDevice_SaysSoAndStaysEditable()
+        {
+            FrmAutoTiming frm = new FrmAutoTiming();
+            frm.Show();
+            frm.EventCommand("New");
+            Assert.Equal(1, AnswerBoxes(() => frm.EventCommand("Save")));
+            Assert.Empty(CDBEquipLogic.EquipTimingModel_Get());
+            Assert.True(Enabled(frm, "btnSave"));
+            Assert.True(Enabled(frm, "panelExEdit"));
             frm.Dispose();
         }
 

@@ -51,8 +51,8 @@ namespace QuaviTix.Custum
                 {
                     if (item.fID == m_selID)
                     {
-                        ShowLogicModel(item);
                         ShowOprMode("Edit");
+                        ShowLogicModel(item);
                     }
                 }
             }
@@ -149,11 +149,12 @@ namespace QuaviTix.Custum
                     break;
                 case "Save":
                     // Returns null, after showing a message, when a node fails validation. In that
-                    // case nothing is saved.
+                    // case nothing is saved and the editor stays as it was, so the rule can be
+                    // corrected and saved again (Copy has the same buttons as New).
                     JYModel.SensorLogic.CUserEquipLogicModel umodel = UpdateModel(SelID);
                     if (umodel == null)
                     {
-                        ShowOprMode("");
+                        ShowOprMode(SelID == "" ? "New" : "Edit");
                         break;
                     }
 
@@ -378,6 +379,9 @@ namespace QuaviTix.Custum
                 this.DeleteNode(node.Nodes[i]);
             }
             node.Remove();
+            // The reused root gets a new control when the next rule is drawn.
+            if (node.HostedControl != null)
+                node.HostedControl.Dispose();
             return "";
         }
 
@@ -460,7 +464,8 @@ namespace QuaviTix.Custum
         /// <param name="usrmodel"></param>
         private void ShowLogicModel(JYModel.SensorLogic.CUserEquipLogicModel usrmodel)
         {
-            // A failure while drawing is swallowed. The tree may then show only part of the rule.
+            // A failure while drawing is reported. The tree may then show only part of the rule,
+            // so it can be neither edited, saved nor copied; the rule can still be deleted.
             try
             {
                 // nodeRoot is reused rather than recreated. It is detached here with its children,
@@ -481,8 +486,12 @@ namespace QuaviTix.Custum
                 this.TreeGXMain.RecalcLayout();
                 this.TreeGXMain.Refresh();
             }
-            catch (Exception)
+            catch (Exception ee)
             {
+                System.Windows.Forms.MessageBox.Show("规则显示失败：" + ee.Message);
+                this.btnCopy.Enabled = false;
+                this.btnSave.Enabled = false;
+                this.TreeGXMain.Enabled = false;
             }
         }
 

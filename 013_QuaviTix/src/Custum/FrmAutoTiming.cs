@@ -82,10 +82,12 @@ namespace QuaviTix.Custum
 
                     var model = UpdateModel(SelID);
                     // UpdateModel returns null when no device is selected. In that case nothing is
-                    // saved and the buttons fall back to the idle state.
+                    // saved, the user is told, and the editor stays as it was so a device can be
+                    // chosen and the rule saved again (Copy has the same buttons as New).
                     if (model == null)
                     {
-                        ShowOprMode("");
+                        MessageBox.Show("请选择设备");
+                        ShowOprMode(SelID == "" ? "New" : "Edit");
                     }
                     else
                     {
@@ -245,24 +247,28 @@ namespace QuaviTix.Custum
             }
             else if (num <= 16)
             {
-                FrmSelectIO16 frm = new FrmSelectIO16();
-                if (btn.Tag != null) frm.ShowModel(btn.Tag as COprDOInfo, equipID);
-                // The button's text and Tag change only on OK, so cancelling keeps the previous
-                // action.
-                if (frm.ShowDialog() == DialogResult.OK)
+                using (FrmSelectIO16 frm = new FrmSelectIO16())
                 {
-                    btn.Text = frm.oprModel.ToString();
-                    btn.Tag = frm.oprModel;
+                    if (btn.Tag != null) frm.ShowModel(btn.Tag as COprDOInfo, equipID);
+                    // The button's text and Tag change only on OK, so cancelling keeps the previous
+                    // action.
+                    if (frm.ShowDialog() == DialogResult.OK)
+                    {
+                        btn.Text = frm.oprModel.ToString();
+                        btn.Tag = frm.oprModel;
+                    }
                 }
             }
             else
             {
-                FrmSelectIO frm = new FrmSelectIO();
-                if (btn.Tag != null) frm.ShowModel(btn.Tag as COprDOInfo, equipID);
-                if (frm.ShowDialog() == DialogResult.OK)
+                using (FrmSelectIO frm = new FrmSelectIO())
                 {
-                    btn.Text = frm.oprModel.ToString();
-                    btn.Tag = frm.oprModel;
+                    if (btn.Tag != null) frm.ShowModel(btn.Tag as COprDOInfo, equipID);
+                    if (frm.ShowDialog() == DialogResult.OK)
+                    {
+                        btn.Text = frm.oprModel.ToString();
+                        btn.Tag = frm.oprModel;
+                    }
                 }
             }
 
@@ -284,8 +290,8 @@ namespace QuaviTix.Custum
                 {
                     if (item.fID == m_selID)
                     {
-                        ShowTimingModel(item);
                         ShowOprMode("Edit");
+                        ShowTimingModel(item);
                     }
                 }
             }
@@ -347,7 +353,14 @@ namespace QuaviTix.Custum
                 btnOprInfo4.Tag = model.oprinfo[3];
 
             }
-            catch (Exception) { }
+            catch (Exception ee)
+            {
+                // 只显示了一部分的规则不能保存或复制，以免存入新旧混杂的内容；仍可删除
+                MessageBox.Show("定时配置显示失败：" + ee.Message);
+                btnCopy.Enabled = false;
+                btnSave.Enabled = false;
+                panelExEdit.Enabled = false;
+            }
         }
         /// <summary>
         /// 从对象更新
