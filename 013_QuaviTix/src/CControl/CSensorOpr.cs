@@ -113,17 +113,21 @@ namespace QuaviTix.CControl
             }
             if (num <= 16)
             {
-                FrmSelectIO16 frm = new FrmSelectIO16();
-                frm.ShowModel(m_model.oprdo.oprinfo, equip.fID);
-                if (frm.ShowDialog() == DialogResult.OK)
-                    m_model.oprdo.oprinfo = frm.oprModel;
+                using (FrmSelectIO16 frm = new FrmSelectIO16())
+                {
+                    frm.ShowModel(m_model.oprdo.oprinfo, equip.fID);
+                    if (frm.ShowDialog() == DialogResult.OK)
+                        m_model.oprdo.oprinfo = frm.oprModel;
+                }
             }
             else
             {
-                FrmSelectIO frm = new FrmSelectIO();
-                frm.ShowModel(m_model.oprdo.oprinfo, equip.fID);
-                if (frm.ShowDialog() == DialogResult.OK)
-                    m_model.oprdo.oprinfo = frm.oprModel;
+                using (FrmSelectIO frm = new FrmSelectIO())
+                {
+                    frm.ShowModel(m_model.oprdo.oprinfo, equip.fID);
+                    if (frm.ShowDialog() == DialogResult.OK)
+                        m_model.oprdo.oprinfo = frm.oprModel;
+                }
             }
             btnOpr.Text = m_model.oprdo.oprinfo.ToString();
         }

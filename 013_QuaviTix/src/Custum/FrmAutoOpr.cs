@@ -654,6 +654,10 @@ namespace QuaviTix.Custum
                 DeleteNode(node.Nodes[i]);
             }
             node.Remove();
+            // The node's editor control is released with it; the reused root gets a new one in
+            // CreateNode.
+            if (node.HostedControl != null)
+                node.HostedControl.Dispose();
             return "";
         }
 

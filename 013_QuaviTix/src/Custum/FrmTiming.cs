@@ -455,29 +455,31 @@ namespace QuaviTix.Custum
 
             SelEquipID(fID);
 
-            OpenFileDialog ofd = new OpenFileDialog();
-            ofd.Filter = "Josn (.tjson)|*.tjson";
-            ofd.RestoreDirectory = true;//上次目录
-            ofd.FilterIndex = 1;
-
-            if (ofd.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                List<sys_SensorTimingModel> listTimings = JsonConvert.DeserializeObject<List<sys_SensorTimingModel>
-                                                            >(System.IO.File.ReadAllText(ofd.FileName));
-                if (listTimings != null)
-                {
-                    foreach (var item in listTimings)
-                    {
-                        // Imported rules get fresh IDs and the current device, so they never reuse
-                        // IDs of existing rules. A file can therefore be loaded into another
-                        // device, or twice.
-                        item.fID = IdGenerator.Gen();
-                        item.fEquipID = fSensorID;
-                    }
+                ofd.Filter = "Josn (.tjson)|*.tjson";
+                ofd.RestoreDirectory = true;//上次目录
+                ofd.FilterIndex = 1;
 
-                    // These rules are only appended in memory here. The Load command persists them
-                    // with DBSave right after.
-                    listModels.AddRange(listTimings);
+                if (ofd.ShowDialog() == DialogResult.OK)
+                {
+                    List<sys_SensorTimingModel> listTimings = JsonConvert.DeserializeObject<List<sys_SensorTimingModel>
+                                                                >(System.IO.File.ReadAllText(ofd.FileName));
+                    if (listTimings != null)
+                    {
+                        foreach (var item in listTimings)
+                        {
+                            // Imported rules get fresh IDs and the current device, so they never reuse
+                            // IDs of existing rules. A file can therefore be loaded into another
+                            // device, or twice.
+                            item.fID = IdGenerator.Gen();
+                            item.fEquipID = fSensorID;
+                        }
+
+                        // These rules are only appended in memory here. The Load command persists them
+                        // with DBSave right after.
+                        listModels.AddRange(listTimings);
+                    }
                 }
             }
         }
