@@ -108,8 +108,32 @@ namespace JYTests.Cloud
             frm.Dispose();
         }
 
+        /// <summary>
+        /// 执行 act，期间出现的提示框都按确定关掉；返回提示框个数
+        /// </summary>
+        static int AnswerBoxes(Action act)
+        {
+            int boxes = 0;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                { boxes++; f.Controls.OfType<System.Windows.Forms.Button>().First().PerformClick(); }
+            };
+            t.Start();
+            act();
+            t.Stop();
+            return boxes;
+        }
+
+        static bool Enabled(object frm, string field)
+        {
+            object o = frm.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+            return (bool)o.GetType().GetProperty("Enabled").GetValue(o);
+        }
+
         [Fact]
-        public void AutoLogic_ChildWithoutDevice_RuleNotSaved()
+        public void AutoLogic_ChildWithoutDevice_RuleNotSaved_EditorStaysEditable()
         {
             CUserEquipLogicModel rule = new CUserEquipLogicModel();
             rule.fParam.LogicOpr.fID = "opr1";
@@ -120,6 +144,46 @@ namespace JYTests.Cloud
             FrmAutoLogic frm = new FrmAutoLogic();
             Call(frm, "ShowLogicModel", rule);
             Assert.Equal(3, TreeToModel(frm, new CUserEquipLogicModel()));
+
+            // 新建后保存：提示一次，不存，树和保存键仍可用，改好即可再存
+            frm.EventCommand("Refrush");
+            frm.EventCommand("New");
+            Call(frm, "ShowLogicModel", rule);
+            Assert.Equal(1, AnswerBoxes(() => frm.EventCommand("Save")));
+            Assert.Empty(CDBEquipLogic.EquipLogicModel_Get());
+            Assert.True(Enabled(frm, "btnSave"));
+            Assert.True(Enabled(frm, "TreeGXMain"));
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void AutoTiming_SaveWithoutDevice_SaysSoAndStaysEditable()
+        {
+            FrmAutoTiming frm = new FrmAutoTiming();
+            frm.Show();
+            frm.EventCommand("New");
+            Assert.Equal(1, AnswerBoxes(() => frm.EventCommand("Save")));
+            Assert.Empty(CDBEquipLogic.EquipTimingModel_Get());
+            Assert.True(Enabled(frm, "btnSave"));
+            Assert.True(Enabled(frm, "panelExEdit"));
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void AutoTiming_RulesOfAMissingDevice_AllListed()
+        {
+            // 17 条定时规则的设备已不在设备表中：刷新时排序不出错，全部列出
+            FrmAutoTiming frm = new FrmAutoTiming();
+            for (int i = 0; i < 17; i++)
+            {
+                CUserEquipTimingModel rule = new CUserEquipTimingModel();
+                rule.fTiming.fTiming.fEquipID = "9";
+                rule.fTiming.fTiming.fRemark = "r" + i;
+                Assert.Equal("OK", frm.DBSaveNew(rule));
+            }
+            frm.EventCommand("Refrush");
+            System.Data.DataTable dt = (System.Data.DataTable)typeof(FrmAutoTiming).GetField("dtTimingInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+            Assert.Equal(17, dt.Rows.Count);
             frm.Dispose();
         }
 
@@ -181,6 +245,21 @@ namespace JYTests.Cloud
             action.regstart[1] = 100;
             action.reginfo = new[] { "", "1_2", "", "" };
             Assert.Equal(Json(action), Json(TimingRoundTrip("1", action, () => new FrmSelectIO16())));
+        }
+
+        [Fact]
+        public void SelectIO_DeviceNamesFewerOutputsThanStates_EveryStateComesBack()
+        {
+            // 设备表只给前 8 路输出起了名：其余各路的状态照样显示、照样取回
+            foreach (string equipID in new[] { "1", "2" })
+            {
+                JYModel.sys_EquipInfoModel equip = CDBEquipInfo.GetEquipInfoModel(equipID);
+                string oprdo = "10" + new string('2', equip.fDOName.Length - 3) + "1";
+                equip.fDOName = equip.fDOName.Take(8).ToArray();
+                COprDOInfo action = new COprDOInfo { oprdo = oprdo };
+                DevComponents.DotNetBar.OfficeForm picker = equipID == "1" ? (DevComponents.DotNetBar.OfficeForm)new FrmSelectIO16() : new FrmSelectIO();
+                Assert.Equal(oprdo, Pick(picker, action, equipID).oprdo);
+            }
         }
 
         [Fact]
