@@ -149,7 +149,7 @@ namespace JYTests.Screens
             finally
             {
                 t.Stop();
-                CEquipServer.DicEquipInfo.Remove("SCR_DO");
+                CEquipServer.DicEquipInfo.TryRemove("SCR_DO", out _);
                 CDBSync.sel_InfoModel = oldmodel; CDBSync.sel_equiptype = oldtype;
                 CDBSync.sel_equip_unid = oldunid; CDBSync.sel_UserAuthority = oldright;
             }
