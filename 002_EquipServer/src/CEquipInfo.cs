@@ -185,7 +185,8 @@ namespace EquipServer
                     DebugInfo("读取AO成功", LogType.Info);
                     return "ReadHolding";
                 case CModbusCode.ReadInputRegisters:
-                    if (mreg.code == prevSendMreg.code && mreg.regnum == prevSendMreg.regnum)
+                    bool paired = mreg.code == prevSendMreg.code && mreg.regnum == prevSendMreg.regnum;
+                    if (paired)
                     {
                         mreg.regstart = prevSendMreg.regstart;
                     }
@@ -194,7 +195,7 @@ namespace EquipServer
                     // answers a 20-register read from another start, such as the AI poll of a
                     // device with 20 16-bit or 10 32-bit inputs. Those, and any other count, are
                     // treated as an analog read.
-                    if (mreg.regnum == 20 && (mreg.regstart == 1000 || mreg.code != prevSendMreg.code || mreg.regnum != prevSendMreg.regnum))
+                    if (mreg.regnum == 20 && (!paired || mreg.regstart == 1000))
                     {
                         sys_EquipUNIDModel mem = new sys_EquipUNIDModel();
                         if (mem.UpdateByte(mreg.vbyte))

@@ -69,6 +69,21 @@ namespace JYTests.Areas
             return CDBSync.m_SensorGroupInfo.Single();
         }
 
+        /// <summary>
+        /// 等区域视图建好后取第一个传感器控件（没有则 null）
+        /// </summary>
+        static Control Widget(FrmEquipInfoShow show)
+        {
+            Control widget = null;
+            for (int i = 0; i < 300 && widget == null; i++, Thread.Sleep(10))
+            {
+                Application.DoEvents();
+                widget = show.Controls.OfType<FrmSensorInfoDraw>().SelectMany(f => f.Controls.Cast<Control>())
+                    .SelectMany(p => p.Controls.Cast<Control>()).FirstOrDefault(c => c.Tag != null);
+            }
+            return widget;
+        }
+
         [Fact]
         public void LayoutView_KeepsSavedPositionBeyondDesignerSize()
         {
@@ -88,14 +103,7 @@ namespace JYTests.Areas
                 {
                     show.Show();
                     CSensorEvent.SensorGroupSelThread(group.fID.ToString());
-                    Control widget = null;
-                    for (int i = 0; i < 300 && widget == null; i++, Thread.Sleep(10))
-                    {
-                        Application.DoEvents();
-                        widget = show.Controls.OfType<FrmSensorInfoDraw>().SelectMany(f => f.Controls.Cast<Control>())
-                            .SelectMany(p => p.Controls.Cast<Control>()).FirstOrDefault(c => c.Tag != null);
-                    }
-                    int? left = widget?.Left;
+                    int? left = Widget(show)?.Left;
                     show.Close();//与程序一样先关闭视图，刷新线程随之结束
                     Assert.Equal(620, left);
                 }
@@ -132,20 +140,9 @@ namespace JYTests.Areas
                 {
                     show.Show();
                     CSensorEvent.SensorGroupSelThread(group.fID.ToString());
-                    Func<Control> widget = () =>
-                    {
-                        Control w = null;
-                        for (int i = 0; i < 300 && w == null; i++, Thread.Sleep(10))
-                        {
-                            Application.DoEvents();
-                            w = show.Controls.OfType<FrmSensorInfoDraw>().SelectMany(f => f.Controls.Cast<Control>())
-                                .SelectMany(p => p.Controls.Cast<Control>()).FirstOrDefault(c => c.Tag != null);
-                        }
-                        return w;
-                    };
                     Action<Point> dragInEditMode = to =>
                     {
-                        Control w = widget();
+                        Control w = Widget(show);
                         typeof(FrmSensorInfoDraw).GetMethod("SensorGroupEdit_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                             .Invoke(w.FindForm(), new object[] { new ButtonItem { Tag = "enableedit" }, EventArgs.Empty });
                         w.Location = to;
