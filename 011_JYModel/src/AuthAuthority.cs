@@ -18,7 +18,7 @@ namespace JYModel
         /// </summary>
         Edit = 2,
         /// <summary>
-        /// 刑删
+        /// 删除
         /// </summary>
         Delete = 3,
         /// <summary>

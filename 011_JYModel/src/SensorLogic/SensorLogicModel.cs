@@ -24,7 +24,7 @@ namespace JYModel.SensorLogic
         }
 
         /// <summary>
-        ///     传感控制规则逓A增ID
+        ///     传感控制规则递增ID
         /// </summary>
         public string fID = "";
 
