@@ -23,19 +23,19 @@ namespace JYModel.SensorLogic.Copr
 				w_aosel = new int[4];
             // The AO, register start and register info arrays are forced to exactly four entries.
             // Arrays of any other length are replaced, which discards their contents.
-            if (!(w_aosel.Length == 4))
+            if (w_aosel.Length != 4)
                 w_aosel = new int[4];
 			if (w_aoval == null)
 				w_aoval = new double[4];
-            if (!(w_aoval.Length == 4))
+            if (w_aoval.Length != 4)
                 w_aoval = new double[4];
             if (regstart == null)
                 regstart = new int[4];
-            if (!(regstart.Length == 4))
+            if (regstart.Length != 4)
                 regstart = new int[4];
             if (reginfo == null)
                 reginfo = new string[4];
-            if (!(reginfo.Length == 4))
+            if (reginfo.Length != 4)
                 reginfo = new string[4];
         }
 
