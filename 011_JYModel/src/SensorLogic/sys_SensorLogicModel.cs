@@ -365,21 +365,21 @@ namespace JYModel.SensorLogic
           /// <returns></returns>
           public CEquipTimingParam StringTofParam(string param)
           {
-              CEquipTimingParam mCEquipLogicParam = new CEquipTimingParam();
+              CEquipTimingParam mCEquipTimingParam = new CEquipTimingParam();
 
               try
               {
                   // Same fallback rule as the logic parameters: failure or null yields a fresh
                   // default.
-                  mCEquipLogicParam = Newtonsoft.Json.JsonConvert.DeserializeObject<CEquipTimingParam>(param);
+                  mCEquipTimingParam = Newtonsoft.Json.JsonConvert.DeserializeObject<CEquipTimingParam>(param);
               }
               catch (Exception)
               { }
-              if (mCEquipLogicParam == null)
-                  mCEquipLogicParam = new CEquipTimingParam();
+              if (mCEquipTimingParam == null)
+                  mCEquipTimingParam = new CEquipTimingParam();
 
 
-              return mCEquipLogicParam;
+              return mCEquipTimingParam;
           }
 
           #endregion
