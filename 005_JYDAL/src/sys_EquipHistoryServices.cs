@@ -405,7 +405,7 @@ namespace JYDAL
             return devs;
         }
         /// <summary>
-        /// Thins digital in/out history but also keeps any row that didoequal matches against the
+        /// Thins digital in/out history but also keeps any row that DIDOChanged matches against the
         /// last kept row, so state changes are not lost between time steps.
         /// </summary>
         public List<sys_EquipSelectInfoModel> SelectDIDOInfos(String sn, String strdi,String strdo, String begin, String end, int limitbegin, int limitnum)
@@ -460,9 +460,9 @@ namespace JYDAL
                         now = Util.ToDateTime(model.Time);
                         if (now > tbegin && now <= tend)
                         {
-                            // Either the time step has passed or didoequal matches for the
+                            // Either the time step has passed or DIDOChanged matches for the
                             // selected DI/DO registers.
-                            if (nexttime.AddSeconds(timejiange) <= now || model.didoequal(lastmodel2, regs, regsdo) )
+                            if (nexttime.AddSeconds(timejiange) <= now || model.DIDOChanged(lastmodel2, regs, regsdo) )
                             {
                                 nexttime = now;
                                 lastmodel2 = model;

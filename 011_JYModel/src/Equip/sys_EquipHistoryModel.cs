@@ -97,7 +97,7 @@ namespace JYModel
         /// <summary>
         /// 所选 DI/DO 通道（1 起，0 不用）中有状态与 other 不同时返回 true，调用方据此保留变化点
         /// </summary>
-        public bool didoequal(sys_EquipSelectInfoModel other, int[] diChannels, int[] doChannels)
+        public bool DIDOChanged(sys_EquipSelectInfoModel other, int[] diChannels, int[] doChannels)
         {
             return Changed(regdi, other.regdi, diChannels) || Changed(regdo, other.regdo, doChannels);
         }
