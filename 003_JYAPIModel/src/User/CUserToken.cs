@@ -28,8 +28,7 @@ namespace JYAPIModel.User
        
         public static CUserCache GetUserByToken(string userToken)
         {
-            var fcache = userCache.GetCache<CUserCache>(userToken);
-            return fcache;
+            return userCache.GetCache<CUserCache>(userToken);
         }     
 
         /// <summary>
