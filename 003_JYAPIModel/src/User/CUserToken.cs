@@ -37,21 +37,21 @@ namespace JYAPIModel.User
         /// </summary>
         public static string SetUserToken( string logintype, string userID, double validMinutes = 43200)
         {
-            string tdes = logintype + "_" + userID;
-            if (usrCash.ContainsKey(tdes))
+            string usrKey = logintype + "_" + userID;
+            if (usrCash.ContainsKey(usrKey))
             {
                 //清除前缓存
-                userCache.RemoveCache(usrCash[tdes]);
+                userCache.RemoveCache(usrCash[usrKey]);
             }
             // The token is the prefix followed by 32 lowercase hex characters from 16 random
             // bytes.
-            string token = prev + GetCacheKey(tdes);
+            string token = prev + GetCacheKey(usrKey);
             // The default validity of 43200 minutes is 30 days.
             userCache.WriteCache(new CUserCache(userID), token, DateTime.Now.AddMinutes(validMinutes));
-            if (!usrCash.ContainsKey(tdes))
-                usrCash.Add(tdes, token);
+            if (!usrCash.ContainsKey(usrKey))
+                usrCash.Add(usrKey, token);
             else
-                usrCash[tdes] = token;
+                usrCash[usrKey] = token;
             return token;
         }
 
