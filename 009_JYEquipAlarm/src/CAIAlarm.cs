@@ -75,7 +75,7 @@ namespace JYEquipAlarm
             {
                 return info;
             }
-            return ""; ;
+            return "";
         }
 
         /// <summary>

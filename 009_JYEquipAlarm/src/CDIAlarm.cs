@@ -63,7 +63,7 @@ namespace JYEquipAlarm
             {
                 return info;
             }
-            return ""; ;
+            return "";
         }
 
         /// <summary>
