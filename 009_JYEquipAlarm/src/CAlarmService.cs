@@ -3,6 +3,7 @@ using JYDBSync;
 using JYDelegate.SysEvent;
 using JYEquipAlarm;
 using JYModel.Sensor;
+using JYModel.Station;
 using JYUtil.Helper;
 using JYUtil.Log;
 using JYUtil.Sys;
@@ -108,7 +109,7 @@ namespace JYEquipAlarm
                 keystring = item.fID.ToString();
                 switch (item.fSensorMode)
                 {
-                    case 1: //开关量	
+                    case (int)SensorMode.DI: //开关量	
 
 
                         //增加列表
@@ -141,7 +142,7 @@ namespace JYEquipAlarm
                         DicAIAlarmModel[keystring].del = false;
                         break;
 
-                    case 0:
+                    case (int)SensorMode.DO:
                     // Sensors with other modes get no entry, so an entry whose mode changes to one
                     // of these is removed in the sweep.
                     default:
