@@ -33,7 +33,7 @@ namespace JYLogicDO
         public static int dbsynctime = 0;
         public static void SysDOLogic()
         {
-            Stopwatch stopwathc = new Stopwatch();
+            Stopwatch stopwatch = new Stopwatch();
             // Waits 10 seconds after start before the first pass.
             Thread.Sleep(10000);
             while (m_syncthread.IsAlive)
@@ -43,13 +43,13 @@ namespace JYLogicDO
                     // About 100 ms between passes; reload and evaluation share this one thread, so
                     // the dictionary is not touched concurrently from here.
                     Thread.Sleep(100);
-                    stopwathc.Reset();
-                    stopwathc.Start();
+                    stopwatch.Reset();
+                    stopwatch.Start();
                     SyncEquipInfo();
                     DealTiming();
-                    stopwathc.Stop();
+                    stopwatch.Stop();
                     // Slot 7 of ThreadTime records the duration of the last pass for this thread.
-                    CSysConfig.ThreadTime[7] = stopwathc.ElapsedMilliseconds;
+                    CSysConfig.ThreadTime[7] = stopwatch.ElapsedMilliseconds;
                 }
                 catch (Exception e)
                 {
