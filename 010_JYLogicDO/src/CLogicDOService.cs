@@ -46,7 +46,7 @@ namespace JYLogicDO
                     stopwatch.Reset();
                     stopwatch.Start();
                     SyncEquipInfo();
-                    DealTiming();
+                    DealLogic();
                     stopwatch.Stop();
                     // Slot 7 of ThreadTime records the duration of the last pass for this thread.
                     CSysConfig.ThreadTime[7] = stopwatch.ElapsedMilliseconds;
@@ -120,7 +120,7 @@ namespace JYLogicDO
         /// <summary>
         /// 逻辑处理
         /// </summary>
-        public static void DealTiming()
+        public static void DealLogic()
         {
             foreach (CDOSensorLogic logicmodel in DicDOLogicModel.Values)
             {

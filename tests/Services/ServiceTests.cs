@@ -172,17 +172,17 @@ namespace JYTests.Services
 
             p.StandardInput.WriteLine("di 3 1");
             Wait(() => CEquipServer.GetDIValue("SV_LG", 0, 3) == 1, 10000, "DI 3 polled");
-            for (int i = 0; i < 5; i++) { CLogicDOService.DealTiming(); Thread.Sleep(200); }
+            for (int i = 0; i < 5; i++) { CLogicDOService.DealLogic(); Thread.Sleep(200); }
             Assert.Equal("DO 0000", Sim(p, "DO "));
 
             p.StandardInput.WriteLine("di 2 1");
             Wait(() => CEquipServer.GetDIValue("SV_LG", 0, 2) == 1, 10000, "DI polled");
-            Wait(() => { CLogicDOService.DealTiming(); return Sim(p, "DO ") == "DO 0100"; }, 10000, "DO opened by the rule");
+            Wait(() => { CLogicDOService.DealLogic(); return Sim(p, "DO ") == "DO 0100"; }, 10000, "DO opened by the rule");
             Assert.Single(Lines("调度日志:"));
             Assert.Contains("逻辑控制打开排水泵", Lines("调度日志:")[0]);
 
             p.StandardInput.WriteLine("di 2 0");
-            Wait(() => { CLogicDOService.DealTiming(); return Sim(p, "DO ") == "DO 0000"; }, 15000, "DO closed by the second action");
+            Wait(() => { CLogicDOService.DealLogic(); return Sim(p, "DO ") == "DO 0000"; }, 15000, "DO closed by the second action");
             Assert.Contains(Lines("调度日志:"), l => l.Contains("逻辑控制关闭排水泵"));
         }
 
@@ -202,7 +202,7 @@ namespace JYTests.Services
             Assert.Equal("OK", new sys_SensorLogicServices().AddModel(rule));
             CDBSync.Initdb("handinit");
             CLogicDOService.SyncEquipInfo();
-            Wait(() => { CLogicDOService.DealTiming(); return Sim(p, "DO ") == "DO 0010"; }, 10000, "DO opened by the AND group");
+            Wait(() => { CLogicDOService.DealLogic(); return Sim(p, "DO ") == "DO 0010"; }, 10000, "DO opened by the AND group");
         }
     }
 }
