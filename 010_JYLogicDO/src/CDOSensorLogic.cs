@@ -58,9 +58,9 @@ namespace JYLogicDO
             {
                 return;
             }
-            fSensorLogicParam pram = m_model.fParam;
+            fSensorLogicParam param = m_model.fParam;
 
-            string sensorid = pram.opr.sensorid;
+            string sensorid = param.opr.sensorid;
 
             sys_SensorInfoModel sensorinfomodel = CDBSync.FindSensorInfoModel(sensorid);
             // The rule is skipped entirely when the controlled sensor is gone (deleted, or none
@@ -81,13 +81,13 @@ namespace JYLogicDO
 
             // The tree is evaluated from the operation node's fID; a true result applies oprmode,
             // a false one applies oprmode2.
-            if (this.DealLogic(pram.opr.fID, pram))
+            if (this.DealLogic(param.opr.fID, param))
             {
-                this.DealCOprLogicValid(pram.opr);
+                this.DealCOprLogicValid(param.opr);
             }
             else
             {
-                this.DealCOprLogicInValid(pram.opr);
+                this.DealCOprLogicInValid(param.opr);
             }
 
         }
