@@ -312,26 +312,26 @@ namespace JYLogicDO
         }
 
 
-        private void DealCOprLogicValid(COprLogic orplogic)
+        private void DealCOprLogicValid(COprLogic oprlogic)
         {
-            int orpstate = CEquipServer.GetSensorDODIValue(orplogic.sensorid.ToString());
+            int oprstate = CEquipServer.GetSensorDODIValue(oprlogic.sensorid.ToString());
             // An unknown output state (-1) means no command is sent.
-            if (orpstate == -1)
+            if (oprstate == -1)
             {
                 return;
             }
             // Mode 1 switches on, mode 2 switches off; any other mode leaves the output alone.
-            switch (orplogic.oprmode)
+            switch (oprlogic.oprmode)
             {
                 case 1:
                     // Already on, so nothing is logged or sent and OprTime does not move.
-                    if (orpstate == 1)
+                    if (oprstate == 1)
                     {
                         return;
                     }
 
                     {
-                        sys_SensorInfoModel model = CDBSync.FindSensorInfoModel(orplogic.sensorid);
+                        sys_SensorInfoModel model = CDBSync.FindSensorInfoModel(oprlogic.sensorid);
                         string showstr = string.Format("当前时间{0}.    逻辑控制打开{1}", DateTime.Now.ToLongTimeString(), model.fName);
                         CSysEvent.SysEventShowThread(showstr, LogType.调度日志);
                         if (CSysConfig.HintLogicOpr)
@@ -339,18 +339,18 @@ namespace JYLogicDO
                             CSoundHelper.speakinfo(string.Format("逻辑控制打开{0}", model.fName));
                         }
                     }
-                    CEquipServer.SetSensorDOValue(orplogic.sensorid.ToString(), true, 0);
+                    CEquipServer.SetSensorDOValue(oprlogic.sensorid.ToString(), true, 0);
                     // Restarts the 2-second cool-down checked in DealLogic.
                     OprTime = DateTime.Now;
                     break;
                 case 2:
-                    if (orpstate == 0)
+                    if (oprstate == 0)
                     {
                         return;
                     }
 
                     {
-                        sys_SensorInfoModel model = CDBSync.FindSensorInfoModel(orplogic.sensorid);
+                        sys_SensorInfoModel model = CDBSync.FindSensorInfoModel(oprlogic.sensorid);
                         string showstr = string.Format("当前时间{0}.    逻辑控制关闭{1}", DateTime.Now.ToLongTimeString(), model.fName);
                         CSysEvent.SysEventShowThread(showstr, LogType.调度日志);
                         if (CSysConfig.HintLogicOpr)
@@ -358,7 +358,7 @@ namespace JYLogicDO
                             CSoundHelper.speakinfo(string.Format("逻辑控制关闭{0}", model.fName));
                         }
                     }
-                    CEquipServer.SetSensorDOValue(orplogic.sensorid.ToString(), false, 0);
+                    CEquipServer.SetSensorDOValue(oprlogic.sensorid.ToString(), false, 0);
                     OprTime = DateTime.Now;
                     break;
                 default:
@@ -371,23 +371,23 @@ namespace JYLogicDO
         /// Mirrors DealCOprLogicValid but uses oprmode2, the action for when the condition tree is
         /// false.
         /// </summary>
-        private void DealCOprLogicInValid(COprLogic orplogic)
+        private void DealCOprLogicInValid(COprLogic oprlogic)
         {
-            int orpstate = CEquipServer.GetSensorDODIValue(orplogic.sensorid.ToString());
-            if (orpstate == -1)
+            int oprstate = CEquipServer.GetSensorDODIValue(oprlogic.sensorid.ToString());
+            if (oprstate == -1)
             {
                 return;
             }
-            switch (orplogic.oprmode2)
+            switch (oprlogic.oprmode2)
             {
                 case 1:
-                    if (orpstate == 1)
+                    if (oprstate == 1)
                     {
                         return;
                     }
 
                     {
-                        sys_SensorInfoModel model = CDBSync.FindSensorInfoModel(orplogic.sensorid);
+                        sys_SensorInfoModel model = CDBSync.FindSensorInfoModel(oprlogic.sensorid);
                         string showstr = string.Format("当前时间{0}.    逻辑控制打开{1}", DateTime.Now.ToLongTimeString(), model.fName);
                         CSysEvent.SysEventShowThread(showstr, LogType.调度日志);
                         if (CSysConfig.HintLogicOpr)
@@ -395,17 +395,17 @@ namespace JYLogicDO
                             CSoundHelper.speakinfo(string.Format("逻辑控制打开{0}", model.fName));
                         }
                     }
-                    CEquipServer.SetSensorDOValue(orplogic.sensorid.ToString(), true, 0);
+                    CEquipServer.SetSensorDOValue(oprlogic.sensorid.ToString(), true, 0);
                     OprTime = DateTime.Now;
                     break;
                 case 2:
-                    if (orpstate == 0)
+                    if (oprstate == 0)
                     {
                         return;
                     }
 
                     {
-                        sys_SensorInfoModel model = CDBSync.FindSensorInfoModel(orplogic.sensorid);
+                        sys_SensorInfoModel model = CDBSync.FindSensorInfoModel(oprlogic.sensorid);
                         string showstr = string.Format("当前时间{0}.    逻辑控制关闭{1}", DateTime.Now.ToLongTimeString(), model.fName);
                         CSysEvent.SysEventShowThread(showstr, LogType.调度日志);
                         if (CSysConfig.HintLogicOpr)
@@ -413,7 +413,7 @@ namespace JYLogicDO
                             CSoundHelper.speakinfo(string.Format("逻辑控制关闭{0}", model.fName));
                         }
                     }
-                    CEquipServer.SetSensorDOValue(orplogic.sensorid.ToString(), false, 0);
+                    CEquipServer.SetSensorDOValue(oprlogic.sensorid.ToString(), false, 0);
                     OprTime = DateTime.Now;
                     break;
                 default:
