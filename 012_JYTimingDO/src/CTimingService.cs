@@ -14,7 +14,7 @@ namespace JYTimingDO
     /// </summary>
     public class CTimingService
     {
-        public static Dictionary<string, CDOSensorTiming> DiDOTimingModel = new Dictionary<string, CDOSensorTiming>();
+        public static Dictionary<string, CDOSensorTiming> DicDOTimingModel = new Dictionary<string, CDOSensorTiming>();
 
 
         public static Thread m_syncthread;
@@ -70,7 +70,7 @@ namespace JYTimingDO
 
             // Mark and sweep: every entry is marked, the sensors still present are unmarked, and
             // the rest are removed afterwards. Existing entries keep their fire records.
-            foreach (var _model in DiDOTimingModel.Values)
+            foreach (var _model in DicDOTimingModel.Values)
             {
                 _model.del = true;
             }
@@ -88,18 +88,18 @@ namespace JYTimingDO
             {
                 key = model.fID.ToString();
 
-                if (!DiDOTimingModel.ContainsKey(key))
+                if (!DicDOTimingModel.ContainsKey(key))
                 {
-                    DiDOTimingModel.Add(key, new CDOSensorTiming(model));
+                    DicDOTimingModel.Add(key, new CDOSensorTiming(model));
                 }
                 else
                 {
-                    DiDOTimingModel[key].update(model);
+                    DicDOTimingModel[key].update(model);
                 }
-                DiDOTimingModel[key].del = false;
+                DicDOTimingModel[key].del = false;
                 // The schedule is cleared first, so a sensor with no matching schedule stops
                 // firing; if several match, the last one wins.
-                DiDOTimingModel[key].m_timingmodel = null;
+                DicDOTimingModel[key].m_timingmodel = null;
 
 
                 //添加定时模型
@@ -107,7 +107,7 @@ namespace JYTimingDO
                 {
                     if (timingmodele.fFlag == key)
                     {
-                        DiDOTimingModel[key].m_timingmodel = timingmodele;
+                        DicDOTimingModel[key].m_timingmodel = timingmodele;
                     }
                 }
             }
@@ -115,16 +115,16 @@ namespace JYTimingDO
             List<string> listdel = new List<string>();
             listdel.Clear();
             //剔除已不存在的设备
-            foreach (var dkey in DiDOTimingModel.Keys.ToList())
+            foreach (var dkey in DicDOTimingModel.Keys.ToList())
             {
-                if (DiDOTimingModel[dkey].del)
+                if (DicDOTimingModel[dkey].del)
                 {
                     listdel.Add(dkey);
                 }
             }
             foreach (var skey in listdel)
             {
-                DiDOTimingModel.Remove(skey);
+                DicDOTimingModel.Remove(skey);
             }
             dbsynctime = synctime;
 
@@ -136,7 +136,7 @@ namespace JYTimingDO
         public static void DealTiming()
         {
             #region DO定时操作
-            foreach (var _model in DiDOTimingModel.Values)
+            foreach (var _model in DicDOTimingModel.Values)
             {
                 _model.DealTiming();
             }
