@@ -103,11 +103,11 @@ namespace JYTimingDO
 
 
                 //添加定时模型
-                foreach (var timingmodele in listmodel)
+                foreach (var timingmodel in listmodel)
                 {
-                    if (timingmodele.fFlag == key)
+                    if (timingmodel.fFlag == key)
                     {
-                        DicDOTimingModel[key].m_timingmodel = timingmodele;
+                        DicDOTimingModel[key].m_timingmodel = timingmodel;
                     }
                 }
             }
