@@ -131,17 +131,17 @@ namespace JYTimingDO
     /// </summary>
     public class CTimingOpr
     { 
-        public int oprflag(int dev)
+        public int oprflag(int slot)
         {
-            if (dev >= 4)
+            if (slot >= 4)
             {
                 return -1;
             }
             // A recorded time in the future, after the clock is set back, is also treated as
             // expired so the slot is not blocked.
-            if (OprTime[dev].AddSeconds(10) < DateTime.Now ||OprTime[dev] > DateTime.Now)
+            if (OprTime[slot].AddSeconds(10) < DateTime.Now ||OprTime[slot] > DateTime.Now)
             {
-                OprTime[dev] = DateTime.Now;
+                OprTime[slot] = DateTime.Now;
                 return 1;
             }
             return 0;
