@@ -80,7 +80,7 @@ namespace JYDAL
         }
         public static void SysTiming()
         {
-            Stopwatch mypm = new Stopwatch();
+            Stopwatch watch = new Stopwatch();
             //初始化写入缓存队列为当前时间
             for (int i = 0; i < WriteTime.Length; i++)
             {
@@ -94,8 +94,8 @@ namespace JYDAL
                 // its interval has passed.
                 Thread.Sleep(100);
 
-                mypm.Reset();
-                mypm.Start();
+                watch.Reset();
+                watch.Start();
                 // Count is read without the lock; a slightly stale value only delays the flush by
                 // one tick.
                 if (EquipEventQueue.Count > 100 || WriteTime[0].AddSeconds(60.00) < DateTime.Now)
@@ -174,9 +174,9 @@ namespace JYDAL
                     }
                     EquipHistoryList.Clear();
                 }
-                mypm.Stop();
+                watch.Stop();
                 // Records how long this pass took, in milliseconds, in slot 3.
-                JYUtil.Sys.CSysConfig.ThreadTime[3] = mypm.ElapsedMilliseconds;
+                JYUtil.Sys.CSysConfig.ThreadTime[3] = watch.ElapsedMilliseconds;
             }
         }
     }
