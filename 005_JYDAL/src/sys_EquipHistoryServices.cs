@@ -452,7 +452,7 @@ namespace JYDAL
                     DateTime tbegin = Util.ToDateTime(begin);
                     DateTime tend = Util.ToDateTime(end);
                     // Rows are compared against the last kept row, not the previous row read.
-                    sys_EquipSelectInfoModel lastmodel2 = firstmodel;
+                    sys_EquipSelectInfoModel lastkept = firstmodel;
                     foreach (DataRow dr in dt.Rows)
                     {
                         sys_EquipSelectInfoModel model = new sys_EquipSelectInfoModel();
@@ -462,10 +462,10 @@ namespace JYDAL
                         {
                             // Either the time step has passed or didoequal matches for the
                             // selected DI/DO registers.
-                            if (nexttime.AddSeconds(timejiange) <= now || model.didoequal(lastmodel2, regs, regsdo) )
+                            if (nexttime.AddSeconds(timejiange) <= now || model.didoequal(lastkept, regs, regsdo) )
                             {
                                 nexttime = now;
-                                lastmodel2 = model;
+                                lastkept = model;
                                 devs.Add(model);
                             }
                         }
