@@ -333,7 +333,6 @@ namespace JYDAL
                 selstr = "";
             }
             int[] regs = GetRegs(selstr, 4);
-            var reginfos = selstr.Split(',');
             StringBuilder sbsel = new StringBuilder();
             int i;
             for (i = 0; i < regs.Length; i++)
