@@ -38,7 +38,7 @@ namespace JYDAL
             {
 
 
-                DataTable ds = DBHelp.SelectDataTableExec("sensor_param", "",wherestr.ToString());
+                DataTable ds = DBHelp.SelectDataTableExec("sensor_param", "",wherestr);
                 if (ds == null)
                 {
                     return list;
