@@ -56,12 +56,12 @@ namespace JYDAMSoft
                 }
 
                 CDBHelp.ConnStr = CSysConfig.DbConnStr;
-                // The stored int is narrowed to byte before the enum cast, so only its low 8 bits
+                // The enum is byte-based, so only the stored int's low 8 bits
                 // are kept.
-                CDBHelp.ProviderType = (DbProviderType)(byte)CSysConfig.DbProvider;
+                CDBHelp.ProviderType = (DbProviderType)CSysConfig.DbProvider;
 
                 CDB2Help.ConnStr = CSysConfig.DbConnStr2;
-                CDB2Help.ProviderType = (DbProviderType)(byte)CSysConfig.DbProvider2;
+                CDB2Help.ProviderType = (DbProviderType)CSysConfig.DbProvider2;
 
                 CDBSync.Init();
 
