@@ -333,7 +333,6 @@ namespace JYDAL
                 selstr = "";
             }
             int[] regs = GetRegs(selstr, 4);
-            var reginfos = selstr.Split(',');
             StringBuilder sbsel = new StringBuilder();
             int i;
             for (i = 0; i < regs.Length; i++)
@@ -452,7 +451,7 @@ namespace JYDAL
                     DateTime tbegin = Util.ToDateTime(begin);
                     DateTime tend = Util.ToDateTime(end);
                     // Rows are compared against the last kept row, not the previous row read.
-                    sys_EquipSelectInfoModel lastmodel2 = firstmodel;
+                    sys_EquipSelectInfoModel lastkept = firstmodel;
                     foreach (DataRow dr in dt.Rows)
                     {
                         sys_EquipSelectInfoModel model = new sys_EquipSelectInfoModel();
@@ -462,10 +461,10 @@ namespace JYDAL
                         {
                             // Either the time step has passed or DIDOChanged matches for the
                             // selected DI/DO registers.
-                            if (nexttime.AddSeconds(timejiange) <= now || model.DIDOChanged(lastmodel2, regs, regsdo) )
+                            if (nexttime.AddSeconds(timejiange) <= now || model.DIDOChanged(lastkept, regs, regsdo) )
                             {
                                 nexttime = now;
-                                lastmodel2 = model;
+                                lastkept = model;
                                 devs.Add(model);
                             }
                         }
