@@ -65,7 +65,7 @@ namespace DalleTra.DALRENORLora.CRFModel
                 }
                 else
                 {
-                    strb.Append("1"); ;
+                    strb.Append("1");
                 }
             }
             strb.Append("] DI[");
@@ -78,7 +78,7 @@ namespace DalleTra.DALRENORLora.CRFModel
                 }
                 else
                 {
-                    strb.Append("1"); ;
+                    strb.Append("1");
                 }
             }
             strb.Append("]");
