@@ -222,10 +222,9 @@ namespace DalleTra.DALRENORLora.CRFModel
         {
             if (src.Length - startindex < 3)
                 return;
-            sbyte r = (sbyte)src[startindex + 1];
             // The RSSI byte is read as signed and offset by -80: 0x0A gives -70, and 0xF6 gives
             // -90.
-            this.rssi = ((sbyte)r) -80;
+            this.rssi = ((sbyte)src[startindex + 1]) -80;
             // SNR is a 5-bit two's complement value in the low bits. Bit 4 is sign-extended, so
             // 0x1B becomes -5.
             sbyte s = (sbyte)(src[startindex + 2] & 0x1f);
