@@ -7,7 +7,7 @@ namespace JYUtil.Util
     /// </summary>
     public static class Util
     {
-        public new static string ToString(object value)
+        public static string ToString(object value)
         {
             if (value == null || value == DBNull.Value) return "";
             return value.ToString();
