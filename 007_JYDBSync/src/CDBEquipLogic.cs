@@ -13,8 +13,7 @@ namespace JYDBSync
         {
             // Fetches the current user's logic rules; the server picks the user from the token, so
             // no user ID is sent.
-            List<CUserEquipLogicModel> list = JYProvider.apisvr.CAPIRespone.GetObject<List<CUserEquipLogicModel>>(JYProvider.apisvr.apilogic.EquipLogicEdit("Get", "", CDBSync.LoginUser.usrtoken));
-            return list;
+            return JYProvider.apisvr.CAPIRespone.GetObject<List<CUserEquipLogicModel>>(JYProvider.apisvr.apilogic.EquipLogicEdit("Get", "", CDBSync.LoginUser.usrtoken));
         }
         public static string EquipLogicModel_Add(CUserEquipLogicModel model)
         {
@@ -42,8 +41,7 @@ namespace JYDBSync
         public static List<CUserEquipTimingModel> EquipTimingModel_Get()
         {
             // Same flow as the logic rules, but against the timing endpoint.
-            List<CUserEquipTimingModel> list = JYProvider.apisvr.CAPIRespone.GetObject<List<CUserEquipTimingModel>>(JYProvider.apisvr.apilogic.EquipTimingEdit("Get", "", CDBSync.LoginUser.usrtoken));
-            return list;
+            return JYProvider.apisvr.CAPIRespone.GetObject<List<CUserEquipTimingModel>>(JYProvider.apisvr.apilogic.EquipTimingEdit("Get", "", CDBSync.LoginUser.usrtoken));
         }
         public static string EquipTimingModel_Add(CUserEquipTimingModel model)
         {
