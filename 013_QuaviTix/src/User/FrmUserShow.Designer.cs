@@ -185,7 +185,7 @@ namespace QuaviTix.User
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FrmUserShow";
             this.Text = "FrmSensorNow";
-            this.Load += new System.EventHandler(this.FrmUserEdit_Load);
+            this.Load += new System.EventHandler(this.FrmUserShow_Load);
             this.panelEx1.ResumeLayout(false);
             this.panelEx2.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -21,7 +21,7 @@ namespace QuaviTix.User
             Refrush();
         }
 
-        private void FrmUserEdit_Load(object sender, EventArgs e)
+        private void FrmUserShow_Load(object sender, EventArgs e)
         {
             Refrush();
         }
