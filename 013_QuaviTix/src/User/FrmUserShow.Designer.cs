@@ -17,9 +17,9 @@ namespace QuaviTix.User
         {
             this.GridMain = new DevComponents.DotNetBar.SuperGrid.SuperGridControl();
             this.gridColumn1 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.gcolIndex = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.coloprall = new DevComponents.DotNetBar.SuperGrid.GridColumn();
-            this.gcolParam = new DevComponents.DotNetBar.SuperGrid.GridColumn();
+            this.colmanager = new DevComponents.DotNetBar.SuperGrid.GridColumn();
+            this.coledit = new DevComponents.DotNetBar.SuperGrid.GridColumn();
+            this.colopr = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridColumn2 = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.colremark = new DevComponents.DotNetBar.SuperGrid.GridColumn();
             this.gridRow1 = new DevComponents.DotNetBar.SuperGrid.GridRow();
@@ -46,9 +46,9 @@ namespace QuaviTix.User
             this.GridMain.PrimaryGrid.AllowRowResize = true;
             this.GridMain.PrimaryGrid.ColumnAutoSizeMode = DevComponents.DotNetBar.SuperGrid.ColumnAutoSizeMode.AllCells;
             this.GridMain.PrimaryGrid.Columns.Add(this.gridColumn1);
-            this.GridMain.PrimaryGrid.Columns.Add(this.gcolIndex);
-            this.GridMain.PrimaryGrid.Columns.Add(this.coloprall);
-            this.GridMain.PrimaryGrid.Columns.Add(this.gcolParam);
+            this.GridMain.PrimaryGrid.Columns.Add(this.colmanager);
+            this.GridMain.PrimaryGrid.Columns.Add(this.coledit);
+            this.GridMain.PrimaryGrid.Columns.Add(this.colopr);
             this.GridMain.PrimaryGrid.Columns.Add(this.gridColumn2);
             this.GridMain.PrimaryGrid.Columns.Add(this.colremark);
             this.GridMain.PrimaryGrid.MultiSelect = false;
@@ -69,26 +69,26 @@ namespace QuaviTix.User
             this.gridColumn1.HeaderText = "用户全称";
             this.gridColumn1.Name = "colName";
             // 
-            // gcolIndex
+            // colmanager
             // 
-            this.gcolIndex.AutoSizeMode = DevComponents.DotNetBar.SuperGrid.ColumnAutoSizeMode.None;
-            this.gcolIndex.FillWeight = 50;
-            this.gcolIndex.HeaderText = "管理权限";
-            this.gcolIndex.Name = "colmanager";
+            this.colmanager.AutoSizeMode = DevComponents.DotNetBar.SuperGrid.ColumnAutoSizeMode.None;
+            this.colmanager.FillWeight = 50;
+            this.colmanager.HeaderText = "管理权限";
+            this.colmanager.Name = "colmanager";
             // 
-            // coloprall
+            // coledit
             // 
-            this.coloprall.AutoSizeMode = DevComponents.DotNetBar.SuperGrid.ColumnAutoSizeMode.None;
-            this.coloprall.FillWeight = 50;
-            this.coloprall.HeaderText = "编辑权限";
-            this.coloprall.Name = "coledit";
+            this.coledit.AutoSizeMode = DevComponents.DotNetBar.SuperGrid.ColumnAutoSizeMode.None;
+            this.coledit.FillWeight = 50;
+            this.coledit.HeaderText = "编辑权限";
+            this.coledit.Name = "coledit";
             // 
-            // gcolParam
+            // colopr
             // 
-            this.gcolParam.AutoSizeMode = DevComponents.DotNetBar.SuperGrid.ColumnAutoSizeMode.None;
-            this.gcolParam.FillWeight = 50;
-            this.gcolParam.HeaderText = "操作权限";
-            this.gcolParam.Name = "colopr";
+            this.colopr.AutoSizeMode = DevComponents.DotNetBar.SuperGrid.ColumnAutoSizeMode.None;
+            this.colopr.FillWeight = 50;
+            this.colopr.HeaderText = "操作权限";
+            this.colopr.Name = "colopr";
             // 
             // gridColumn2
             // 
@@ -194,9 +194,9 @@ namespace QuaviTix.User
 
         private DevComponents.DotNetBar.SuperGrid.SuperGridControl GridMain;
         private DevComponents.DotNetBar.SuperGrid.GridColumn gridColumn1;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gcolParam;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn coloprall;
-        private DevComponents.DotNetBar.SuperGrid.GridColumn gcolIndex;
+        private DevComponents.DotNetBar.SuperGrid.GridColumn colopr;
+        private DevComponents.DotNetBar.SuperGrid.GridColumn coledit;
+        private DevComponents.DotNetBar.SuperGrid.GridColumn colmanager;
         private DevComponents.DotNetBar.SuperGrid.GridRow gridRow1;
         private DevComponents.DotNetBar.SuperGrid.GridRow gridRow2;
         private DevComponents.DotNetBar.PanelEx panelEx1;
