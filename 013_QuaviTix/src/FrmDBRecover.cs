@@ -148,7 +148,6 @@ namespace QuaviTix
             try
             {
                 Point p1 = new Point(Cursor.Position.X, Cursor.Position.Y);
-                Point p2 = new Point(e.X, e.Y);
                 if (e.Button != MouseButtons.Right || ModifierKeys != System.Windows.Forms.Keys.None)
                 {
                     return;
