@@ -5,6 +5,7 @@ using DevComponents.DotNetBar.Controls;
 using JYDBSync;
 using JYModel.SensorLogic;
 using JYModel.SensorLogic.Copr;
+using JYModel.Station;
 using QuaviTix.Custum;
 
 namespace QuaviTix.CControl
@@ -49,7 +50,7 @@ namespace QuaviTix.CControl
             cbxSensor = AddRow("控制传感器", NewCombo());
             cbxMode = AddRow("条件成立时", NewCombo("不动作", "打开", "关闭"));
             cbxMode2 = AddRow("条件不成立", NewCombo("不动作", "打开", "关闭"));
-            ShowSensors(cbxSensor, groupId, JYUtil.Util.Util.ToInt32(m_model.sensorid, -1), 0);
+            ShowSensors(cbxSensor, groupId, JYUtil.Util.Util.ToInt32(m_model.sensorid, -1), (int)SensorMode.DO);
             Select(cbxMode, m_model.oprmode);
             Select(cbxMode2, m_model.oprmode2);
         }

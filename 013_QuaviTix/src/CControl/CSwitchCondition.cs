@@ -1,5 +1,6 @@
 using DevComponents.DotNetBar.Controls;
 using JYModel.SensorLogic;
+using JYModel.Station;
 
 namespace QuaviTix.CControl
 {
@@ -77,7 +78,7 @@ namespace QuaviTix.CControl
         private CLogicDI m_model;
 
         public CDICondition()
-            : base("di", "开关量输入", 1)
+            : base("di", "开关量输入", (int)SensorMode.DI)
         {
         }
 
@@ -113,7 +114,7 @@ namespace QuaviTix.CControl
         private CLogicDO m_model;
 
         public CDOCondition()
-            : base("do", "开关量输出", 0)
+            : base("do", "开关量输出", (int)SensorMode.DO)
         {
         }
 
