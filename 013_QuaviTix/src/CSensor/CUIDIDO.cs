@@ -146,7 +146,7 @@ namespace QuaviTix.CSensor
             // is left untouched. An index that fails to parse falls back to the 0 passed in here.
             var keys = item.Tag.ToString().Split('_');
             if (keys.Length != 2) return;
-            var index = JYUtil.Util.Util.ToInt16(keys[1], (short)0);
+            var index = JYUtil.Util.Util.ToInt16(keys[1], 0);
             bool bval = false;
             // Only DO and DI prefixes change the image. Any other prefix leaves the item as it is.
             if (keys[0] == "DO")
@@ -204,7 +204,7 @@ namespace QuaviTix.CSensor
                 {
                     var keys = item.Tag.ToString().Split('_');
                     if (keys.Length != 2) return;
-                    var index = JYUtil.Util.Util.ToInt16(keys[1], (short)0);
+                    var index = JYUtil.Util.Util.ToInt16(keys[1], 0);
                     var unid = JYDBSync.CDBSync.sel_equip_unid;
                     if (keys[0] == "DO")
                     {
@@ -237,7 +237,7 @@ namespace QuaviTix.CSensor
                     {
                         var keys = item.Tag.ToString().Split('_');
                         if (keys.Length != 2) return;
-                        var index = JYUtil.Util.Util.ToInt16(keys[1], (short)0);
+                        var index = JYUtil.Util.Util.ToInt16(keys[1], 0);
 
                         if (keys[0] == "DO")
                         {

@@ -910,7 +910,7 @@ namespace QuaviTix.CSensor
         private void btnTimingSet_Click(object sender, EventArgs e)
         {
             // This opens the timing dialog for the sensor from the last right-click.
-            sys_SensorInfoModel model = this.Selmodel as sys_SensorInfoModel;
+            sys_SensorInfoModel model = this.Selmodel;
             FrmTiming frm = new FrmTiming();
             frm.fSensorID = model.fID.ToString();
             frm.fName = model.fName;
@@ -921,7 +921,7 @@ namespace QuaviTix.CSensor
 
         private void switchBtnTiming_ValueChanged(object sender, EventArgs e)
         {
-            sys_SensorInfoModel model = Selmodel as sys_SensorInfoModel;
+            sys_SensorInfoModel model = Selmodel;
             if (model == null)
             {
                 return;
@@ -933,7 +933,7 @@ namespace QuaviTix.CSensor
 
         private void switchBtnLogic_ValueChanged(object sender, EventArgs e)
         {
-            sys_SensorInfoModel model = Selmodel as sys_SensorInfoModel;
+            sys_SensorInfoModel model = Selmodel;
             if (model == null)
             {
                 return;

@@ -67,7 +67,7 @@ namespace QuaviTix.CSensor
 
                 // All devices are loaded and filtered in memory by area. A null result leaves the
                 // current display unchanged.
-                List<sys_SensorInfoModel> lstocy = ocyinfo.GetModels((string)null);
+                List<sys_SensorInfoModel> lstocy = ocyinfo.GetModels(null);
                 if (lstocy == null)
                 { return; }
 
