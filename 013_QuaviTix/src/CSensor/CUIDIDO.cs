@@ -227,7 +227,6 @@ namespace QuaviTix.CSensor
                 // Popup takes screen coordinates, so the cursor position is used. The hit test
                 // below uses the mouse event's client coordinates.
                 System.Drawing.Point p = new System.Drawing.Point(Cursor.Position.X, Cursor.Position.Y);
-                Point pLocation = new Point(e.X, e.Y);
                 // Only a plain right-click opens a menu. If a modifier key is held, nothing
                 // happens.
                 if (e.Button == MouseButtons.Right && Control.ModifierKeys == Keys.None)
@@ -243,7 +242,6 @@ namespace QuaviTix.CSensor
                         {
                             if (index > JYDBSync.CDBSync.sel_equiptype.fDONum) return;
                             this.btnMenuDO.Popup(p);
-                            var mode = "DO";
                             // The channel index is remembered so SensorOpr_Click, which runs later
                             // when a menu entry is picked, knows which output to drive.
                             selIO = index;
@@ -359,7 +357,6 @@ namespace QuaviTix.CSensor
             if (tagopr == null) return;
             if (!CheckOprRight())
                 return;
-            var addinfo = "";
             var unid = JYDBSync.CDBSync.sel_equip_unid;
             var ioindex = selIO;
             switch (tagopr)

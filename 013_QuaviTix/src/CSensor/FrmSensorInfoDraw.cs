@@ -190,7 +190,6 @@ namespace QuaviTix.CSensor
                     return;
                 }
                 Selmodel = model;
-                Point p = new Point(Cursor.Position.X, Cursor.Position.Y);
                 // Only DO widgets act on double-click. They repeat the last operation stored in
                 // CCommon.DicEquipConfig under the fID string, or "DIR" when none is stored.
                 switch (model.fSensorMode)
@@ -306,7 +305,6 @@ namespace QuaviTix.CSensor
             try
             {
                 Point p = new Point(Cursor.Position.X, Cursor.Position.Y);
-                Point mpoint = new Point(e.X, e.Y);
                 // Only a plain right click opens the area menu. A click with any modifier key held
                 // is ignored here.
                 if (e.Button != System.Windows.Forms.MouseButtons.Right|| Control.ModifierKeys != Keys.None )

@@ -339,7 +339,6 @@ namespace QuaviTix.CSensor
             try
             {
                 Point pt = System.Windows.Forms.Cursor.Position;
-                Point pos = new Point(e.X, e.Y);
 
                 if (e.Button == MouseButtons.Right)
                 {
