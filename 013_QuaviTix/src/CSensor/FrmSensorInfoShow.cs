@@ -63,18 +63,18 @@ namespace QuaviTix.CSensor
             {
                 if (JYDelegate.SysEvent.CSysEvent.IsClosing) { return; }
 
-                var ocyinfo = new sys_SensorInfoServices();
+                var services = new sys_SensorInfoServices();
 
                 // All devices are loaded and filtered in memory by area. A null result leaves the
                 // current display unchanged.
-                List<sys_SensorInfoModel> lstocy = ocyinfo.GetModels(null);
-                if (lstocy == null)
+                List<sys_SensorInfoModel> listsensor = services.GetModels(null);
+                if (listsensor == null)
                 { return; }
 
                 Dictionary<string, ListViewGroup> teams = new Dictionary<string, ListViewGroup>();
                 List<ListViewItem> items = new List<ListViewItem>();
 
-                foreach (sys_SensorInfoModel model in lstocy)
+                foreach (sys_SensorInfoModel model in listsensor)
                 {
                     if(groupid <= 0)
                     {
@@ -264,7 +264,7 @@ namespace QuaviTix.CSensor
                 }
 
 
-                int tmp;
+                int state;
                 // fSensorMode 0 reads a DO value and 1 reads a DI value; 2 to 5 are analog. Items
                 // with any other mode are left untouched.
                 foreach (ListViewItem item in listViewExMain.Items)
@@ -273,12 +273,12 @@ namespace QuaviTix.CSensor
                     switch (model.fSensorMode)
                     {
                         case 0:
-                            tmp = CEquipServer.GetDOValue(model.fLinkInfo, model.fAddr, model.fSensorAddr);
-                            ShowDODIValue(item, model, tmp);
+                            state = CEquipServer.GetDOValue(model.fLinkInfo, model.fAddr, model.fSensorAddr);
+                            ShowDODIValue(item, model, state);
                             break;
                         case 1:
-                            tmp = CEquipServer.GetDIValue(model.fLinkInfo, model.fAddr, model.fSensorAddr);
-                            ShowDODIValue(item, model, tmp);
+                            state = CEquipServer.GetDIValue(model.fLinkInfo, model.fAddr, model.fSensorAddr);
+                            ShowDODIValue(item, model, state);
                             break;
                         case 2://AI
                         case 3://AIU
