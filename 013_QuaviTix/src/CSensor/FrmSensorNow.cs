@@ -11,7 +11,7 @@ namespace QuaviTix.CSensor
         private FrmAlarmEvent frmAlarmEvent;
         private FrmSensorEvent frmSensorEvent;
         private FrmSysEvent frmSysEvent;
-        private FrmUserOpr FrmUserOpr;
+        private FrmUserOpr frmUserOpr;
         public FrmSensorNow()
         {
             InitializeComponent();
@@ -107,11 +107,11 @@ namespace QuaviTix.CSensor
             this.dockEvent3.Visible = true;
 
             //用户操作
-            this.FrmUserOpr = new FrmUserOpr();
-            this.FrmUserOpr.Dock = DockStyle.Fill;
-            this.FrmUserOpr.TopLevel = false;
-            this.FrmUserOpr.Visible = true;
-            this.panelEvent4.Controls.Add(this.FrmUserOpr);
+            this.frmUserOpr = new FrmUserOpr();
+            this.frmUserOpr.Dock = DockStyle.Fill;
+            this.frmUserOpr.TopLevel = false;
+            this.frmUserOpr.Visible = true;
+            this.panelEvent4.Controls.Add(this.frmUserOpr);
             this.dockEvent4.Text = "用户操作";
             this.dockEvent4.Visible = true;
 
