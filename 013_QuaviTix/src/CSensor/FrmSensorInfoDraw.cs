@@ -413,7 +413,7 @@ namespace QuaviTix.CSensor
             }
         }
 
-        public void SensorvValue_ShowValue(Control item)
+        public void SensorValue_ShowValue(Control item)
         {
             int sensvalueint = 0;
             double sensvaluedouble = 0;
@@ -477,7 +477,7 @@ namespace QuaviTix.CSensor
                 }
                 foreach (Control item in panelExMain.Controls)
                 {
-                    SensorvValue_ShowValue(item);
+                    SensorValue_ShowValue(item);
                 }
             }
             catch (Exception)
