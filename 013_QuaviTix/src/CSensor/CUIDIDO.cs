@@ -53,7 +53,7 @@ namespace QuaviTix.CSensor
         private void CUIDIDO_Load(object sender, EventArgs e)
         {
             // This is the initial image list from the application's shared image set. Show_Init
-            // swaps in a per-model list once a device is selected.
+            // builds it again once a device is selected.
             listViewExMain.LargeImageList = JYConfig.AppImageInfo.GetImageList(JYUtil.Sys.CSysConfig.ImageSizeW, JYUtil.Sys.CSysConfig.ImageSizeH);
             listViewExMain.View = View.Tile;
         }
@@ -117,8 +117,8 @@ namespace QuaviTix.CSensor
             // view keeps its previous contents.
             if (JYDBSync.CDBSync.sel_InfoModel == null) return;
             if (JYDBSync.CDBSync.sel_equiptype == null) return;
-            // Replaces the generic list set in Load with one built for the selected model's fID,
-            // so that model's image keys resolve.
+            // Replaces the list set in Load with a fresh one from CEquipImageList (the shared
+            // image set at the configured size), so the device's image keys resolve.
             this.listViewExMain.LargeImageList = CEquipImageList.GetImageList(JYDBSync.CDBSync.sel_InfoModel.fID, JYUtil.Sys.CSysConfig.ImageSizeW, JYUtil.Sys.CSysConfig.ImageSizeH);
 
             this.listViewExMain.View = View.Tile;
