@@ -53,7 +53,7 @@ namespace QuaviTix.CSensor
         private void CUIDIDO_Load(object sender, EventArgs e)
         {
             // This is the initial image list from the application's shared image set. Show_Init
-            // swaps in a per-model list once a device is selected.
+            // builds it again once a device is selected.
             listViewExMain.LargeImageList = JYConfig.AppImageInfo.GetImageList(JYUtil.Sys.CSysConfig.ImageSizeW, JYUtil.Sys.CSysConfig.ImageSizeH);
             listViewExMain.View = View.Tile;
         }
@@ -117,8 +117,8 @@ namespace QuaviTix.CSensor
             // view keeps its previous contents.
             if (JYDBSync.CDBSync.sel_InfoModel == null) return;
             if (JYDBSync.CDBSync.sel_equiptype == null) return;
-            // Replaces the generic list set in Load with one built for the selected model's fID,
-            // so that model's image keys resolve.
+            // Replaces the list set in Load with a fresh one from CEquipImageList (the shared
+            // image set at the configured size), so the device's image keys resolve.
             this.listViewExMain.LargeImageList = CEquipImageList.GetImageList(JYDBSync.CDBSync.sel_InfoModel.fID, JYUtil.Sys.CSysConfig.ImageSizeW, JYUtil.Sys.CSysConfig.ImageSizeH);
 
             this.listViewExMain.View = View.Tile;
@@ -146,7 +146,7 @@ namespace QuaviTix.CSensor
             // is left untouched. An index that fails to parse falls back to the 0 passed in here.
             var keys = item.Tag.ToString().Split('_');
             if (keys.Length != 2) return;
-            var index = JYUtil.Util.Util.ToInt16(keys[1], (short)0);
+            var index = JYUtil.Util.Util.ToInt16(keys[1], 0);
             bool bval = false;
             // Only DO and DI prefixes change the image. Any other prefix leaves the item as it is.
             if (keys[0] == "DO")
@@ -204,7 +204,7 @@ namespace QuaviTix.CSensor
                 {
                     var keys = item.Tag.ToString().Split('_');
                     if (keys.Length != 2) return;
-                    var index = JYUtil.Util.Util.ToInt16(keys[1], (short)0);
+                    var index = JYUtil.Util.Util.ToInt16(keys[1], 0);
                     var unid = JYDBSync.CDBSync.sel_equip_unid;
                     if (keys[0] == "DO")
                     {
@@ -227,7 +227,6 @@ namespace QuaviTix.CSensor
                 // Popup takes screen coordinates, so the cursor position is used. The hit test
                 // below uses the mouse event's client coordinates.
                 System.Drawing.Point p = new System.Drawing.Point(Cursor.Position.X, Cursor.Position.Y);
-                Point pLocation = new Point(e.X, e.Y);
                 // Only a plain right-click opens a menu. If a modifier key is held, nothing
                 // happens.
                 if (e.Button == MouseButtons.Right && Control.ModifierKeys == Keys.None)
@@ -237,13 +236,12 @@ namespace QuaviTix.CSensor
                     {
                         var keys = item.Tag.ToString().Split('_');
                         if (keys.Length != 2) return;
-                        var index = JYUtil.Util.Util.ToInt16(keys[1], (short)0);
+                        var index = JYUtil.Util.Util.ToInt16(keys[1], 0);
 
                         if (keys[0] == "DO")
                         {
                             if (index > JYDBSync.CDBSync.sel_equiptype.fDONum) return;
                             this.btnMenuDO.Popup(p);
-                            var mode = "DO";
                             // The channel index is remembered so SensorOpr_Click, which runs later
                             // when a menu entry is picked, knows which output to drive.
                             selIO = index;
@@ -359,7 +357,6 @@ namespace QuaviTix.CSensor
             if (tagopr == null) return;
             if (!CheckOprRight())
                 return;
-            var addinfo = "";
             var unid = JYDBSync.CDBSync.sel_equip_unid;
             var ioindex = selIO;
             switch (tagopr)

@@ -190,7 +190,6 @@ namespace QuaviTix.CSensor
                     return;
                 }
                 Selmodel = model;
-                Point p = new Point(Cursor.Position.X, Cursor.Position.Y);
                 // Only DO widgets act on double-click. They repeat the last operation stored in
                 // CCommon.DicEquipConfig under the fID string, or "DIR" when none is stored.
                 switch (model.fSensorMode)
@@ -306,7 +305,6 @@ namespace QuaviTix.CSensor
             try
             {
                 Point p = new Point(Cursor.Position.X, Cursor.Position.Y);
-                Point mpoint = new Point(e.X, e.Y);
                 // Only a plain right click opens the area menu. A click with any modifier key held
                 // is ignored here.
                 if (e.Button != System.Windows.Forms.MouseButtons.Right|| Control.ModifierKeys != Keys.None )
@@ -415,7 +413,7 @@ namespace QuaviTix.CSensor
             }
         }
 
-        public void SensorvValue_ShowValue(Control item)
+        public void SensorValue_ShowValue(Control item)
         {
             int sensvalueint = 0;
             double sensvaluedouble = 0;
@@ -479,7 +477,7 @@ namespace QuaviTix.CSensor
                 }
                 foreach (Control item in panelExMain.Controls)
                 {
-                    SensorvValue_ShowValue(item);
+                    SensorValue_ShowValue(item);
                 }
             }
             catch (Exception)
@@ -910,7 +908,7 @@ namespace QuaviTix.CSensor
         private void btnTimingSet_Click(object sender, EventArgs e)
         {
             // This opens the timing dialog for the sensor from the last right-click.
-            sys_SensorInfoModel model = this.Selmodel as sys_SensorInfoModel;
+            sys_SensorInfoModel model = this.Selmodel;
             FrmTiming frm = new FrmTiming();
             frm.fSensorID = model.fID.ToString();
             frm.fName = model.fName;
@@ -921,7 +919,7 @@ namespace QuaviTix.CSensor
 
         private void switchBtnTiming_ValueChanged(object sender, EventArgs e)
         {
-            sys_SensorInfoModel model = Selmodel as sys_SensorInfoModel;
+            sys_SensorInfoModel model = Selmodel;
             if (model == null)
             {
                 return;
@@ -933,7 +931,7 @@ namespace QuaviTix.CSensor
 
         private void switchBtnLogic_ValueChanged(object sender, EventArgs e)
         {
-            sys_SensorInfoModel model = Selmodel as sys_SensorInfoModel;
+            sys_SensorInfoModel model = Selmodel;
             if (model == null)
             {
                 return;
