@@ -156,7 +156,7 @@ namespace EquipServer
                         return "OK";
                     }
                     return "ReadCoil";
-                case CModbusCode.ReadDiscreteInputs:
+                case CModbusCode.ReadDI:
                     if (mreg.regnum == (m_model.dinum + 7) / 8)
                     {
                         for (int i = 0; i < mreg.regnum; i++)
@@ -174,7 +174,7 @@ namespace EquipServer
                     // This branch returns "ReadCoil" for a mismatched discrete-input read as well,
                     // so callers cannot tell the two failure cases apart by this string.
                     return "ReadCoil";
-                case CModbusCode.ReadHoldingRegisters:
+                case CModbusCode.ReadHolding:
                     // Replies do not carry the start register. When the function code and count
                     // match the last request sent, the start is copied from that request, so the
                     // pairing only holds while a single request is outstanding.
@@ -184,7 +184,7 @@ namespace EquipServer
                     }
                     DebugInfo("读取AO成功", LogType.Info);
                     return "ReadHolding";
-                case CModbusCode.ReadInputRegisters:
+                case CModbusCode.ReadInput:
                     bool paired = mreg.code == prevSendMreg.code && mreg.regnum == prevSendMreg.regnum;
                     if (paired)
                     {
@@ -270,7 +270,7 @@ namespace EquipServer
                         return "OK";
                     }
                     return "ReadInput";
-                case CModbusCode.WriteSingleCoil:
+                case CModbusCode.WriteCoil:
                     // A single-coil write echo updates the cached DO bit directly without a
                     // reread. regstart>>3 selects the byte and regstart&7 the bit. Example: coil
                     // 10 is byte 1, bit 2.
@@ -286,16 +286,16 @@ namespace EquipServer
                         return "OK";
                     }
                     return "WriteCoil";
-                case CModbusCode.WriteMulCoils:
+                case CModbusCode.WriteCoils:
                     DebugInfo("写多DO成功", LogType.Warn);
                     return "WriteCoils";
-                case CModbusCode.WriteSingleReg:
+                case CModbusCode.WriteReg:
                     DebugInfo("写AO成功", LogType.Warn);
                     return "WriteReg";
-                case CModbusCode.WriteMulRegs:
+                case CModbusCode.WriteRegs:
                     DebugInfo("写多AO成功", LogType.Warn);
                     return "WriteRegs";
-                case CModbusCode.RqGPRSSOC:
+                case CModbusCode.GPRSCode:
                     // For the signal-strength reply the value is carried in the addr field of the
                     // register object, not in the data bytes.
                     m_model.SOC = mreg.addr;
@@ -478,7 +478,7 @@ namespace EquipServer
                     }
                     context = string.Format("打开第{0}通道", info);
                     CDBAddQueue(fName, userinfo, sn, "操作DO", context);
-                    return new CModbusReg(addr, CModbusCode.WriteSingleCoil, Convert.ToInt16(info) - 1, 1, tmp);
+                    return new CModbusReg(addr, CModbusCode.WriteCoil, Convert.ToInt16(info) - 1, 1, tmp);
                 case "CLOSE":
                     tmp = new byte[2];
                     tmp[0] = 0x00; tmp[1] = 0x00;
@@ -496,7 +496,7 @@ namespace EquipServer
                     }
                     context = string.Format("关闭第{0}通道", info);
                     CDBAddQueue(fName, userinfo, sn, "操作DO", context);
-                    return new CModbusReg(addr, CModbusCode.WriteSingleCoil, Convert.ToInt16(info) - 1, 1, tmp);
+                    return new CModbusReg(addr, CModbusCode.WriteCoil, Convert.ToInt16(info) - 1, 1, tmp);
                 case "AOPEN":
                     context = string.Format("打开全部通道");
                     CDBAddQueue(fName, userinfo, sn, "操作DO", context);
@@ -507,7 +507,7 @@ namespace EquipServer
                     }
                     // Writes all donum coils from 0. Spare bits in the last byte are set but fall
                     // outside the coil count.
-                    return new CModbusReg(addr, CModbusCode.WriteMulCoils, 0, m_model.donum, tmp);
+                    return new CModbusReg(addr, CModbusCode.WriteCoils, 0, m_model.donum, tmp);
                 case "ACLOSE":
                     context = string.Format("关闭全部通道");
                     CDBAddQueue(fName, userinfo, sn, "操作DO", context);
@@ -516,7 +516,7 @@ namespace EquipServer
                     {
                         tmp[i] = 0x00;
                     }
-                    return new CModbusReg(addr, CModbusCode.WriteMulCoils, 0, m_model.donum, tmp);
+                    return new CModbusReg(addr, CModbusCode.WriteCoils, 0, m_model.donum, tmp);
                 case "CLOSEONE":
                     slist = info.Split('_');
                     if (slist.Length >= 2)
@@ -535,7 +535,7 @@ namespace EquipServer
                         }
                         context = string.Format("关闭通道{0}一段时间{1}秒后再打开", slist[0], src[1] / 10);
                         CDBAddQueue(fName, userinfo, sn, "操作DO", context);
-                        return new CModbusReg(addr, CModbusCode.WriteMulRegs, (Convert.ToInt16(slist[0]) - 1) * 5 + 3, 2, tmp);
+                        return new CModbusReg(addr, CModbusCode.WriteRegs, (Convert.ToInt16(slist[0]) - 1) * 5 + 3, 2, tmp);
                     }
                     break;
                 case "OPENONE":
@@ -552,7 +552,7 @@ namespace EquipServer
                         }
                         context = string.Format("打开通道{0}一段时间{1}秒后再关闭", slist[0], src[1]  / 10);
                         CDBAddQueue(fName, userinfo, sn, "操作DO", context);
-                        return new CModbusReg(addr, CModbusCode.WriteMulRegs, (Convert.ToInt16(slist[0]) - 1) * 5 + 3, 2, tmp);
+                        return new CModbusReg(addr, CModbusCode.WriteRegs, (Convert.ToInt16(slist[0]) - 1) * 5 + 3, 2, tmp);
                     }
                     break;
                 case "OPRMORE":
@@ -575,7 +575,7 @@ namespace EquipServer
                             src[2] / 10,
                             src[0] / 10);
                         CDBAddQueue(fName, userinfo, sn, "操作DO", context);
-                        return new CModbusReg(addr, CModbusCode.WriteMulRegs, (Convert.ToInt16(slist[0]) - 1) * 5, 3, tmp);
+                        return new CModbusReg(addr, CModbusCode.WriteRegs, (Convert.ToInt16(slist[0]) - 1) * 5, 3, tmp);
                     }
                     break;
                 case "WAO":
@@ -603,7 +603,7 @@ namespace EquipServer
                             {
                                 CMethord.Convertu16Tobyte(ref tmp, 2 * i, src[i]);
                             }
-                            return new CModbusReg(addr, CModbusCode.WriteMulRegs, Convert.ToUInt16(slist[0]) - 1, src.Length, tmp);
+                            return new CModbusReg(addr, CModbusCode.WriteRegs, Convert.ToUInt16(slist[0]) - 1, src.Length, tmp);
                         }
                     }
                     break;
@@ -616,7 +616,7 @@ namespace EquipServer
                         tmp = CMethord.HexToByte(slist[1]);
                         // The register count is the number of hex bytes divided by 2. An odd
                         // trailing byte is still sent but is not counted.
-                        return new CModbusReg(addr, CModbusCode.WriteMulRegs, Convert.ToUInt16(slist[0]) - 1, tmp.Length / 2, tmp);
+                        return new CModbusReg(addr, CModbusCode.WriteRegs, Convert.ToUInt16(slist[0]) - 1, tmp.Length / 2, tmp);
                     }
                     break;
                 case "WDO":
@@ -663,7 +663,7 @@ namespace EquipServer
                             // This forces a status reread on the next timed poll so the cache
                             // reflects the write.
                             IsneedRqSN = 1;
-                            return new CModbusReg(addr, CModbusCode.WriteMulCoils, start - 1, dos.Length, dobits);
+                            return new CModbusReg(addr, CModbusCode.WriteCoils, start - 1, dos.Length, dobits);
                         }
                     }
                     break;
@@ -682,7 +682,7 @@ namespace EquipServer
                     slist = info.Split('_');
                     if (slist.Length > 1)
                     {
-                        return new CModbusReg(addr, CModbusCode.ReadDiscreteInputs, Convert.ToUInt16(slist[0]) - 1, Convert.ToUInt16(slist[1]));
+                        return new CModbusReg(addr, CModbusCode.ReadDI, Convert.ToUInt16(slist[0]) - 1, Convert.ToUInt16(slist[1]));
                     }
                     break;
                 case "RAO":
@@ -691,7 +691,7 @@ namespace EquipServer
                     slist = info.Split('_');
                     if (slist.Length > 1)
                     {
-                        return new CModbusReg(addr, CModbusCode.ReadHoldingRegisters, Convert.ToUInt16(slist[0]) - 1, Convert.ToUInt16(slist[1]));
+                        return new CModbusReg(addr, CModbusCode.ReadHolding, Convert.ToUInt16(slist[0]) - 1, Convert.ToUInt16(slist[1]));
                     }
                     break;
                 case "RAI":
@@ -700,7 +700,7 @@ namespace EquipServer
                     slist = info.Split('_');
                     if (slist.Length > 1)
                     {
-                        return new CModbusReg(addr, CModbusCode.ReadInputRegisters, Convert.ToUInt16(slist[0]) - 1, Convert.ToUInt16(slist[1]));
+                        return new CModbusReg(addr, CModbusCode.ReadInput, Convert.ToUInt16(slist[0]) - 1, Convert.ToUInt16(slist[1]));
                     }
                     break;
                 case "READ":
@@ -745,7 +745,7 @@ namespace EquipServer
             {
                 IsneedRqSN = IsneedRqSN > 0 ? IsneedRqSN - 1 : 0;
                 preRqSN = System.DateTime.Now;
-                return new CModbusReg(m_model.Addr, CModbusCode.ReadInputRegisters, 1000, 20);
+                return new CModbusReg(m_model.Addr, CModbusCode.ReadInput, 1000, 20);
             }
             if (NetType >= 2)//GMS 采集信号值
             {
@@ -753,14 +753,14 @@ namespace EquipServer
                     preRqCSQ.AddSeconds(300) < System.DateTime.Now)
                 {
                     preRqCSQ = System.DateTime.Now;
-                    return new CModbusReg(m_model.Addr, CModbusCode.RqGPRSSOC, 0, 0);
+                    return new CModbusReg(m_model.Addr, CModbusCode.GPRSCode, 0, 0);
                 }
             }
             if (m_model.ainum > 0 && (preRqAI > System.DateTime.Now || preRqAI.AddMilliseconds(iDelay_AI) < System.DateTime.Now))
             {
                 IsneedRqAI = IsneedRqAI > 0 ? IsneedRqAI - 1 : 0;
                 preRqAI = System.DateTime.Now;
-                return new CModbusReg(m_model.Addr, CModbusCode.ReadInputRegisters,
+                return new CModbusReg(m_model.Addr, CModbusCode.ReadInput,
                     m_model.aimode == 3 ? 50 : 0,
                     m_model.aimode == 0 ? m_model.ainum : m_model.ainum * 2);
             }
@@ -786,7 +786,7 @@ namespace EquipServer
                     {
                         CMethord.Convertu16Tobyte(ref src, 2 * i, list[i]);
                     }
-                    return new CModbusReg(m_model.Addr, CModbusCode.WriteMulRegs, 1100, list.Length, src);
+                    return new CModbusReg(m_model.Addr, CModbusCode.WriteRegs, 1100, list.Length, src);
                 }
 
             }

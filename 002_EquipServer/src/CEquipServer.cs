@@ -237,7 +237,7 @@ namespace EquipServer
         {
             // A unit identity comes only from an input-register read of exactly 20 registers, and
             // only when UpdateByte accepts the bytes. Otherwise the result is null.
-            if (CModbusCode.ReadInputReg != reg.code)
+            if (CModbusCode.ReadInput != reg.code)
                 return null;
             if (20 != reg.regnum)
                 return null;
@@ -258,7 +258,7 @@ namespace EquipServer
         public static string UpdateModbusReg(CModbusReg reg, string unid, string Clientinfo)
         {
             //启动写SN  需要二次确认 更新模型SN*必须在设备上线前下载SN 才能更新设备SN
-            if (reg.code == CModbusCode.ReadInputReg && reg.regnum == 20)
+            if (reg.code == CModbusCode.ReadInput && reg.regnum == 20)
             {
                 sys_EquipUNIDModel unitmodel = new sys_EquipUNIDModel();
                 // When the reply carries a readable identity whose SN differs from unid, an

@@ -92,7 +92,7 @@ namespace EquipServer
                         DebugInfo("读取AO成功");
                         return "ReadHolding";
                     }
-                case CModbusCode.ReadInputs:
+                case CModbusCode.ReadInput:
                     {
                         if (mreg.code == prevSendMreg.code && mreg.regnum == prevSendMreg.regnum)
                             mreg.regstart = prevSendMreg.regstart;
@@ -517,7 +517,7 @@ namespace EquipServer
                         string[] parms2 = oprinfo.Split('_');
                         if (parms2.Length > 1)
                         {
-                            return new CModbusReg(addr, CModbusCode.ReadCoils, 
+                            return new CModbusReg(addr, CModbusCode.ReadCoil, 
                                 Convert.ToUInt16(parms2[0]) - 1,
                                 (int)Convert.ToUInt16(parms2[1]), null);
                         }
@@ -574,7 +574,7 @@ namespace EquipServer
                         string[] parms2 = oprinfo.Split('_');
                         if (parms2.Length > 1)
                         {
-                            return new CModbusReg(addr, CModbusCode.ReadInputs,
+                            return new CModbusReg(addr, CModbusCode.ReadInput,
                                 Convert.ToUInt16(parms2[0]) - 1,
                                 (int)Convert.ToUInt16(parms2[1]), null);
                         }

@@ -219,7 +219,7 @@ namespace SocketServer
                     return null;
                 // Identification request: read 20 input registers from 1000 at unit address 254,
                 // whose reply is matched to a device by GetUNID in DealRcv.
-                return new CModbusReg(254, CModbusCode.READ_INPUT_REGISTER, 1000, 20);
+                return new CModbusReg(254, CModbusCode.ReadInput, 1000, 20);
             }
             if (SN == "")
                 return null;
@@ -343,9 +343,9 @@ namespace SocketServer
                     CModbusReg mreg = CModbus.DealMasterRcv(ReceiveBuffer.GetBytes(), mbaddr);
                     if (mreg != null)
                     {
-                        // MREG_READSTR means the frame is not yet complete: keep the bytes for up
+                        // Wait means the frame is not yet complete: keep the bytes for up
                         // to 200 ms, then discard them and start over.
-                        if (mreg.code == CModbusCode.MREG_READSTR)
+                        if (mreg.code == CModbusCode.Wait)
                         {
                             if (!IsWait)
                             {
@@ -368,7 +368,7 @@ namespace SocketServer
                         // position.
                         ReceiveBuffer.Clear(1);
                     }
-                    else if (mreg.code != CModbusCode.MREG_READSTR)
+                    else if (mreg.code != CModbusCode.Wait)
                     {
                         //在线
                         OSPreRcvTime = DateTime.Now;
@@ -421,54 +421,54 @@ namespace SocketServer
 
                         // IsRcvOk, which lets DealSnd send the next request before RqTimeout, is
                         // set only when the reply matches the last request: reads by register
-                        // count, writes by start and count, SPECIAL_READ by function alone.
+                        // count, writes by start and count, GPRSCode by function alone.
                         if (mreg.code == prevSendMreg.code)
                         {
                             switch (prevSendMreg.code)
                             {
 
-                                case CModbusCode.READ_HOLDING_REGISTER:
+                                case CModbusCode.ReadHolding:
                                     {
                                         if (prevSendMreg.regnum == mreg.regnum)
                                             IsRcvOk = true;
                                     }
                                     break;
-                                case CModbusCode.READ_INPUT_REGISTER:
+                                case CModbusCode.ReadInput:
                                     {
                                         if (prevSendMreg.regnum == mreg.regnum)
                                             IsRcvOk = true;
 
                                     }
                                     break;
-                                case CModbusCode.FORCE_SINGLE_COIL:
+                                case CModbusCode.WriteCoil:
                                     {
                                         if (prevSendMreg.regstart == mreg.regstart && prevSendMreg.regnum == mreg.regnum)
                                             IsRcvOk = true;
 
                                     }
                                     break;
-                                case CModbusCode.FORCE_MULTI_COIL:
+                                case CModbusCode.WriteCoils:
                                     {
                                         if (prevSendMreg.regstart == mreg.regstart && prevSendMreg.regnum == mreg.regnum)
                                             IsRcvOk = true;
 
                                     }
                                     break;
-                                case CModbusCode.PRESET_SINGLE_REGISTER:
+                                case CModbusCode.WriteReg:
                                     {
                                         if (prevSendMreg.regstart == mreg.regstart && prevSendMreg.regnum == mreg.regnum)
                                             IsRcvOk = true;
 
                                     }
                                     break;
-                                case CModbusCode.PRESET_MULTI_REGISTER:
+                                case CModbusCode.WriteRegs:
                                     {
                                         if (prevSendMreg.regstart == mreg.regstart && prevSendMreg.regnum == mreg.regnum)
                                             IsRcvOk = true;
 
                                     }
                                     break;
-                                case CModbusCode.SPECIAL_READ:
+                                case CModbusCode.GPRSCode:
                                     {
                                         IsRcvOk = true;
 

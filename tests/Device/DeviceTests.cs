@@ -164,7 +164,7 @@ namespace JYTests.Device
             byte[] block = new byte[40];
             System.Text.Encoding.ASCII.GetBytes("DT_SN2", 0, 6, block, 8);
             block[26] = 1;
-            CModbusReg reg = new CModbusReg(1, CModbusCode.ReadInputRegisters, 1000, 20, block);
+            CModbusReg reg = new CModbusReg(1, CModbusCode.ReadInput, 1000, 20, block);
             Assert.Equal("Error", CEquipServer.UpdateModbusReg(reg, "DT_SN1", "TCP_127.0.0.1:1"));
             Assert.Contains(Events("DT_SN2"), e => e.EventType == "异常" && e.EventInfo == "SN异常新SNDT_SN2,原SNDT_SN1");
         }

@@ -5,44 +5,24 @@ namespace JYModbus
 {
     /// <summary>
     /// 功能码。1 到 0x10 为标准 Modbus 功能码，30 起为固件自定义码（同 DalleTra.DALRENORModbus.CModbusCode）。
-    /// 同一功能在各模块中的不同叫法取同一个值。
     /// </summary>
     public enum CModbusCode
     {
         None = 0,
 
         ReadCoil = 0x01,      //读线圈 DO
-        ReadCoils = 0x01,
         ReadDI = 0x02,        //读离散量 DI
-        ReadDiscreteInputs = 0x02,
         ReadHolding = 0x03,   //读保持寄存器 AO
-        ReadHoldingRegisters = 0x03,
-        READ_HOLDING_REGISTER = 0x03,
         ReadInput = 0x04,     //读输入寄存器 AI
-        ReadInputs = 0x04,
-        ReadInputReg = 0x04,
-        ReadInputRegisters = 0x04,
-        READ_INPUT_REGISTER = 0x04,
         WriteCoil = 0x05,     //写线圈
-        WriteSingleCoil = 0x05,
-        FORCE_SINGLE_COIL = 0x05,
         WriteReg = 0x06,      //写寄存器
-        WriteSingleReg = 0x06,
-        PRESET_SINGLE_REGISTER = 0x06,
         WriteCoils = 0x0F,    //写多个线圈
-        WriteMulCoils = 0x0F,
-        FORCE_MULTI_COIL = 0x0F,
         WriteRegs = 0x10,     //写多个寄存器
-        WriteMulRegs = 0x10,
-        PRESET_MULTI_REGISTER = 0x10,
 
         GPRSCode = 30,        //固件特别响应透传AT指令（信号强度 AT+CSQ）
-        RqGPRSSOC = 30,
-        SPECIAL_READ = 30,
         LoraCode = 31,        //固件特别响应透传无线指令
         Error = 100,          //错误（异常应答）
         Wait = 101,           //等待（帧未收全）
-        MREG_READSTR = 101,
 
         // LoRa 节点指令（经网关转发，0x100 | CRFCode 功能码）。网关转发的帧格式不在本编解码中，DealMasterSnd 对其返回 null。
         ReadDOStatus = 0x10B,
@@ -164,12 +144,12 @@ namespace JYModbus
 
         /// <summary>
         /// 解析从站应答。返回 null：缓冲区头部不是 addr 的应答帧（调用者丢弃 1 字节）；
-        /// code 为 MREG_READSTR：帧未收全；code 为 Error：异常应答。
+        /// code 为 Wait：帧未收全；code 为 Error：异常应答。
         /// </summary>
         public static CModbusReg DealMasterRcv(byte[] buf, int addr)
         {
             if (buf == null || buf.Length < 2)
-                return new CModbusReg(addr, CModbusCode.MREG_READSTR, 0, 0);
+                return new CModbusReg(addr, CModbusCode.Wait, 0, 0);
             if (buf[0] != (byte)addr)
                 return null;
             int fc = buf[1];
@@ -186,7 +166,7 @@ namespace JYModbus
                     case 0x04:
                     case 30:
                         if (buf.Length < 3)
-                            return new CModbusReg(addr, CModbusCode.MREG_READSTR, 0, 0);
+                            return new CModbusReg(addr, CModbusCode.Wait, 0, 0);
                         len = 5 + buf[2];
                         break;
                     case 0x05:
@@ -200,7 +180,7 @@ namespace JYModbus
                 }
             }
             if (buf.Length < len)
-                return new CModbusReg(addr, CModbusCode.MREG_READSTR, 0, 0);
+                return new CModbusReg(addr, CModbusCode.Wait, 0, 0);
             ushort crc = CRC16(buf, 0, len - 2);
             if (buf[len - 2] != (byte)(crc & 0xff) || buf[len - 1] != (byte)(crc >> 8))
                 return null;
