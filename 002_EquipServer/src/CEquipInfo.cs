@@ -88,15 +88,15 @@ namespace EquipServer
         /// 刷新信息
         /// </summary>
         /// <param name="cnt">次数</param>
-        /// <param name="tmrInverse">刷新间隔</param>
-        public void RqNewInfo(int cnt=1,int tmrInverse=5000)
+        /// <param name="tmrInterval">刷新间隔</param>
+        public void RqNewInfo(int cnt=1,int tmrInterval=5000)
         {
-            // cnt is how many upcoming polls use the short interval tmrInverse. Each poll in
+            // cnt is how many upcoming polls use the short interval tmrInterval. Each poll in
             // TimingGetModbusReg decrements its counter until it reaches zero, and after that the
             // normal cycle times apply again.
             IsneedRqAI = cnt;
             IsneedRqSN = cnt;
-            TimingRd = tmrInverse;
+            TimingRd = tmrInterval;
             // Backdating by 295 seconds against the 300-second signal-strength period makes the
             // next strength query due about 5 seconds from now. Example: called at 12:00:00, the
             // query becomes eligible after 12:00:05.
@@ -106,11 +106,11 @@ namespace EquipServer
         /// 刷新AI信息
         /// </summary>
         /// <param name="cnt">次数</param>
-        /// <param name="tmrInverse">刷新间隔</param>
-        public void RqAIInfo(int cnt = 1, int tmrInverse = 5000)
+        /// <param name="tmrInterval">刷新间隔</param>
+        public void RqAIInfo(int cnt = 1, int tmrInterval = 5000)
         {
             IsneedRqAI = cnt;
-            TimingRd = tmrInverse;
+            TimingRd = tmrInterval;
         }
         public string DebugInfo(string info, LogType logtype = LogType.Info)
         {

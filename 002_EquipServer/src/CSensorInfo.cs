@@ -39,15 +39,15 @@ namespace EquipServer
             ret.Copy(this.m_model);
             return ret;
         }
-        public void RqNewInfo(int cnt = 1,int tmrInverse=1000*5)
+        public void RqNewInfo(int cnt = 1,int tmrInterval=1000*5)
         {
             HandRqInfo = cnt;
-            this.HandRqInfoTimg = tmrInverse;
+            this.HandRqInfoTimg = tmrInterval;
         }
-        public void RqAIInfo(int cnt = 1, int tmrInverse = 1000 * 5)
+        public void RqAIInfo(int cnt = 1, int tmrInterval = 1000 * 5)
         {
             HandRqInfo = cnt;
-            this.HandRqInfoTimg = tmrInverse;
+            this.HandRqInfoTimg = tmrInterval;
         }
         public string DebugInfo(string info,LogType logtype = LogType.DebugInfo)
         {
