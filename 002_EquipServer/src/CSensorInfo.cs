@@ -519,7 +519,7 @@ namespace EquipServer
                         {
                             return new CModbusReg(addr, CModbusCode.ReadCoil, 
                                 Convert.ToUInt16(parms2[0]) - 1,
-                                (int)Convert.ToUInt16(parms2[1]), null);
+                                Convert.ToUInt16(parms2[1]), null);
                         }
                         else
                         {//操作参数不足 则不进行操作
@@ -539,7 +539,7 @@ namespace EquipServer
                         {
                             return new CModbusReg(addr, CModbusCode.ReadCoil,
                                 Convert.ToUInt16(parms2[0]) - 1,
-                                (int)Convert.ToUInt16(parms2[1]), null);
+                                Convert.ToUInt16(parms2[1]), null);
                         }
                         else
                         {//操作参数不足 则不进行操作
@@ -558,7 +558,7 @@ namespace EquipServer
                         {
                             return new CModbusReg(addr, CModbusCode.ReadHolding,
                                 Convert.ToUInt16(parms2[0]) - 1,
-                                (int)Convert.ToUInt16(parms2[1]), null);
+                                Convert.ToUInt16(parms2[1]), null);
                         }
                         else
                         {//操作参数不足 则不进行操作
@@ -576,7 +576,7 @@ namespace EquipServer
                         {
                             return new CModbusReg(addr, CModbusCode.ReadInput,
                                 Convert.ToUInt16(parms2[0]) - 1,
-                                (int)Convert.ToUInt16(parms2[1]), null);
+                                Convert.ToUInt16(parms2[1]), null);
                         }
                         else
                         {//操作参数不足 则不进行操作
