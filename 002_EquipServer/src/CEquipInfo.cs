@@ -441,7 +441,6 @@ namespace EquipServer
                     qListOpr.RemoveAt(0);
                 return null;
             }
-            CModbusReg back = new CModbusReg();
             string sn = code.UNID;
             int addr = m_model.Addr;
             string info = code.Oprinfo;
