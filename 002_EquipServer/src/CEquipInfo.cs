@@ -589,8 +589,7 @@ namespace EquipServer
                             src[i] = Convert.ToUInt16(slist[1 + i]);
                         }
                         // Register 1007 written with a value below 5 is raised to 100 (10 seconds
-                        // in tenths). The existing comment explains that this keeps the valve from
-                        // staying open.
+                        // in tenths).
                         if (Convert.ToUInt16(slist[0]) == 1007 && src[0] < 5)
                         {
                             //灌溉阀打开10秒，否则灌溉阀一直保持开启
