@@ -317,8 +317,7 @@ namespace EquipServer
             {
                 while (qListOpr.Count > 0)
                 {
-                    CModbusReg modbusreg = GetModbusReg(qListOpr[0], true);
-                    return modbusreg;
+                    return GetModbusReg(qListOpr[0], true);
                 }
             }
             // Queued operator commands are tried next. Commands that produce no frame, such as
