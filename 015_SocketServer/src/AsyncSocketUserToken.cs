@@ -372,7 +372,7 @@ namespace SocketServer
                     {
                         //在线
                         OSPreRcvTime = DateTime.Now;
-                        // strinfo appears to hold the frame as a hex string, so half its length is
+                        // strinfo holds the frame as a hex string, so half its length is
                         // the byte count consumed, e.g. 16 characters free 8 bytes.
                         ReceiveBuffer.Clear(mreg.strinfo.Length / 2);
                         //受收到信息
