@@ -296,13 +296,13 @@ namespace SocketServer
         /// <returns></returns>
         public string DebugInfo(string info, LogType logtype = LogType.DebugMsg)
         {
-            string pc = "";
+            string msg = "";
             if (SN == "")
-                pc = string.Format("[ip:{1}]  {0} ", info,ipstr);
+                msg = string.Format("[ip:{1}]  {0} ", info,ipstr);
             else
-                pc = string.Format("[ip:{2}]  [SN:{1}]   {0}  ", info, SN,ipstr);
-            CLogQueue.AddLog(pc, logtype);
-            return pc;
+                msg = string.Format("[ip:{2}]  [SN:{1}]   {0}  ", info, SN,ipstr);
+            CLogQueue.AddLog(msg, logtype);
+            return msg;
         }
         private int DealRF(byte[] src)
         {
