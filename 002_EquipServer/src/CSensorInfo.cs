@@ -39,15 +39,15 @@ namespace EquipServer
             ret.Copy(this.m_model);
             return ret;
         }
-        public void RqNewInfo(int cnt = 1,int tmrInverse=1000*5)
+        public void RqNewInfo(int cnt = 1,int tmrInterval=1000*5)
         {
             HandRqInfo = cnt;
-            this.HandRqInfoTimg = tmrInverse;
+            this.HandRqInfoTimg = tmrInterval;
         }
-        public void RqAIInfo(int cnt = 1, int tmrInverse = 1000 * 5)
+        public void RqAIInfo(int cnt = 1, int tmrInterval = 1000 * 5)
         {
             HandRqInfo = cnt;
-            this.HandRqInfoTimg = tmrInverse;
+            this.HandRqInfoTimg = tmrInterval;
         }
         public string DebugInfo(string info,LogType logtype = LogType.DebugInfo)
         {
@@ -92,7 +92,7 @@ namespace EquipServer
                         DebugInfo("读取AO成功");
                         return "ReadHolding";
                     }
-                case CModbusCode.ReadInputs:
+                case CModbusCode.ReadInput:
                     {
                         if (mreg.code == prevSendMreg.code && mreg.regnum == prevSendMreg.regnum)
                             mreg.regstart = prevSendMreg.regstart;
@@ -517,9 +517,9 @@ namespace EquipServer
                         string[] parms2 = oprinfo.Split('_');
                         if (parms2.Length > 1)
                         {
-                            return new CModbusReg(addr, CModbusCode.ReadCoils, 
+                            return new CModbusReg(addr, CModbusCode.ReadCoil, 
                                 Convert.ToUInt16(parms2[0]) - 1,
-                                (int)Convert.ToUInt16(parms2[1]), null);
+                                Convert.ToUInt16(parms2[1]), null);
                         }
                         else
                         {//操作参数不足 则不进行操作
@@ -539,7 +539,7 @@ namespace EquipServer
                         {
                             return new CModbusReg(addr, CModbusCode.ReadCoil,
                                 Convert.ToUInt16(parms2[0]) - 1,
-                                (int)Convert.ToUInt16(parms2[1]), null);
+                                Convert.ToUInt16(parms2[1]), null);
                         }
                         else
                         {//操作参数不足 则不进行操作
@@ -558,7 +558,7 @@ namespace EquipServer
                         {
                             return new CModbusReg(addr, CModbusCode.ReadHolding,
                                 Convert.ToUInt16(parms2[0]) - 1,
-                                (int)Convert.ToUInt16(parms2[1]), null);
+                                Convert.ToUInt16(parms2[1]), null);
                         }
                         else
                         {//操作参数不足 则不进行操作
@@ -574,9 +574,9 @@ namespace EquipServer
                         string[] parms2 = oprinfo.Split('_');
                         if (parms2.Length > 1)
                         {
-                            return new CModbusReg(addr, CModbusCode.ReadInputs,
+                            return new CModbusReg(addr, CModbusCode.ReadInput,
                                 Convert.ToUInt16(parms2[0]) - 1,
-                                (int)Convert.ToUInt16(parms2[1]), null);
+                                Convert.ToUInt16(parms2[1]), null);
                         }
                         else
                         {//操作参数不足 则不进行操作
