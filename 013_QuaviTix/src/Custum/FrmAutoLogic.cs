@@ -358,7 +358,7 @@ namespace QuaviTix.Custum
         private void sliderZoom_ValueChanged(object sender, EventArgs e)
         {
             // The slider is a percentage. A value of 50 gives Zoom 0.5 and the label "50%".
-            this.TreeGXMain.Zoom = (float)this.sliderZoom.Value / 100f;
+            this.TreeGXMain.Zoom = this.sliderZoom.Value / 100f;
             this.sliderZoom.Text = this.sliderZoom.Value.ToString() + "%";
         }
         #endregion        
@@ -630,31 +630,31 @@ namespace QuaviTix.Custum
                     QuaviTix.CControl.CTimeCondition ctime = new CControl.CTimeCondition();
                     ctime.MouseUpEvent += new CControl.CTimeCondition.MouseUpHandler(this.WROprHandler);
                     ctime.ShowModel(logicInfo as JYModel.SensorLogic.CLogicTiming);
-                    node.HostedControl = (Control)ctime;
+                    node.HostedControl = ctime;
                     break;
                 case "do":
                     QuaviTix.CControl.CDOCondition cdo = new CControl.CDOCondition();
                     cdo.MouseUpEvent += new CControl.CDOCondition.MouseUpHandler(this.WROprHandler);
                     cdo.ShowModel(logicInfo as JYModel.SensorLogic.CLogicDO);
-                    node.HostedControl = (Control)cdo;
+                    node.HostedControl = cdo;
                     break;
                 case "di":
                     QuaviTix.CControl.CDICondition cdi = new CControl.CDICondition();
                     cdi.MouseUpEvent += new CControl.CDICondition.MouseUpHandler(this.WROprHandler);
                     cdi.ShowModel(logicInfo as JYModel.SensorLogic.CLogicDI);
-                    node.HostedControl = (Control)cdi;
+                    node.HostedControl = cdi;
                     break;
                 case "ai":
                     QuaviTix.CControl.CAICondition cai = new CControl.CAICondition();
                     cai.MouseUpEvent += new CControl.CAICondition.MouseUpHandler(this.WROprHandler);
                     cai.ShowModel(logicInfo as JYModel.SensorLogic.CLogicAI);
-                    node.HostedControl = (Control)cai;
+                    node.HostedControl = cai;
                     break;
                 case "aimath":
                     QuaviTix.CControl.CAIMathCondition caimath = new CControl.CAIMathCondition();
                     caimath.MouseUpEvent += new CControl.CAIMathCondition.MouseUpHandler(this.WROprHandler);
                     caimath.ShowModel(logicInfo as JYModel.SensorLogic.CLogicAIMath);
-                    node.HostedControl = (Control)caimath;
+                    node.HostedControl = caimath;
                     break;
                 case "opr":
                     // The root type always returns the shared nodeRoot. As a result there is only

@@ -170,7 +170,7 @@ namespace QuaviTix.Custum
             if (selectedElementCollection.Count > 0)
             {
                 // Takes the first selected row only. The designer sets MultiSelect to false.
-                string row = ((GridRow)selectedElementCollection[0] as GridRow)["ID"].Value.ToString();
+                string row = ((GridRow)selectedElementCollection[0])["ID"].Value.ToString();
 
                 for (int i = 0; i < listModels.Count; i++)
                 {

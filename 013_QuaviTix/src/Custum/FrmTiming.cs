@@ -146,7 +146,7 @@ namespace QuaviTix.Custum
                 var dr = dtTimingInfo.NewRow();
                 // The hidden ID column is the only link from a grid row back to its rule.
                 // GridMain_RowClick looks the rule up by this value.
-                dr["ID"] = (item as JYModel.SensorLogic.sys_SensorTimingModel).fID;
+                dr["ID"] = item.fID;
 
                 dr["次序"] = rowNum++;
                 // fWorkMode is the combo index: 0 disabled, 1 fixed-point, 2 weekday.
