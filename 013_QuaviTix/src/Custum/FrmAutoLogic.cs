@@ -973,28 +973,24 @@ namespace QuaviTix.Custum
             // to the list before the database call, but the caller reloads afterwards anyway.
             model.fID = JYUtil.Methord.Str.Unique("logic");
             this.listModels.Add(model);
-            string time = JYDBSync.CDBEquipLogic.EquipLogicModel_Add(model);
-            return time;
+            return JYDBSync.CDBEquipLogic.EquipLogicModel_Add(model);
         }
 
         public string DBSaveEdit(JYModel.SensorLogic.CUserEquipLogicModel model)
         {
             //修改数据
-            string time = JYDBSync.CDBEquipLogic.EquipLogicModel_Edit(model);
-            return time;
+            return JYDBSync.CDBEquipLogic.EquipLogicModel_Edit(model);
         }
 
         public string DBDelete(string fID)
         {
-            string time = "";
             //删除数据
             for (int i = listModels.Count - 1; i >= 0; i--)
             {
                 if (listModels[i].fID == fID)
                     listModels.RemoveAt(i);
             }
-            time = JYDBSync.CDBEquipLogic.EquipLogicModel_Del(fID);
-            return time;
+            return JYDBSync.CDBEquipLogic.EquipLogicModel_Del(fID);
         }
         #endregion
 

@@ -694,8 +694,7 @@ namespace QuaviTix.Custum
             // Only a plain right click opens a menu. Any held modifier key suppresses it.
             if (e.Button != MouseButtons.Right || ModifierKeys != Keys.None)
                 return;
-            Node currNode = e.Node;
-            SelNode = currNode;
+            SelNode = e.Node;
             if (SelNode == null)
                 return;
             btnMenuRoot.Popup(Cursor.Position);
@@ -705,8 +704,7 @@ namespace QuaviTix.Custum
         {
             if (e.Button != MouseButtons.Right || ModifierKeys != Keys.None)
                 return;
-            Node currNode = e.Node;
-            SelNode = currNode;
+            SelNode = e.Node;
             if (SelNode == null)
                 return;
             btnMenuNode.Popup(Cursor.Position);

@@ -570,15 +570,13 @@ namespace QuaviTix.Custum
             // so both hold the same ID.
             model.fID = Str.Unique("timing");
             listModels.Add(model);
-            string re= JYDBSync.CDBEquipLogic.EquipTimingModel_Add(model);
-            return re;
+            return JYDBSync.CDBEquipLogic.EquipTimingModel_Add(model);
         }
        
         public string DBSaveEdit(CUserEquipTimingModel model)
         {
             
-            string re= JYDBSync.CDBEquipLogic.EquipTimingModel_Edit(model);
-            return re;
+            return JYDBSync.CDBEquipLogic.EquipTimingModel_Edit(model);
         }
         public string DBDelete(string fID)
         {
@@ -589,8 +587,7 @@ namespace QuaviTix.Custum
             {
                 if (listModels[i].fID == fID) listModels.RemoveAt(i);
             }
-            string re = JYDBSync.CDBEquipLogic.EquipTimingModel_Del(fID);
-            return re;
+            return JYDBSync.CDBEquipLogic.EquipTimingModel_Del(fID);
         }
         #endregion
     }
