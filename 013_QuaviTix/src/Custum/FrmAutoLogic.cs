@@ -123,7 +123,7 @@ namespace QuaviTix.Custum
         /// <param name="commond"></param>
         public void EventCommand(string commond)
         {
-            string time = "";
+            string result = "";
             switch (commond)
             {
                 // Reloads from the database and fills the grid. The buttons return to the idle
@@ -171,15 +171,15 @@ namespace QuaviTix.Custum
                     }
                     // SelID decides insert versus update. Only New, Copy and Delete set it to "".
                     if (SelID == "")
-                        time = DBSaveNew(umodel);
+                        result = DBSaveNew(umodel);
                     else
-                        time = DBSaveEdit(umodel);                
+                        result = DBSaveEdit(umodel);                
 
                     // The database helpers return "OK" on success. Any other text is shown to the
                     // user as-is.
-                    if(time != "OK")
+                    if(result != "OK")
                     {
-                        MessageBox.Show(time);
+                        MessageBox.Show(result);
                     }
                     // Reloads even after a failed save, so the grid always shows what the database
                     // holds.
@@ -191,10 +191,10 @@ namespace QuaviTix.Custum
                 // Removes the record from the list and then from the database. The reload
                 // afterwards re-reads whatever is still stored.
                 case "Delete":
-                    time = DBDelete(SelID);
-                    if (time != "OK")
+                    result = DBDelete(SelID);
+                    if (result != "OK")
                     {
-                        MessageBox.Show(time);
+                        MessageBox.Show(result);
                     }
                     DBInit();                 
                     ShowGrid();
@@ -332,10 +332,10 @@ namespace QuaviTix.Custum
             DevComponents.Tree.eNodeLayout layoutstyle = (DevComponents.Tree.eNodeLayout)Enum.Parse(typeof(DevComponents.Tree.eNodeLayout), this.comboLayout.SelectedItem.ToString());
             if (layoutstyle == DevComponents.Tree.eNodeLayout.Map)
             {
-                DevComponents.Tree.eMapFlow f = (DevComponents.Tree.eMapFlow)Enum.Parse(typeof(DevComponents.Tree.eMapFlow), this.comboLayoutType.SelectedItem.ToString());
-                if (this.TreeGXMain.MapLayoutFlow != f)
+                DevComponents.Tree.eMapFlow flow = (DevComponents.Tree.eMapFlow)Enum.Parse(typeof(DevComponents.Tree.eMapFlow), this.comboLayoutType.SelectedItem.ToString());
+                if (this.TreeGXMain.MapLayoutFlow != flow)
                 {
-                    this.TreeGXMain.MapLayoutFlow = f;
+                    this.TreeGXMain.MapLayoutFlow = flow;
                     this.TreeGXMain.RecalcLayout();
                     this.TreeGXMain.Refresh();
                 }
@@ -344,10 +344,10 @@ namespace QuaviTix.Custum
             {
                 if (layoutstyle == DevComponents.Tree.eNodeLayout.Diagram)
                 {
-                    DevComponents.Tree.eDiagramFlow f2 = (DevComponents.Tree.eDiagramFlow)Enum.Parse(typeof(DevComponents.Tree.eDiagramFlow), this.comboLayoutType.SelectedItem.ToString());
-                    if (this.TreeGXMain.DiagramLayoutFlow != f2)
+                    DevComponents.Tree.eDiagramFlow flow = (DevComponents.Tree.eDiagramFlow)Enum.Parse(typeof(DevComponents.Tree.eDiagramFlow), this.comboLayoutType.SelectedItem.ToString());
+                    if (this.TreeGXMain.DiagramLayoutFlow != flow)
                     {
-                        this.TreeGXMain.DiagramLayoutFlow = f2;
+                        this.TreeGXMain.DiagramLayoutFlow = flow;
                         this.TreeGXMain.RecalcLayout();
                         this.TreeGXMain.Refresh();
                     }
@@ -701,13 +701,13 @@ namespace QuaviTix.Custum
                 // The root must be "opr". It fills LogicOpr, and every other type is added to a
                 // list with its parent's key.
                 case "opr"://执行
-                    JYModel.SensorLogic.COprLogic path0 = (node.HostedControl as QuaviTix.CControl.CSensorOpr).GetModel();
-                    if (path0 != null)
+                    JYModel.SensorLogic.COprLogic oprModel = (node.HostedControl as QuaviTix.CControl.CSensorOpr).GetModel();
+                    if (oprModel != null)
                     {
                         if (key == "")
                             key = JYUtil.Methord.Str.Unique("logic_opr");
-                        path0.fID = key;
-                        param.LogicOpr = path0;
+                        oprModel.fID = key;
+                        param.LogicOpr = oprModel;
                     }
                     else
                     {
@@ -715,14 +715,14 @@ namespace QuaviTix.Custum
                     }
                     break;
                 case "di":
-                    JYModel.SensorLogic.CLogicDI pathdi = (node.HostedControl as QuaviTix.CControl.CDICondition).GetModel();
-                    if (pathdi != null)
+                    JYModel.SensorLogic.CLogicDI diModel = (node.HostedControl as QuaviTix.CControl.CDICondition).GetModel();
+                    if (diModel != null)
                     {
                         if (key == "")
                             key = JYUtil.Methord.Str.Unique("logic_di");
-                        pathdi.fID = key;
-                        pathdi.fParentID =  parentID;
-                        param.LogicDI.Add(pathdi);
+                        diModel.fID = key;
+                        diModel.fParentID =  parentID;
+                        param.LogicDI.Add(diModel);
                     }
                     else
                     {
@@ -730,14 +730,14 @@ namespace QuaviTix.Custum
                     }
                     break;
                 case "do":
-                    JYModel.SensorLogic.CLogicDO pathdo = (node.HostedControl as QuaviTix.CControl.CDOCondition).GetModel();
-                    if (pathdo != null)
+                    JYModel.SensorLogic.CLogicDO doModel = (node.HostedControl as QuaviTix.CControl.CDOCondition).GetModel();
+                    if (doModel != null)
                     {
                         if (key == "")
                             key = JYUtil.Methord.Str.Unique("logic_do");
-                        pathdo.fID = key;
-                        pathdo.fParentID = parentID;
-                        param.LogicDO.Add(pathdo);
+                        doModel.fID = key;
+                        doModel.fParentID = parentID;
+                        param.LogicDO.Add(doModel);
                     }
                     else
                     {
@@ -745,14 +745,14 @@ namespace QuaviTix.Custum
                     }
                     break;
                 case "ai":
-                    JYModel.SensorLogic.CLogicAI pathai = (node.HostedControl as QuaviTix.CControl.CAICondition).GetModel();
-                    if (pathai != null)
+                    JYModel.SensorLogic.CLogicAI aiModel = (node.HostedControl as QuaviTix.CControl.CAICondition).GetModel();
+                    if (aiModel != null)
                     {
                         if (key == "")
                             key = JYUtil.Methord.Str.Unique("logic_ai");
-                        pathai.fID = key;
-                        pathai.fParentID = parentID;
-                        param.LogicAI.Add(pathai);
+                        aiModel.fID = key;
+                        aiModel.fParentID = parentID;
+                        param.LogicAI.Add(aiModel);
                     }
                     else
                     {
@@ -760,14 +760,14 @@ namespace QuaviTix.Custum
                     }
                     break;
                 case "aimath":
-                    JYModel.SensorLogic.CLogicAIMath pathaimath = (node.HostedControl as QuaviTix.CControl.CAIMathCondition).GetModel();
-                    if (pathaimath != null)
+                    JYModel.SensorLogic.CLogicAIMath aimathModel = (node.HostedControl as QuaviTix.CControl.CAIMathCondition).GetModel();
+                    if (aimathModel != null)
                     {
                         if (key == "")
                             key = JYUtil.Methord.Str.Unique("logic_ai");
-                        pathaimath.fID = key;
-                        pathaimath.fParentID = parentID;
-                        param.LogicAIMath.Add(pathaimath);
+                        aimathModel.fID = key;
+                        aimathModel.fParentID = parentID;
+                        param.LogicAIMath.Add(aimathModel);
                     }
                     else
                     {
@@ -775,14 +775,14 @@ namespace QuaviTix.Custum
                     }
                     break;
                 case "time":
-                    JYModel.SensorLogic.CLogicTiming pathTiming = (node.HostedControl as QuaviTix.CControl.CTimeCondition).GetModel();
-                    if (pathTiming != null)
+                    JYModel.SensorLogic.CLogicTiming timingModel = (node.HostedControl as QuaviTix.CControl.CTimeCondition).GetModel();
+                    if (timingModel != null)
                     {
                         if (key == "")
                             key = JYUtil.Methord.Str.Unique("logic_time");
-                        pathTiming.fID = key;
-                        pathTiming.fParentID = parentID;
-                        param.LogicTiming.Add(pathTiming);
+                        timingModel.fID = key;
+                        timingModel.fParentID = parentID;
+                        param.LogicTiming.Add(timingModel);
                     }
                     else
                     {

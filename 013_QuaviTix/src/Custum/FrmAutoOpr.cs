@@ -170,11 +170,11 @@ namespace QuaviTix.Custum
             if (selectedElementCollection.Count > 0)
             {
                 // Takes the first selected row only. The designer sets MultiSelect to false.
-                string row = ((GridRow)selectedElementCollection[0])["ID"].Value.ToString();
+                string selectID = ((GridRow)selectedElementCollection[0])["ID"].Value.ToString();
 
                 for (int i = 0; i < listModels.Count; i++)
                 {
-                    if (listModels[i].fID == row)
+                    if (listModels[i].fID == selectID)
                     {
                         m_selModel = listModels[i];
                         ShowModel(m_selModel);
@@ -357,30 +357,30 @@ namespace QuaviTix.Custum
         {
             SensorLogicParam = new fSensorLogicParam();
 
-            CSensorLogicModel newtemp = new CSensorLogicModel();
-            newtemp.fID = fID;
+            CSensorLogicModel model = new CSensorLogicModel();
+            model.fID = fID;
             // fFlag stores the group ID as text. SelGroupID filters on this same value to list the
             // group's rules.
-            newtemp.fFlag = fGroupID.ToString();
+            model.fFlag = fGroupID.ToString();
 
             SensorLogicParam.opr = (nodeRoot.HostedControl as CControl.CSensorOpr).GetModel(nodeRoot.TagString);
             SensorLogicParam = UpdateModel(nodeRoot);
-            newtemp.fParam = SensorLogicParam;
+            model.fParam = SensorLogicParam;
 
-            return newtemp;
+            return model;
         }
 
 
         private void btnMenu_Click(object sender, EventArgs e)
         {
             // Toolbar buttons route through their Tag string. A missing or empty Tag does nothing.
-            string Tag = JYUtil.Util.Util.ToString((sender as ButtonItem).Tag);
-            if (Tag == null)
+            string cmd = JYUtil.Util.Util.ToString((sender as ButtonItem).Tag);
+            if (cmd == null)
                 return;
-            if (Tag == string.Empty)
+            if (cmd == string.Empty)
                 return;
 
-            EventCommand(Tag);
+            EventCommand(cmd);
         }
 
         public void EventCommand(string commond)

@@ -222,10 +222,10 @@ namespace QuaviTix.Custum
         {
             // Dispatch is on Tag, not Text. A button wired here must have a Tag, or ToString
             // throws.
-            string str = (sender as DevComponents.DotNetBar.ButtonX).Tag.ToString();
+            string cmd = (sender as DevComponents.DotNetBar.ButtonX).Tag.ToString();
             if (listCheck == null)
                 return;
-            switch (str)
+            switch (cmd)
             {
                 // The caller reads oprModel after the dialog returns OK. Cancel leaves it holding
                 // what ShowModel was given.
