@@ -462,9 +462,9 @@ namespace QuaviTix.Custum
             this.Name = "FrmAutoLogic";
             this.Text = "逻辑配置";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmAutoOpr_FormClosing);
-            this.Load += new System.EventHandler(this.FrmAutoOpr_Load);
-            this.Shown += new System.EventHandler(this.FrmAutoOpr_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmAutoLogic_FormClosing);
+            this.Load += new System.EventHandler(this.FrmAutoLogic_Load);
+            this.Shown += new System.EventHandler(this.FrmAutoLogic_Shown);
             this.panelEx1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.TreeGXMain)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.contextMenuBar1)).EndInit();

@@ -88,12 +88,12 @@ namespace QuaviTix.Custum
 
         
 
-        private void FrmAutoOpr_Load(object sender, EventArgs e)
+        private void FrmAutoLogic_Load(object sender, EventArgs e)
         {
 
         }
 
-        private void FrmAutoOpr_Shown(object sender, EventArgs e)
+        private void FrmAutoLogic_Shown(object sender, EventArgs e)
         {
             // Setting the selected item fires comboLayout_SelectedIndexChanged. That applies the
             // Diagram layout and fills the flow combo.
@@ -107,7 +107,7 @@ namespace QuaviTix.Custum
             ownequipnum = QuaviTix.CControl.CUICondition.GetOwnEquipNum("own");
         }
 
-        private void FrmAutoOpr_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmAutoLogic_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }

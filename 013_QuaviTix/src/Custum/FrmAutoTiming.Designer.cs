@@ -788,9 +788,9 @@ namespace QuaviTix.Custum
             this.DoubleBuffered = true;
             this.Name = "FrmAutoTiming";
             this.Text = "定时配置";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmTiming_FormClosing);
-            this.Load += new System.EventHandler(this.FrmTiming_Load);
-            this.Shown += new System.EventHandler(this.FrmTiming_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmAutoTiming_FormClosing);
+            this.Load += new System.EventHandler(this.FrmAutoTiming_Load);
+            this.Shown += new System.EventHandler(this.FrmAutoTiming_Shown);
             this.panelExEdit.ResumeLayout(false);
             this.groupPanel1.ResumeLayout(false);
             this.groupPanel1.PerformLayout();

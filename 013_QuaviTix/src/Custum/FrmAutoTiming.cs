@@ -29,7 +29,7 @@ namespace QuaviTix.Custum
         public int ownequipnum = 1;
 
         #region 初始化
-        void FrmTiming_Load(object sender, EventArgs e)
+        void FrmAutoTiming_Load(object sender, EventArgs e)
         {
             // The device list is filled here, in Load, so that the combo already has its data
             // source when Shown triggers the first refresh.
@@ -42,11 +42,11 @@ namespace QuaviTix.Custum
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void FrmTiming_Shown(object sender, EventArgs e)
+        void FrmAutoTiming_Shown(object sender, EventArgs e)
         {
             EventCommand("Refrush");
         }
-        void FrmTiming_FormClosing(object sender, FormClosingEventArgs e)
+        void FrmAutoTiming_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
         #endregion

@@ -1198,7 +1198,7 @@ namespace QuaviTix.Custum
             this.DoubleBuffered = true;
             this.Name = "FrmSelectIO16";
             this.Text = "选择端口";
-            this.Load += new System.EventHandler(this.FrmSelectIO_Load);
+            this.Load += new System.EventHandler(this.FrmSelectIO16_Load);
             this.panelExWeek.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).EndInit();
             this.tabControl1.ResumeLayout(false);

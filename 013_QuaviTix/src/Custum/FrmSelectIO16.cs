@@ -34,7 +34,7 @@ namespace QuaviTix.Custum
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmSelectIO_Load(object sender, EventArgs e)
+        private void FrmSelectIO16_Load(object sender, EventArgs e)
         {
             // Array order sets the position of each channel in oprdo, so btndo1 is character 0.
             listCheck = new ButtonX[] { btndo1, btndo2, btndo3, btndo4, btndo5, btndo6, btndo7, btndo8, btndo9, btndo10, btndo11, btndo12, btndo13, btndo14, btndo15, btndo16 };
