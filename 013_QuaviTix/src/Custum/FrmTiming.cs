@@ -167,13 +167,13 @@ namespace QuaviTix.Custum
                 // Mon..Sat are read from indexes 1..6 and Sunday from index 0, so Sunday is listed
                 // last. This matches the DayOfWeek numbering, where Sunday is 0.
                 dr["星期选择"] = "星期";
-                if (item.fWeek[1]) { dr["星期选择"] += " 一"; };
-                if (item.fWeek[2]) { dr["星期选择"] += " 二"; };
-                if (item.fWeek[3]) { dr["星期选择"] += " 三"; };
-                if (item.fWeek[4]) { dr["星期选择"] += " 四"; };
-                if (item.fWeek[5]) { dr["星期选择"] += " 五"; };
-                if (item.fWeek[6]) { dr["星期选择"] += " 六"; };
-                if (item.fWeek[0]) { dr["星期选择"] += " 日"; };
+                if (item.fWeek[1]) { dr["星期选择"] += " 一"; }
+                if (item.fWeek[2]) { dr["星期选择"] += " 二"; }
+                if (item.fWeek[3]) { dr["星期选择"] += " 三"; }
+                if (item.fWeek[4]) { dr["星期选择"] += " 四"; }
+                if (item.fWeek[5]) { dr["星期选择"] += " 五"; }
+                if (item.fWeek[6]) { dr["星期选择"] += " 六"; }
+                if (item.fWeek[0]) { dr["星期选择"] += " 日"; }
 
                 dr["有效时间段"] = string.Format("{0}~{1}", item.fBeginTime.ToShortDateString(), item.fEndTime.ToShortDateString());
 
