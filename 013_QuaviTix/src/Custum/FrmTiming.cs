@@ -425,7 +425,7 @@ namespace QuaviTix.Custum
 
             using (SaveFileDialog sfd = new SaveFileDialog())
             {
-                sfd.Filter = "Josn (.tjson)|*.tjson";
+                sfd.Filter = "Json (.tjson)|*.tjson";
                 sfd.FileName = fName + ".tjson";
                 if (sfd.ShowDialog() != DialogResult.Cancel)
                 {
@@ -457,7 +457,7 @@ namespace QuaviTix.Custum
 
             using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                ofd.Filter = "Josn (.tjson)|*.tjson";
+                ofd.Filter = "Json (.tjson)|*.tjson";
                 ofd.RestoreDirectory = true;//上次目录
                 ofd.FilterIndex = 1;
 
