@@ -146,7 +146,7 @@ namespace QuaviTix.Custum
                 var dr = dtTimingInfo.NewRow();
                 // The hidden ID column is the only link from a grid row back to its rule.
                 // GridMain_RowClick looks the rule up by this value.
-                dr["ID"] = (item as JYModel.SensorLogic.sys_SensorTimingModel).fID;
+                dr["ID"] = item.fID;
 
                 dr["次序"] = rowNum++;
                 // fWorkMode is the combo index: 0 disabled, 1 fixed-point, 2 weekday.
@@ -167,13 +167,13 @@ namespace QuaviTix.Custum
                 // Mon..Sat are read from indexes 1..6 and Sunday from index 0, so Sunday is listed
                 // last. This matches the DayOfWeek numbering, where Sunday is 0.
                 dr["星期选择"] = "星期";
-                if (item.fWeek[1]) { dr["星期选择"] += " 一"; };
-                if (item.fWeek[2]) { dr["星期选择"] += " 二"; };
-                if (item.fWeek[3]) { dr["星期选择"] += " 三"; };
-                if (item.fWeek[4]) { dr["星期选择"] += " 四"; };
-                if (item.fWeek[5]) { dr["星期选择"] += " 五"; };
-                if (item.fWeek[6]) { dr["星期选择"] += " 六"; };
-                if (item.fWeek[0]) { dr["星期选择"] += " 日"; };
+                if (item.fWeek[1]) { dr["星期选择"] += " 一"; }
+                if (item.fWeek[2]) { dr["星期选择"] += " 二"; }
+                if (item.fWeek[3]) { dr["星期选择"] += " 三"; }
+                if (item.fWeek[4]) { dr["星期选择"] += " 四"; }
+                if (item.fWeek[5]) { dr["星期选择"] += " 五"; }
+                if (item.fWeek[6]) { dr["星期选择"] += " 六"; }
+                if (item.fWeek[0]) { dr["星期选择"] += " 日"; }
 
                 dr["有效时间段"] = string.Format("{0}~{1}", item.fBeginTime.ToShortDateString(), item.fEndTime.ToShortDateString());
 
@@ -425,7 +425,7 @@ namespace QuaviTix.Custum
 
             using (SaveFileDialog sfd = new SaveFileDialog())
             {
-                sfd.Filter = "Josn (.tjson)|*.tjson";
+                sfd.Filter = "Json (.tjson)|*.tjson";
                 sfd.FileName = fName + ".tjson";
                 if (sfd.ShowDialog() != DialogResult.Cancel)
                 {
@@ -457,7 +457,7 @@ namespace QuaviTix.Custum
 
             using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                ofd.Filter = "Josn (.tjson)|*.tjson";
+                ofd.Filter = "Json (.tjson)|*.tjson";
                 ofd.RestoreDirectory = true;//上次目录
                 ofd.FilterIndex = 1;
 
