@@ -1,5 +1,5 @@
 // Stand-in for the product's web API server, which is not in the project: it serves the calls that
-// JYProvider.apisvr (007_JYDBSync/src/Provider) makes, computed from its own store, a JSON data file
+// JYProvider.apisvr (JYDBSync/src/Provider) makes, computed from its own store, a JSON data file
 // (data.json beside the program, or the path given as the second argument) loaded at start and saved
 // on every change. Sign-in hands out a fresh token that names the user until the program stops.
 // Wire: POST http://127.0.0.1:PORT/api/<area>/<call>; request and answer are both a jsonmsg
