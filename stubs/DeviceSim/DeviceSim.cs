@@ -1,7 +1,7 @@
 // Stand-in for a field device: a Modbus device (RTU frames behind a DTU) that dials in to the
 // station's device port over TCP and answers the station's Modbus requests from its own register
 // state. Not part of the product. The identity block it serves follows the layout documented in
-// 011_JYModel/src/sys_EquipUNIDModel.cs.
+// JYModel/src/sys_EquipUNIDModel.cs.
 using System;
 using System.Globalization;
 using System.Net.Sockets;
