@@ -1,4 +1,4 @@
-// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in 013_QuaviTix.
+// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in QuaviTix.
 // Plain WinForms controls with the extra members the screens set; styling members are inert.
 using System;
 using System.ComponentModel;

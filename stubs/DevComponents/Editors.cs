@@ -1,4 +1,4 @@
-// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in 013_QuaviTix.
+// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in QuaviTix.
 // Editors: ComboItem and DateTimeInput (a DateTimePicker whose Format takes the DevComponents enum).
 using System;
 using System.ComponentModel;

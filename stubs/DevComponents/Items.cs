@@ -1,4 +1,4 @@
-// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in 013_QuaviTix.
+// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in QuaviTix.
 // Items, bars, docking and tabs, built on ToolStrip items and plain panels.
 using System;
 using System.Collections.Generic;

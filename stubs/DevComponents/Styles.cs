@@ -1,4 +1,4 @@
-// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in 013_QuaviTix.
+// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in QuaviTix.
 // Enums and style bags: styling only, kept as plain values.
 using System;
 using System.Collections.Generic;

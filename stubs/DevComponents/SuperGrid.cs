@@ -1,4 +1,4 @@
-// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in 013_QuaviTix.
+// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in QuaviTix.
 // SuperGrid: a UserControl hosting one DataGridView, with the GridPanel/GridRow/GridCell model the screens use.
 using System;
 using System.Collections.Generic;

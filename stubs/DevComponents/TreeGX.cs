@@ -1,4 +1,4 @@
-// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in 013_QuaviTix.
+// Stand-in for the commercial DevComponents DotNetBar controls, written from the callers in QuaviTix.
 // TreeGX: a scrolling panel that shows each node's hosted control (or a caption label) laid out as a tree.
 using System;
 using System.Collections.Generic;
