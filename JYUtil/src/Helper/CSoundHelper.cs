@@ -6,7 +6,7 @@ using JYUtil.Log;
 namespace JYUtil.Helper
 {
     /// <summary>
-    /// 提示音；speakinfo 把语音播报的文字写入日志
+    /// 提示音。speakinfo 是语音播报的替身：本机没有语音引擎，文字交给日志
     /// </summary>
     public static class CSoundHelper
     {
